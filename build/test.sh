@@ -1,0 +1,23 @@
+#!/usr/bin/env bash
+# Builds every program and runs all tests under Mono; prints "N passed, N failed".
+set -euo pipefail
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all
+dotnet build BrileNex.slnx -nologo -v q
+runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472)
+# The server keeps its data beside the running exe: run the tests from a fresh copy of the runner.
+work=$(mktemp -d)
+cp -r "$runner"/. "$work"/
+set +e
+xvfb-run -a mono "$work/xunit.console.exe" tests/BrileNex.Tests/bin/Debug/net48/BrileNex.Tests.dll -parallel none -xml "$work/result.xml" -noshadow
+rc=$?
+set -e
+python3 - "$work/result.xml" <<'PY'
+import sys, xml.etree.ElementTree as ET
+t = p = f = s = 0
+for a in ET.parse(sys.argv[1]).getroot().iter('assembly'):
+    p += int(a.get('passed', 0)); f += int(a.get('failed', 0)) + int(a.get('errors', 0)); s += int(a.get('skipped', 0))
+print(f"{p} passed, {f} failed" + (f", {s} skipped" if s else ""))
+PY
+rm -rf "$work"
+exit $rc
