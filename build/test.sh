@@ -5,19 +5,16 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build BrileNex.slnx -nologo -v q
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472)
-# The server keeps its data beside the running exe: run the tests from a fresh copy of the runner.
-work=$(mktemp -d)
-cp -r "$runner"/. "$work"/
+out=tests/BrileNex.Tests/bin/Debug/net48
 set +e
-xvfb-run -a mono "$work/xunit.console.exe" tests/BrileNex.Tests/bin/Debug/net48/BrileNex.Tests.dll -parallel none -xml "$work/result.xml" -noshadow
+xvfb-run -a mono "$runner/xunit.console.exe" $out/BrileNex.Tests.dll -noappdomain -noshadow -parallel none -xml $out/result.xml
 rc=$?
 set -e
-python3 - "$work/result.xml" <<'PY'
+python3 - $out/result.xml <<'PY'
 import sys, xml.etree.ElementTree as ET
-t = p = f = s = 0
+p = f = s = 0
 for a in ET.parse(sys.argv[1]).getroot().iter('assembly'):
     p += int(a.get('passed', 0)); f += int(a.get('failed', 0)) + int(a.get('errors', 0)); s += int(a.get('skipped', 0))
 print(f"{p} passed, {f} failed" + (f", {s} skipped" if s else ""))
 PY
-rm -rf "$work"
 exit $rc

@@ -412,6 +412,8 @@ namespace tattva2.sql
 			List<TableInfo> lCreated = new List<TableInfo>();
 			foreach (TableInfo lTable in SchemaTables(typeof(TSchema)))
 			{
+				// A table class without columns has nothing to store: no table is made for it.
+				if (lTable.Columns.Count == 0) continue;
 				if (TableExists(lTable))
 				{
 					InsertRowSource(lTable, typeof(MasterByKeyAttribute), true);
@@ -541,7 +543,7 @@ namespace tattva2.sql
 		}
 
 		/// <summary>
-		/// The parent columns that the child columns reference: the parent's key (paired by name, else by position), or a
+		/// The parent columns that the child columns reference: the parent's key (paired by name, else by position where the parent has no column of those names), or a
 		/// unique parent column of the same name. The child list is narrowed to the paired columns. Null when nothing fits.
 		/// </summary>
 		private static List<ColumnInfo> MatchParent(TableInfo pParent, List<ColumnInfo> pChild)
@@ -551,7 +553,9 @@ namespace tattva2.sql
 			{
 				List<ColumnInfo> lByName = lKeys.Select(k => pChild.Find(c => string.Equals(c.Name, k.Name, StringComparison.OrdinalIgnoreCase))).ToList();
 				if (lByName.All(c => c != null)) { pChild.Clear(); pChild.AddRange(lByName); return lKeys; }
-				if (lKeys.Count == pChild.Count) return lKeys;
+				// By position only where the parent has no column of the child's names.
+				if (lKeys.Count == pChild.Count && !pChild.Any(c => pParent.Columns.Exists(p => string.Equals(p.Name, c.Name, StringComparison.OrdinalIgnoreCase))))
+					return lKeys;
 			}
 			if (pChild.Count == 1)
 			{

@@ -21,7 +21,7 @@ namespace BrileNex.Apps0809.Data
         void MigrateAll();
         void MigrateMany(MigrationItInfo[] pReq);
         MigrationItCmmnInfo GetLastYearCommonDetails();
-        void MigrateSingle(compuTax.Library0708.Mst_Cly_Off pPrevYrClient, BrileNex.ITax0809.Data.Mst_Cly_Group[] lNewGroups);
+        void MigrateSingle(cyraVel.Library0708.Mst_Cly_Off pPrevYrClient, BrileNex.ITax0809.Data.Mst_Cly_Group[] lNewGroups);
     }
 
     [Serializable]

@@ -20,6 +20,15 @@ namespace BrileNex.Apps0809.Data
         public const string colStaff_Cd = "Staff_Cd";
         public const string colPassword = "Password";
 
+        /// <summary>
+        /// Column names as the server's queries name them.
+        /// </summary>
+        public static class eFldStaff
+        {
+            public const string Staff_Cd = colStaff_Cd;
+            public const string Password = colPassword;
+        }
+
         public static readonly Type Type = typeof(Mst_Staff);
 
         [tattva2.sql.InitialData]

@@ -29,6 +29,17 @@ namespace BrileNex.Apps0809.Data
 
         public Session() {}
 
+        /// <summary>
+        /// Column names as the server's queries name them.
+        /// </summary>
+        public static class eFldSession
+        {
+            public const string Tyme = "Tyme";
+            public const string Staff_Id = "Staff_Id";
+            public const string Cust_Id = "Cust_Id";
+            public const string Action = "Action";
+        }
+
         [tattva2.sql.Column(NotNull = true)]
         [tattva2.forms.TextBox(DataUpdate = DataSourceUpdateMode.Never)]
         [Data(20)]

@@ -69,7 +69,7 @@ namespace BrileNex.Apps0809.Data
             {
                 DisconnectFromServer();
                 GetRemotingChannel();
-                string lURI = "tcp://" + IpAddress + ":" + ConstantsApp.PORTNO_REMOTING + "/CYRAVEL_ENTERPRISE_SERVICE";
+                string lURI = "tcp://" + IpAddress + ":" + ConstantsApp.PORTNO_REMOTING + "/" + ConstantsApp.EnterpriseService_RemotingName;
 
                 mEntSrvr = (iService)Activator.GetObject(typeof(iService), lURI);
 

@@ -9,12 +9,9 @@ using System.Windows.Forms;
 
 using BrileNex.ITax0809.Data;
 
-using cs_Fa.Library;
 
 using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.Library;
-using BrileNex.Apps0809.View.Widgets;
-using BrileNex.Apps0809.View;
 
 
 namespace BrileNex.Billg0809.Data {

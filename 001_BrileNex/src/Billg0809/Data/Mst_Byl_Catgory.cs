@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using cs_Billg.App;
 using BrileNex.Apps0809;
 using BrileNex.Apps0809.Data;
 using tattva2;

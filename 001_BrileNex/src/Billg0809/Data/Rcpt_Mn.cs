@@ -9,8 +9,6 @@ using System.Xml.Serialization;
 using cs_Billg.Library;
 using cyraVel.Library0708;
 using cs_Fa.Library0708;
-using cs_Fa.Library0708.Bse;
-using cs_Fa.Library0708.Ui;
 
 namespace BrileNex.Billg0809.Data
 {

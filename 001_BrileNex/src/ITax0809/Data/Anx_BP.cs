@@ -9,7 +9,6 @@ using tattva2.forms;
 using log4net;
 
 using BrileNex.Apps0809.Data;			// For Base Data Classes Reference
-using BrileNex.Apps0809.Interface;		// For Base Interface Reference
 using BrileNex.Apps0809.Library;
 
 namespace BrileNex.ITax0809.Data

@@ -8,7 +8,7 @@ using tattva2.forms;
 using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.Library;
 
-using cyraVel = BrileNex.Apps0809.Data; // migration helpers are localised
+using AppsData = BrileNex.Apps0809.Data; // migration helpers are localised
 
 namespace BrileNex.ITax0809.Data
 {
@@ -18,7 +18,7 @@ namespace BrileNex.ITax0809.Data
 	/// plus Dpr_SCtr. It is updated and deleted with that block by cascade.
 	/// </summary>
 	[TableAttribute(typeof(IT0809), Name = "Anx_Bp_Dpr_Othr"), Serializable]
-	public class Anx_Bp_Dpr_Othr : ICloneable, cyraVel.iCustId
+	public class Anx_Bp_Dpr_Othr : ICloneable, AppsData.iCustId
 	{
 		#region Properties
 

@@ -352,6 +352,14 @@ namespace BrileNex.ITax0809.Data {
 			set { mDedctnST = value; }
 		}
 
+		/// <summary>
+		/// A main row is always sub-module 0; only its Anx_Cg_Othr lines carry a sub-module.
+		/// </summary>
+		public int Cg_SubModule {
+			get { return 0; }
+			set { }
+		}
+
 		#region iparameterobject
 		/// <summary>
 		/// These iParameterObject members return fixed values and ignore what is set, except

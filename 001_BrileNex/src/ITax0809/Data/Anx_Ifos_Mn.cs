@@ -2,7 +2,6 @@ using System;
 using BrileNex.Apps0809.Library;
 using tattva2.sql;
 using tattva2.forms;
-using BrileNex.Library0809;
 using tattva2.csv;
 using System.Data.SqlClient;
 using tattva2;

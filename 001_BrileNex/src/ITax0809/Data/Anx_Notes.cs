@@ -6,7 +6,7 @@ using tattva2.sql;
 using tattva2.forms;
 
 using BrileNex.Apps0809.Data;
-using cyraVel = BrileNex.Apps0809.Data; // migration helpers are localised
+using AppsData = BrileNex.Apps0809.Data; // migration helpers are localised
 
 namespace BrileNex.ITax0809.Data
 {
@@ -16,8 +16,8 @@ namespace BrileNex.ITax0809.Data
 	/// customer by cascade.
 	/// </summary>
 	[TableAttribute(typeof(IT0809), Name = "Anx_Notes"), Serializable]
-	[cyraVel.Migration(typeof(global::cyraVel.Library0708.Anx_Notes))]
-	public class Anx_Notes : cyraVel.iCustId
+	[AppsData.Migration(typeof(global::cyraVel.Library0708.Anx_Notes))]
+	public class Anx_Notes : AppsData.iCustId
 	{
 		#region Construction
 
@@ -41,7 +41,7 @@ namespace BrileNex.ITax0809.Data
 		[ColumnAttribute(Key = true)]
 		[ReferenceAttribute(typeof(Mst_Cly_Off), Update = RefUpdate.Cascade, Delete = RefDelete.Cascade)]
 		[DataAttribute(20, NullValue = -1L)]
-		[cyraVel.MigrationIgnore]
+		[AppsData.MigrationIgnore]
 		public long Cust_Id
 		{ // master key
 			get { return mCust_Id; }
@@ -69,7 +69,7 @@ namespace BrileNex.ITax0809.Data
 		/// </summary>
 		[ColumnAttribute(NotNull = false)]
 		[TextBoxAttribute(DataUpdate = DataSourceUpdateMode.Never, HelpFile = "csHelp0809.chm")]
-		[cyraVel.MigrationValue("Anx_Note_Str")]
+		[AppsData.MigrationValue("Anx_Note_Str")]
 		[DataAttribute(NullValue = "")]
 		public string Anx_Note
 		{ // note for client

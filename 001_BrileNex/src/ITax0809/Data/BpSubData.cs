@@ -8,7 +8,6 @@ using tattva2.sql;
 using tattva2.forms;
 
 using BrileNex.Apps0809.Data;                   // For Base Data Classes Reference
-using BrileNex.Apps0809.Interface;              // For Base Interface Reference
 
 namespace BrileNex.ITax0809.Data
 {

@@ -21,6 +21,14 @@ namespace BrileNex.ITax0809.Data
     [CsData(Alias = "Group")]
     public class Mst_Cly_Group : IComparable
     {
+        /// <summary>
+        /// Column names as the server's queries name them.
+        /// </summary>
+        public static class _
+        {
+            public const string Grp_Id = "Grp_Id";
+        }
+
         /// <summary>Group initial Data values.</summary>
         private static Mst_Cly_Group[] sMstInitialData;
 

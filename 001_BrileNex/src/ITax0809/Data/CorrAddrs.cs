@@ -26,6 +26,23 @@ namespace BrileNex.ITax0809.Data
         public static string[] sCode = { "11", "12", "13", "14", "15" };
         public static string[] sDesc = { "Vol.Before Due Date", "Vol.After Due Date","Notice u/s 142(1)",
                                      "Notice u/s 148","Notice u/s 153A"};
+
+        /// <summary>
+        /// Returns "" for an unknown or null code.
+        /// </summary>
+        public static string GiveDesc(string pCurCd)
+        {
+            string retVal = string.Empty;
+            for (int i = 0; i < sCode.Length; i++)
+            {
+                if (sCode[i].Equals(pCurCd))
+                {
+                    retVal = sDesc[i];
+                    break;
+                }
+            }
+            return retVal;
+        }
     }
     public static class RetFilingSec_FBT
     {

@@ -29,7 +29,7 @@ namespace BrileNex.ITax0809.Data {
 
     private static Type sType = typeof(ParamDataColumnAttribute);
 
-    public ParamDataColumnAttribute(string[] pConfigs) {
+    public ParamDataColumnAttribute(params string[] pConfigs) {
       mConfigs = pConfigs;
     }
 
@@ -132,7 +132,7 @@ namespace BrileNex.ITax0809.Data {
     public ParamDataColumns(Type pType) {
       PropertyInfo[] lProps = pType.GetProperties();
       foreach (PropertyInfo lProp in lProps) {
-        ParamDataColumnAttribute lAttr = (ParamDataColumnAttribute)Utils.AttributeExtract(lProp,
+        ParamDataColumnAttribute lAttr = (ParamDataColumnAttribute)Attribute.GetCustomAttribute(lProp,
                 ParamDataColumnAttribute.Type, true);
         if (null != lAttr) {
           ParamDataColumn lPDC = new ParamDataColumn(lProp, lAttr);

@@ -15,6 +15,15 @@ namespace BrileNex.ITax0809.Data
   [TableAttribute(typeof(IT0809), Name = "Anx_Fnl_Vals")]
   public class Anx_Fnl_Vals : iCustId
   {
+    /// <summary>
+    /// Column names as the server's queries name them.
+    /// </summary>
+    public static class _
+    {
+      public const string Cust_Id = "Cust_Id";
+      public const string Kiy = "Kiy";
+    }
+
     private long mCust_Id = -1L;
     private string mModule = "";
     private string mKiy = "";

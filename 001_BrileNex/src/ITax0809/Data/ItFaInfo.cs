@@ -91,7 +91,7 @@ namespace BrileNex.ITax0809.Data
     /// out. Stored rows with no parameter in the group are dropped. For parameters A, B, C, stored
     /// row B and excluded C, the result is [new A, stored B].
     /// </summary>
-    public static Anx_ItFa[] ConstructGridDisplayData(Anx_ItFa[] pItems, string pPreFix, string[] pPFxCds)
+    public static Anx_ItFa[] ConstructGridDisplayData(Anx_ItFa[] pItems, string pPreFix, params string[] pPFxCds)
     {
       bool lAdd;
       List<Anx_ItFa> ltList = new List<Anx_ItFa>();

@@ -21,6 +21,15 @@ namespace BrileNex.ITax0809.Data
     [Migration(typeof(cyraVel.Library0708.Mst_Cly_Off))]
     public class Mst_Cly_Off : iCustDetails,iCustId
     {
+        /// <summary>
+        /// Column names as the server's queries name them.
+        /// </summary>
+        public static class _
+        {
+            public const string Cust_Id = "Cust_Id";
+            public const string Grp_Id = "Grp_Id";
+        }
+
         #region Assign Cust Details
 
         /// <summary>

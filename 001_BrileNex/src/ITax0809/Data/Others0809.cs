@@ -6,7 +6,6 @@ using tattva2.sql;
 using tattva2.forms;
 
 
-using cs_Fa.Library0708;
 
 
 using BrileNex.Apps0809.Data;
@@ -20,9 +19,7 @@ using System.Data.OleDb;
 using BrileNex.Billg0809.Data;
 using BrileNex.Fa0809.Data;
 
-using cyraVel.Common0708;
 
-using cyraVel.Library0708;
 
 using TattvaData = tattva2.DataAttribute;
 

@@ -36,9 +36,9 @@ namespace BrileNex.ITax0809.Data {
     }
 
     public Parameter(string pP_Code, string pP_Items, string pP_Sections,
-                  string pP_Status, string pP_Fix_Cd, string pP_Edit_Desc,
-                  string pP_Edit_Amt, string pP_Option_YN, string pP_Option_Desc,
-                  string pP_Acc_Option)
+                  string pP_Status, string pP_Fix_Cd = null, string pP_Edit_Desc = null,
+                  string pP_Edit_Amt = null, string pP_Option_YN = null, string pP_Option_Desc = null,
+                  string pP_Acc_Option = null)
       : this(pP_Code, pP_Items, pP_Sections,
                pP_Status, pP_Fix_Cd, pP_Edit_Desc,
                pP_Edit_Amt, pP_Option_YN, pP_Option_Desc,
@@ -201,14 +201,14 @@ namespace BrileNex.ITax0809.Data {
     }
 
     public event EventHandler P_AmountChanged {
-      add { n += value; }
-      remove { n -= value; }
+      add { mChanged += value; }
+      remove { mChanged -= value; }
     }
 
     protected void RaisePAmtChangedEvent() {
       // With no subscribers nothing is raised.
-      if (null != n) {
-        n(this, new EventArgs());
+      if (null != mChanged) {
+        mChanged(this, new EventArgs());
       }
     }
 

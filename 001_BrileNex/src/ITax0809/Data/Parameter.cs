@@ -1236,16 +1236,6 @@ namespace BrileNex.ITax0809.Data
 
     #endregion
 
-    /// <summary>
-    /// These arrays are built from the char constants declared further down. Consts are
-    /// compile-time values, so their later position in the file does not affect this
-    /// initialisation. Each one-element array is created once and shared, for example as the
-    /// argument to string.Split(char[]). readonly protects only the reference, so no caller may
-    /// write into the array.
-    /// </summary>
-    public static readonly char[] DataGridConfigSeparatorArray = {DataGridConfigSeparator};
-		public static readonly char[] SubParamConfigSeparatorArray = {SubParamConfigSeparator};
-		public static readonly char[] SubParamValuesSeparatorArray = {SubParamValuesSeparator};
 		
 		public const string EditAmountNo = "N";
 
@@ -1269,8 +1259,6 @@ namespace BrileNex.ITax0809.Data
 		public const string SubParamFixedValues       = "F";
 		public const string SubParamVariableValues    = "V";
 		
-		//static defined data
-		static Parameter[] sMasterData;
 
 		private string mP_Code;
 		private string mP_Items;
@@ -1285,116 +1273,7 @@ namespace BrileNex.ITax0809.Data
 		private int mOrderField;
 		private System.EventHandler mChanged;
 
-		// The class itself
-		public Parameter()
-	  {
-  	}
-		
 		#region Properties
-			/// <summary>
-			/// This is the primary key, limited to 80 characters; every code constant in this class
-			/// is well under that. No two rows share a code, and it is the constants' string
-			/// values, not their names, that would match it.
-			/// </summary>
-			[tattva2.sql.Field("P_Code",System.Data.SqlDbType.VarChar, 80,KeyFields.Primary)]
-			public string P_Code
-			{
-				get{ return mP_Code;}
-				set{ mP_Code = value;}
-			}
-
-			/// <summary>
-			/// Limited to 8 characters.
-			/// </summary>
-			[tattva2.sql.Field("P_Items",System.Data.SqlDbType.VarChar, 8)]
-			public string P_Items
-			{
-				get{ return mP_Items;}
-				set{ mP_Items = value;}
-			}
-			
-			/// <summary>
-			/// Limited to 32 characters.
-			/// </summary>
-			[tattva2.sql.Field("P_Sections",System.Data.SqlDbType.VarChar, 32)]
-			public string P_Sections
-			{
-				get{ return mP_Sections;}
-				set{ mP_Sections = value;}
-			}
-			
-			/// <summary>
-			/// Limited to 8 characters.
-			/// </summary>
-			[tattva2.sql.Field("P_Status",System.Data.SqlDbType.VarChar, 8)]
-			public string P_Status
-			{
-				get{ return mP_Status;}
-				set{ mP_Status = value;}
-			}
-
-			/// <summary>
-			/// Same 80-character width as P_Code.
-			/// </summary>
-			[tattva2.sql.Field("P_Fix_Cd",System.Data.SqlDbType.VarChar, 80)]
-			public string P_Fix_Cd
-			{
-				get{ return mP_Fix_Cd; }
-				set{ mP_Fix_Cd = value;}
-			}
-
-			/// <summary>
-			/// Limited to 40 characters.
-			/// </summary>
-			[tattva2.sql.Field("P_Edit_Desc",System.Data.SqlDbType.VarChar, 40)]
-			public string P_Edit_Desc
-			{
-				get{ return mP_Edit_Desc;}
-				set{ mP_Edit_Desc = value;}
-			}
-
-			/// <summary>
-			/// Limited to 4 characters.
-			/// </summary>
-			[tattva2.sql.Field("P_Edit_Amt",System.Data.SqlDbType.VarChar, 4)]
-			public string P_Edit_Amt
-			{
-				get{ return mP_Edit_Amt;}
-				set{ mP_Edit_Amt = value;}
-			}
-			
-			/// <summary>
-			/// The attribute names the column "P_Option_Y_N" while the property is P_Option_YN.
-			/// Keep the attribute string as it is if the property is renamed. Limited to 4
-			/// characters.
-			/// </summary>
-			[tattva2.sql.Field("P_Option_Y_N",System.Data.SqlDbType.VarChar, 4)]
-			public string P_Option_YN
-			{
-				get{ return mP_Option_YN;}
-				set{ mP_Option_YN = value;}
-			}
-
-			/// <summary>
-			/// Limited to 40 characters.
-			/// </summary>
-			[tattva2.sql.Field("P_Option_Desc",System.Data.SqlDbType.VarChar, 40)]
-			public string P_Option_Desc
-			{
-				get{ return mP_Option_Desc;}
-				set{ mP_Option_Desc = value;}
-			}
-			
-			/// <summary>
-			/// No length is given here, unlike the other VarChar fields.
-			/// </summary>
-			[tattva2.sql.Field("P_Acc_Option",System.Data.SqlDbType.VarChar)]
-			public string P_Acc_Option
-			{
-				get{ return mP_Acc_Option;}
-				set{ mP_Acc_Option = value;}
-			}
-			
 			/// <summary>
 			/// The backing field is mOrderField, not named after the column. Being an int, it reads
 			/// 0 on any object whose order was never set.

@@ -156,7 +156,7 @@ namespace BrileNex.ITax0809.Data {
     /// <summary>
     /// Missing keys add 0, so a set of absent keys sums to 0.
     /// </summary>
-    public static double PickAllStoredFnlValue(Dictionary<string, Anx_Fnl_Vals>  htStoredFnlValues, string[] sKys) {
+    public static double PickAllStoredFnlValue(Dictionary<string, Anx_Fnl_Vals>  htStoredFnlValues, params string[] sKys) {
       double lRetVal = 0;
 
       foreach (string sKy in sKys) {

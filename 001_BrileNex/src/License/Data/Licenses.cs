@@ -11,9 +11,6 @@ using tattva2.forms;
 using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.Library;
 using cyraVel.Library0708;
-using cs_Fa.Library0708.SysReports;
-using abstraction=Abstraction.Reporting;
-using Abstraction.Reporting.CrystalReports;
 
 namespace BrileNex.License.Data
 {		
@@ -124,7 +121,6 @@ namespace BrileNex.License.Data
 
 		public bool Valid { 
 			get { 
-				Processor pProc = new Processor("cpu0");
 				return Keys.Length>0 && Keys[0].ClientCount > 0;
 			} 
 		}

@@ -5,7 +5,6 @@ using tattva2;
 using tattva2.sql;
 using tattva2.csv;
 using tattva2.forms;
-using BrileNex.ITax0809.Data.Library;
 using BrileNex.ITax0809.Data;
 using DataSourceUpdateMode = System.Windows.Forms.DataSourceUpdateMode;
 

@@ -5,7 +5,6 @@ using tattva2.sql;
 using tattva2.forms;
 using tattva2.csv;
 using BrileNex.Apps0809.Library;
-using BrileNex.Apps0809.Ui;
 using BrileNex.ITax0809.Data;
 
 namespace BrileNex.eTds0809.Data

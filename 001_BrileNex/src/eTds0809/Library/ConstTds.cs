@@ -81,6 +81,6 @@ namespace BrileNex.eTds0809.Library
     /// Values are implicit, 0 to 5 by position (C1 is 0, CNCL is 5), so reordering the members
     /// changes them.
     /// </summary>
-    internal enum eTds_RvsdMode { C1, C2, C3, C5, C9, CNCL }
+    internal enum eTds_RvsdMode { C1, C2, C3, C5, C9, CNCL, NONE }
     #endregion
 }

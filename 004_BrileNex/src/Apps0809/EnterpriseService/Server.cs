@@ -57,12 +57,12 @@ namespace BrileNex.Apps0809.EnterpriseService
             sLogger.Info("Starting server");
             try
             {
-                mServerState = ServerState.Starting;
+                mServerState = ServerState.Init;
 
 
                 Init();
 
-                mServerState = ServerState.Up;
+                mServerState = ServerState.Started;
                 sLogger.Info("===>  SERVER IS UP !!! !!!");
             }
             catch (System.Exception exc)
@@ -75,7 +75,7 @@ namespace BrileNex.Apps0809.EnterpriseService
 
         protected virtual void Init()
         {
-            mServerState = ServerState.Starting;
+            mServerState = ServerState.Init;
 
             UtilsApp.CreatePathsServer();
             InitDatabase();
@@ -85,7 +85,7 @@ namespace BrileNex.Apps0809.EnterpriseService
             InitRemoting();
 
             Integrity();
-            mServerState = ServerState.Up;
+            mServerState = ServerState.Started;
         }
 
         #endregion
@@ -214,7 +214,7 @@ namespace BrileNex.Apps0809.EnterpriseService
                 RemotingConfiguration.CustomErrorsMode = CustomErrorsModes.Off;
                 RemotingConfiguration.Configure(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, false);
                 GetRemotingChannel();
-                RemotingConfiguration.RegisterWellKnownServiceType(typeof(RemoteServer), "COMPUTAX_ENTERPRISE_SERVICE", WellKnownObjectMode.Singleton);
+                RemotingConfiguration.RegisterWellKnownServiceType(typeof(RemoteServer), ConstantsApp.EnterpriseService_RemotingName, WellKnownObjectMode.Singleton);
             }
             catch (Exception exc)
             {
@@ -318,7 +318,7 @@ namespace BrileNex.Apps0809.EnterpriseService
         /// <summary>
         /// Server State – (Not) Running or  state of currentness
         /// </summary>
-        ServerState mServerState = ServerState.NotYetStarted;
+        ServerState mServerState = ServerState.Stopped;
         
         
         /// <summary>

@@ -194,9 +194,10 @@ namespace BrileNex.Apps0809.Library
         #region  Paths
         public static readonly string FileHelpChm = "csHelp" + ConstantsYears.YearShort + ".chm";
         /// <summary>
-        /// Path of the current EXE
+        /// Path of the current EXE (the folder of this DLL, which lies beside it: under mono-service
+        /// Application.StartupPath names the host's folder instead)
         /// </summary>
-        public static readonly string PathAppHome = System.Windows.Forms.Application.StartupPath;
+        public static readonly string PathAppHome = System.IO.Path.GetDirectoryName(typeof(ConstantsPath).Assembly.Location);
 
         /// <summary>
         /// Path of the base folder common to EXE and this DLL

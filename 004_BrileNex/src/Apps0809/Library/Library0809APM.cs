@@ -172,7 +172,7 @@ namespace BrileNex.Apps0809.Library
                 return true;
             }
         }
-        public static bool hasContent(Control ctl)
+        public static bool hasContent(this Control ctl)
         {
             bool bRetval = false;
             // Exact type comparison, so a control derived from TextBox or ComboBox matches neither
@@ -255,7 +255,7 @@ namespace BrileNex.Apps0809.Library
         /// and that last digit decides. E.g. 2.125 at scale 2 becomes 2125, end digit 5, so 2130,
         /// returning 2.13. Digits beyond iScale+1 are cut off, so 2.1249 gives 2.12.
         /// </summary>
-        public static double Rounding(double dValue, int iScale)
+        public static double Rounding(this double dValue, int iScale)
         {   // Standard library does *wrong* rounding, e.g. MidpointRounding.Toward zero for MS Excel's Roundup
             double Pow = Math.Pow(10, iScale + 1);
             dValue = Math.Floor(dValue * Pow);
@@ -266,21 +266,28 @@ namespace BrileNex.Apps0809.Library
         }
 
         /// <summary>
+        /// Indian grouping (two commas, e.g. 12,34,567), zero as "0", negatives with a leading minus.
+        /// </summary>
+        public static string Num2Pic(this object oVal)
+        {
+            return Num2Pic(oVal, 2);
+        }
+        /// <summary>
         /// Defaults: zero printed as "0" and negatives with a leading minus.
         /// </summary>
-        public static string Num2Pic(object oVal, int iNoOfComa)
+        public static string Num2Pic(this object oVal, int iNoOfComa)
         {
             return Num2Pic(oVal, iNoOfComa, eZeroStyle.Zero, eNegativeStyle.Dash);
         }
-        public static string Num2Pic(object oVal, int iNoOfComa, eZeroStyle zs)
+        public static string Num2Pic(this object oVal, int iNoOfComa, eZeroStyle zs)
         {
             return Num2Pic(oVal, iNoOfComa, zs, eNegativeStyle.Dash);
         }
-        public static string Num2Pic(object oVal, int iNoOfComa, eNegativeStyle ns)
+        public static string Num2Pic(this object oVal, int iNoOfComa, eNegativeStyle ns)
         {
             return Num2Pic(oVal, iNoOfComa, eZeroStyle.Zero, ns);
         }
-        public static string Num2Pic(object oVal, int iNoOfComa, eZeroStyle zs, eNegativeStyle ns)
+        public static string Num2Pic(this object oVal, int iNoOfComa, eZeroStyle zs, eNegativeStyle ns)
         {
             // The zero and sign tests run on the formatted text, so a value that rounds to 0, such
             // as 0.4 with no decimals, takes the zero style.
@@ -316,22 +323,22 @@ namespace BrileNex.Apps0809.Library
             return pRet;
         }
 
-        public static string Num2Pic(object oVal, int iNoOfComa, int iDecimal)
+        public static string Num2Pic(this object oVal, int iNoOfComa, int iDecimal)
         {
             return Num2Pic(oVal, iNoOfComa, iDecimal, eZeroStyle.Zero, eNegativeStyle.Dash);
         }
-        public static string Num2Pic(object oVal, int iNoOfComa, int iDecimal, eZeroStyle zs)
+        public static string Num2Pic(this object oVal, int iNoOfComa, int iDecimal, eZeroStyle zs)
         {
             return Num2Pic(oVal, iNoOfComa, iDecimal, zs, eNegativeStyle.Dash);
         }
-        public static string Num2Pic(object oVal, int iNoOfComa, int iDecimal, eNegativeStyle ns)
+        public static string Num2Pic(this object oVal, int iNoOfComa, int iDecimal, eNegativeStyle ns)
         {
             return Num2Pic(oVal, iNoOfComa, iDecimal, eZeroStyle.Zero, ns);
         }
         /// <summary>
         /// Same as the four-argument form, with iDecimal passed on to inIndianKrncy.
         /// </summary>
-        public static string Num2Pic(object oVal, int iNoOfComa, int iDecimal, eZeroStyle zs, eNegativeStyle ns)
+        public static string Num2Pic(this object oVal, int iNoOfComa, int iDecimal, eZeroStyle zs, eNegativeStyle ns)
         {
             string pRet = inIndianKrncy( FormatHelper.hasPrintContent(oVal.ToString()), iNoOfComa, iDecimal);
             double dRetVal = System.Convert.ToDouble(pRet);
@@ -529,7 +536,7 @@ namespace BrileNex.Apps0809.Library
         /// Rounds the double to four decimals before the decimal comparison, so 0.1 + 0.2 matches
         /// 0.3m.
         /// </summary>
-        public static bool CheckExactValue(double dblvalue, decimal exactVal)
+        public static bool CheckExactValue(this double dblvalue, decimal exactVal = 0)
         {
             return (exactVal.Equals(Convert.ToDecimal(Math.Round(dblvalue, 4))));
         }

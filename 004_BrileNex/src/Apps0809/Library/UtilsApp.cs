@@ -492,7 +492,7 @@ namespace BrileNex.Apps0809.Library
             return lList;
         }
 
-        public static ArrayList StringPairs(string[] text, object[] value, bool bBlank, object pBlankValue)
+        public static ArrayList StringPairs(string[] text, object[] value, bool bBlank, object pBlankValue = null)
         {
             ArrayList lList = new ArrayList();
             StringPairs(text, value, bBlank, pBlankValue, lList);

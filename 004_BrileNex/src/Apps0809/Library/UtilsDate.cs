@@ -72,7 +72,7 @@ namespace BrileNex.Apps0809.Library
 		/// pYearMode 1 checks the current financial year; any other value checks the next one. The
 		/// start is inclusive and the end exclusive.
 		/// </summary>
-		public static bool DateInFinYearRange(DateTime lDate, int pYearMode)
+		public static bool DateInFinYearRange(this DateTime lDate, int pYearMode)
 		{
             DateTime lFYrStartDt;
             DateTime lFYrEndDt;
@@ -187,11 +187,11 @@ namespace BrileNex.Apps0809.Library
 		#endregion
 
 		#region helper methods
-        public static string ValidStringDate(string pDateStr)
+        public static string ValidStringDate(this string pDateStr)
         {
             return (DateFormatUI_ddmmyyyy == pDateStr) ? String.Empty : pDateStr;
         }
-        public static bool HasDate(DateTime pDate)
+        public static bool HasDate(this DateTime pDate)
         {
             return (!DateBad.Equals(pDate) && !DateFormatUI_ddmmyyyy.Equals(pDate));
         }
@@ -236,12 +236,12 @@ namespace BrileNex.Apps0809.Library
 			return retStr;
 		}
                 
-        public static string DateTo_ddmmyyyy(DateTime pDate)
+        public static string DateTo_ddmmyyyy(this DateTime pDate)
         {
             return DateTo_ddmmyyyy(pDate, false);
         }
 
-        public static string DateTo_ddmmyyyy(DateTime pDate, bool pBlank)
+        public static string DateTo_ddmmyyyy(this DateTime pDate, bool pBlank)
         {
             string retStr = DateToString(pDate, DateFormat_ddmmyyyy);
             retStr = ((pBlank && retStr == DateFormatUI_ddmmyyyy) ? "" : retStr);

@@ -29,7 +29,7 @@ namespace BrileNex.Apps0809.Library
         /// </summary>
         /// <param name="pString"></param>
         /// <returns></returns>
-        public static string ReplaceDosWithSqlWildCardChars ( string pString)
+        public static string ReplaceDosWithSqlWildCardChars ( this string pString)
         {
             StringBuilder sb = new StringBuilder(pString);
             // Maps DOS wildcards to SQL LIKE wildcards, e.g. "AB*?" becomes "AB%_". A % or _
@@ -49,12 +49,12 @@ namespace BrileNex.Apps0809.Library
             return Regex.Replace(pString, "(?<!\r)\n", NewLineStr);
         }
 
-        public static bool HasContent(string pString)
+        public static bool HasContent(this string pString)
         {
             // Null, empty and whitespace-only strings all count as having no content.
             return (pString != null) && !String.Empty.Equals(pString.Trim());
         }
-        public static bool HasDate(string pString)
+        public static bool HasDate(this string pString)
         {
             bool bHasDate = false;
             if (HasContent(pString) && !pString.Equals(UtilsDate.DateFormatUI_ddmmyyyy))

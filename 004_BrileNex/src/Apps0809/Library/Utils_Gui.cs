@@ -123,7 +123,7 @@ namespace BrileNex.Apps0809.Library
 
         #region SetFormProperties
 
-        public static void SetFormProperties(Form pForm, Color pFormBackKlr, Font pFont, string pImgNme)
+        public static void SetFormProperties(Form pForm, Color pFormBackKlr, Font pFont = null, string pImgNme = null)
         {
             if (pFont != null)
             {
@@ -163,7 +163,7 @@ namespace BrileNex.Apps0809.Library
         #endregion
         #region SetTabPgKlr
 
-        public static void SetTabPgKlr(TabPage[] pTPg, Color tPgBackKlr, string pImgFylNm)
+        public static void SetTabPgKlr(TabPage[] pTPg, Color tPgBackKlr, string pImgFylNm = null)
         {
             for (int i = 0; i < pTPg.Length; i++)
             {

@@ -342,7 +342,7 @@ namespace BrileNex.Apps0809.Services
         /// <param name="pCustId"></param>
         /// <param name="pModule"></param>
         /// <returns></returns>
-        protected internal object FindByCustIdModule<T>(iExecutor exe, System.Type pType, long pCustId, string pModule)
+        protected internal T[] FindByCustIdModule<T>(iExecutor exe, System.Type pType, long pCustId, string pModule)
             where T : new()
         {
             return exe.RowMgr.Select<T>(GetFindByCustIdModuleSelector<T>(exe, pCustId, pModule));
@@ -354,7 +354,7 @@ namespace BrileNex.Apps0809.Services
         /// <param name="exe"></param>
         /// <param name="pCategs"></param>
         /// <returns></returns>
-        protected internal Mst_Partic[] FindMstParticNotesByModule(iExecutor exe, int[] pCategs)
+        protected internal Mst_Partic[] FindMstParticNotesByModule(iExecutor exe, params int[] pCategs)
         {
             iTable lTblMasterPar = exe.TableMgr.Table<Mst_Partic>();
             iSelect lMasterParMulti = exe.RowMgr.Selector<Mst_Partic>();

@@ -9,7 +9,6 @@ using tattva2;
 using BrileNex.ITax0809.Data;
 using BrileNex.Apps0809.Library;
 using BrileNex.Apps0809.Data;
-using compuTax.Library0708;
 using log4net;
 
 namespace BrileNex.Apps0809.Services

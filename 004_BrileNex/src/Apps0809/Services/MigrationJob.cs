@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using BrileNex.ITax0809.Data;
 using BrileNex.Apps0809.Library;
 using BrileNex.Apps0809.Data;
-using compuTax.Library0708;
 using log4net;
 using cs_Fa.Library0708;
 
@@ -105,7 +104,7 @@ namespace BrileNex.Apps0809.Services
                 for (int jj = ii; jj < (ii + xKeep) && jj < oldCmnInfo.Clients.Length; jj++)
                 {
                     cs_Fa.Library0708.MigrationItInfo itMigr = new cs_Fa.Library0708.MigrationItInfo();
-                    compuTax.Library0708.Mst_Cly_Off oldClient = oldCmnInfo.Clients[jj];
+                    cyraVel.Library0708.Mst_Cly_Off oldClient = oldCmnInfo.Clients[jj];
                     itMigr.CustId_Old = oldClient.Cust_Id;
                     itMigr.CustCd_Old = oldClient.Cust_Cd;
 					itMigr.MigrAnxNotes=mPickAnxMigr;
@@ -182,7 +181,7 @@ namespace BrileNex.Apps0809.Services
         /// </summary>
         /// <param name="pPrevYrClient"></param>
         /// <param name="lNewGroups"></param>
-        public void MigrateSingle(compuTax.Library0708.Mst_Cly_Off pPrevYrClient, BrileNex.ITax0809.Data.Mst_Cly_Group[] lNewGroups)
+        public void MigrateSingle(cyraVel.Library0708.Mst_Cly_Off pPrevYrClient, BrileNex.ITax0809.Data.Mst_Cly_Group[] lNewGroups)
         {
             sLogger.Info(@"Starting Single Migration");
             cs_Fa.Library0708.MigrationItInfo lItMigr = new cs_Fa.Library0708.MigrationItInfo();

@@ -1,4 +1,4 @@
-using compuTax.Library0708;
+using cyraVel.Library0708;
 using BrileNex.Apps0809.Library;
 using cs_Fa.Library0708;
 using BrileNex.ITax0809.Data;

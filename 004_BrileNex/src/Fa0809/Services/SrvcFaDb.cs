@@ -571,7 +571,7 @@ namespace BrileNex.Fa0809.Services
       // The clones have to be taken after SortByDate, so that index i refers to the same voucher
       // in both lists.
       Data.FaClyTransColl aOrigClyTrans = new Data.FaClyTransColl();
-      Apps0809.Library.UtilsGeneral.CopyArrayItemClonesToList<Data.Fa_Cly_Tran_Mn>
+      Apps0809.Library.UtilsGeneral.CopyArrayItemClonesToList
         (aOrigClyTrans, aClyTrans.ToArray());
 
       // update along that direction with temporary numbers that can't conflict

@@ -44,7 +44,7 @@ namespace BrileNex.ITax0809.Library
     /// <summary>
     /// Taxpayer status table with lookups; code, indx and text are column indexes into status.
     /// </summary>
-    internal class Status
+    internal static class Status
     {
         public const int code = 0;
         public const int indx = 1;
@@ -93,7 +93,7 @@ namespace BrileNex.ITax0809.Library
         /// The first row whose index letter matches wins, e.g. "I" gives "01-Individual"; an
         /// unknown letter gives "".
         /// </summary>
-        public static string GetStatusCdTxt(string sStatNdx)    // from Status to Status Text
+        public static string GetStatusCdTxt(this string sStatNdx)    // from Status to Status Text
         {
             for (int cnt = 0; cnt < status.GetLength(0); cnt++)
             {
@@ -104,7 +104,7 @@ namespace BrileNex.ITax0809.Library
             }
             return "";
         }
-        public static string GetStatusTxt(string sStatNdx)    // from Status to Status Text
+        public static string GetStatusTxt(this string sStatNdx)    // from Status to Status Text
         {
             for (int cnt = 0; cnt < status.GetLength(0); cnt++)
             {

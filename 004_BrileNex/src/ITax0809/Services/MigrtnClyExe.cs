@@ -4,7 +4,7 @@ using BrileNex.ITax0809.Data;
 using BrileNex.Apps0809.Data;
 using tattva2.sql;
 using cs_Fa.Library0708;
-using compuTax.Library0708;
+using cyraVel.Library0708;
 using compuTax.Reports0708.old;
 using log4net;
 using BrileNex.Apps0809.Library;
@@ -86,12 +86,12 @@ namespace BrileNex.ITax0809.Services
             foreach(BrileNex.ITax0809.Data.Mst_Cly_Group group in mNewCmnInfo.ClyM_Grp)
                 dicGrp[group.Grp_Code] = group;
             
-            IMigrateType<compuTax.Library0708.Mst_Cly_Off, BrileNex.ITax0809.Data.Mst_Cly_Off> mgrt1 =
-                MigrationBuilder.Value.GetMigrateType<compuTax.Library0708.Mst_Cly_Off, BrileNex.ITax0809.Data.Mst_Cly_Off>();
+            IMigrateType<cyraVel.Library0708.Mst_Cly_Off, BrileNex.ITax0809.Data.Mst_Cly_Off> mgrt1 =
+                MigrationBuilder.Value.GetMigrateType<cyraVel.Library0708.Mst_Cly_Off, BrileNex.ITax0809.Data.Mst_Cly_Off>();
             BrileNex.ITax0809.Data.Mst_Cly_Off clyOff = mgrt1.Migrate(this.mOldClyData.ClyM_Data, null);
 
             // 03. Cly Return
-            clyOff.ClyReturn = MigrationBuilder.Value.GetMigrateType<compuTax.Library0708.Mst_Cly_Ret, BrileNex.ITax0809.Data.Mst_Cly_Ret>().
+            clyOff.ClyReturn = MigrationBuilder.Value.GetMigrateType<cyraVel.Library0708.Mst_Cly_Ret, BrileNex.ITax0809.Data.Mst_Cly_Ret>().
                 Migrate(this.mOldClyData.ClyM_Data.ClyReturn, null);
             // Due-date month 10 becomes 9. Any month other than 9 then gets day 31. A due date in
             // October or September becomes 30 Sep 2008, and one in July becomes 31 Jul 2008.
@@ -112,7 +112,7 @@ namespace BrileNex.ITax0809.Services
             clyOff.ClyReturn.First_Assmt = 1;
 
             // 04. Cly Misc.
-            clyOff.ClyMisc = MigrationBuilder.Value.GetMigrateType<compuTax.Library0708.Mst_Cly_Misc, BrileNex.ITax0809.Data.Mst_Cly_Misc>().
+            clyOff.ClyMisc = MigrationBuilder.Value.GetMigrateType<cyraVel.Library0708.Mst_Cly_Misc, BrileNex.ITax0809.Data.Mst_Cly_Misc>().
                 Migrate(this.mOldClyData.ClyM_Data.ClyMisc, null);
             // Receipt, refund and filing details belong to the year just closed, so they are reset
             // to blank or DateBad.
@@ -127,14 +127,14 @@ namespace BrileNex.ITax0809.Services
             clyOff.ClyMisc.Rvsd_Rcpt_Dt = UtilsDate.DateBad;
 
             // 04. Cly Personal.
-            clyOff.ClyPersonal = MigrationBuilder.Value.GetMigrateType<compuTax.Library0708.Mst_Cly_Prsnl, BrileNex.ITax0809.Data.Mst_Cly_Prsnl>().
+            clyOff.ClyPersonal = MigrationBuilder.Value.GetMigrateType<cyraVel.Library0708.Mst_Cly_Prsnl, BrileNex.ITax0809.Data.Mst_Cly_Prsnl>().
                 Migrate(this.mOldClyData.ClyM_Data.ClyPersonal, null);
 
             // 05. Cly AO
             clyOff.ClyAo = new BrileNex.ITax0809.Data.Mst_Cly_AO();
             // AO details start empty instead of being migrated.
             clyOff.ClyAoN = new BrileNex.ITax0809.Data.Mst_Cly_AoN();
-            clyOff.AnxNotes = MigrationBuilder.Value.GetMigrateType<compuTax.Library0708.Anx_Notes, BrileNex.ITax0809.Data.Anx_Notes>().
+            clyOff.AnxNotes = MigrationBuilder.Value.GetMigrateType<cyraVel.Library0708.Anx_Notes, BrileNex.ITax0809.Data.Anx_Notes>().
                 Migrate(this.mOldClyData.ClyM_AnxNotes, null);
 
             // 06. Cly Grp+Cat
@@ -151,7 +151,7 @@ namespace BrileNex.ITax0809.Services
             }
 
             List<BrileNex.ITax0809.Data.Mst_Cly_Category> lot = new List<BrileNex.ITax0809.Data.Mst_Cly_Category>();
-            foreach (compuTax.Library0708.Mst_Cly_Group group in this.mOldClyData.ClyM_Categ)
+            foreach (cyraVel.Library0708.Mst_Cly_Group group in this.mOldClyData.ClyM_Categ)
             {
                 clyGrp = null;
                 // A category whose group code has no match in the new groups is skipped.
@@ -174,10 +174,10 @@ namespace BrileNex.ITax0809.Services
         private void Migrt_ClyGi()
         {
             List<BrileNex.ITax0809.Data.Mst_Cly_Gi> lotGi = new List<BrileNex.ITax0809.Data.Mst_Cly_Gi>();
-            IMigrateType<compuTax.Library0708.Mst_Cly_Gi, BrileNex.ITax0809.Data.Mst_Cly_Gi> mgrt =
-                MigrationBuilder.Value.GetMigrateType<compuTax.Library0708.Mst_Cly_Gi, BrileNex.ITax0809.Data.Mst_Cly_Gi>();
+            IMigrateType<cyraVel.Library0708.Mst_Cly_Gi, BrileNex.ITax0809.Data.Mst_Cly_Gi> mgrt =
+                MigrationBuilder.Value.GetMigrateType<cyraVel.Library0708.Mst_Cly_Gi, BrileNex.ITax0809.Data.Mst_Cly_Gi>();
 
-            foreach (compuTax.Library0708.Mst_Cly_Gi gi in this.mOldClyData.ClyM_Gi)
+            foreach (cyraVel.Library0708.Mst_Cly_Gi gi in this.mOldClyData.ClyM_Gi)
             {
                 BrileNex.ITax0809.Data.Mst_Cly_Gi giNew = mgrt.Migrate(gi, null);
                 giNew.Cust_Id = NewClientId;
@@ -212,9 +212,9 @@ namespace BrileNex.ITax0809.Services
         private void Migrt_HpSop()
         {
             List<BrileNex.ITax0809.Data.Anx_Hp_Mn> lotHps = new List<BrileNex.ITax0809.Data.Anx_Hp_Mn>();
-            IMigrateType<compuTax.Library0708.Anx_Hp_Mn, BrileNex.ITax0809.Data.Anx_Hp_Mn> mgrt1 =
-                MigrationBuilder.Value.GetMigrateType<compuTax.Library0708.Anx_Hp_Mn, BrileNex.ITax0809.Data.Anx_Hp_Mn>();
-            foreach (compuTax.Library0708.Anx_Hp_Mn hps in mOldClyData.Hp_SopMn)
+            IMigrateType<cyraVel.Library0708.Anx_Hp_Mn, BrileNex.ITax0809.Data.Anx_Hp_Mn> mgrt1 =
+                MigrationBuilder.Value.GetMigrateType<cyraVel.Library0708.Anx_Hp_Mn, BrileNex.ITax0809.Data.Anx_Hp_Mn>();
+            foreach (cyraVel.Library0708.Anx_Hp_Mn hps in mOldClyData.Hp_SopMn)
             {
                 BrileNex.ITax0809.Data.Anx_Hp_Mn hps_new = mgrt1.Migrate(hps, null);
                 hps_new.Cust_Id = NewClientId;
@@ -235,7 +235,7 @@ namespace BrileNex.ITax0809.Services
 
         private void Migrt_BpDprctn()
         {
-            compuTax.Library0708.BpInfo lotBp = new compuTax.Library0708.BpInfo();
+            cyraVel.Library0708.BpInfo lotBp = new cyraVel.Library0708.BpInfo();
             lotBp.BpsMn = mOldClyData.BpMn;
             lotBp.AddDpr(mOldClyData.BpDprMn, mOldClyData.BpDprOthr);
             // DprBlkCalcultn decides which business and depreciation rows carry over. Only names,
@@ -244,7 +244,7 @@ namespace BrileNex.ITax0809.Services
             DprBlkCalcultn dprBlk = new DprBlkCalcultn(lotBp);
 
             List<BrileNex.ITax0809.Data.Anx_BP_Mn> lotBp_new = new List<BrileNex.ITax0809.Data.Anx_BP_Mn>();
-            foreach (compuTax.Library0708.Anx_BP_Mn bp in dprBlk.BpMn2Save)
+            foreach (cyraVel.Library0708.Anx_BP_Mn bp in dprBlk.BpMn2Save)
             {
                 BrileNex.ITax0809.Data.Anx_BP_Mn bp_new = new BrileNex.ITax0809.Data.Anx_BP_Mn();
                 bp_new.Cust_Id = this.NewClientId;
@@ -255,7 +255,7 @@ namespace BrileNex.ITax0809.Services
             }
 
             List<BrileNex.ITax0809.Data.Anx_Bp_Dpr_Mn> lotBpDpr_new = new List<BrileNex.ITax0809.Data.Anx_Bp_Dpr_Mn>();
-            foreach (compuTax.Library0708.Anx_Bp_Dpr_Mn bp in dprBlk.DprMn2Save)
+            foreach (cyraVel.Library0708.Anx_Bp_Dpr_Mn bp in dprBlk.DprMn2Save)
             {
                 BrileNex.ITax0809.Data.Anx_Bp_Dpr_Mn bp_new = new BrileNex.ITax0809.Data.Anx_Bp_Dpr_Mn();
                 bp_new.Cust_Id = this.NewClientId;
@@ -284,9 +284,9 @@ namespace BrileNex.ITax0809.Services
         private void Migrt_PtnrBenf_Dtls()
         {
             List<BrileNex.ITax0809.Data.Anx_Ptnr_Benf_Mn> lotPb = new List<BrileNex.ITax0809.Data.Anx_Ptnr_Benf_Mn>();
-            IMigrateType<compuTax.Library0708.Anx_Ptnr_Benf_Mn, BrileNex.ITax0809.Data.Anx_Ptnr_Benf_Mn> mgrt1 =
-                MigrationBuilder.Value.GetMigrateType<compuTax.Library0708.Anx_Ptnr_Benf_Mn, BrileNex.ITax0809.Data.Anx_Ptnr_Benf_Mn>();
-            foreach (compuTax.Library0708.Anx_Ptnr_Benf_Mn pb in mOldClyData.BpPbMn)
+            IMigrateType<cyraVel.Library0708.Anx_Ptnr_Benf_Mn, BrileNex.ITax0809.Data.Anx_Ptnr_Benf_Mn> mgrt1 =
+                MigrationBuilder.Value.GetMigrateType<cyraVel.Library0708.Anx_Ptnr_Benf_Mn, BrileNex.ITax0809.Data.Anx_Ptnr_Benf_Mn>();
+            foreach (cyraVel.Library0708.Anx_Ptnr_Benf_Mn pb in mOldClyData.BpPbMn)
             {
                 BrileNex.ITax0809.Data.Anx_Ptnr_Benf_Mn hps_new = null;
                 hps_new = mgrt1.Migrate(pb, null);
@@ -311,9 +311,9 @@ namespace BrileNex.ITax0809.Services
         private void Migrt_CgNxtYr()
         {
             List<BrileNex.ITax0809.Data.Anx_Cg_Mn> lotCg = new List<BrileNex.ITax0809.Data.Anx_Cg_Mn>();
-            IMigrateType<compuTax.Library0708.Anx_Cg_Mn, BrileNex.ITax0809.Data.Anx_Cg_Mn> mgrt1 =
-                MigrationBuilder.Value.GetMigrateType<compuTax.Library0708.Anx_Cg_Mn, BrileNex.ITax0809.Data.Anx_Cg_Mn>();
-            foreach (compuTax.Library0708.Anx_Cg_Mn cg in mOldClyData.CgMn)
+            IMigrateType<cyraVel.Library0708.Anx_Cg_Mn, BrileNex.ITax0809.Data.Anx_Cg_Mn> mgrt1 =
+                MigrationBuilder.Value.GetMigrateType<cyraVel.Library0708.Anx_Cg_Mn, BrileNex.ITax0809.Data.Anx_Cg_Mn>();
+            foreach (cyraVel.Library0708.Anx_Cg_Mn cg in mOldClyData.CgMn)
             {
                 BrileNex.ITax0809.Data.Anx_Cg_Mn cg_new = mgrt1.Migrate(cg, null);
                 cg_new.Cust_Id = this.NewClientId;
@@ -324,9 +324,9 @@ namespace BrileNex.ITax0809.Services
             }
 
             List<BrileNex.ITax0809.Data.Anx_Cg_Othr> lotCgOthr = new List<BrileNex.ITax0809.Data.Anx_Cg_Othr>();
-            IMigrateType<compuTax.Library0708.Anx_Cg_Othr, BrileNex.ITax0809.Data.Anx_Cg_Othr> mgrt2 =
-                MigrationBuilder.Value.GetMigrateType<compuTax.Library0708.Anx_Cg_Othr, BrileNex.ITax0809.Data.Anx_Cg_Othr>();
-            foreach (compuTax.Library0708.Anx_Cg_Othr cgoth in mOldClyData.CgOthr)
+            IMigrateType<cyraVel.Library0708.Anx_Cg_Othr, BrileNex.ITax0809.Data.Anx_Cg_Othr> mgrt2 =
+                MigrationBuilder.Value.GetMigrateType<cyraVel.Library0708.Anx_Cg_Othr, BrileNex.ITax0809.Data.Anx_Cg_Othr>();
+            foreach (cyraVel.Library0708.Anx_Cg_Othr cgoth in mOldClyData.CgOthr)
             {
                 BrileNex.ITax0809.Data.Anx_Cg_Othr cgothr_new = mgrt2.Migrate(cgoth, null);
                 cgothr_new.Cust_Id = this.NewClientId;
@@ -348,9 +348,9 @@ namespace BrileNex.ITax0809.Services
         private void Migrt_IfosNSc()
         {
             List<BrileNex.ITax0809.Data.Anx_Ifos_Mn> lotNsc = new List<BrileNex.ITax0809.Data.Anx_Ifos_Mn>();
-            IMigrateType<compuTax.Library0708.Anx_Ifos_Mn, BrileNex.ITax0809.Data.Anx_Ifos_Mn> mgrt1 =
-                MigrationBuilder.Value.GetMigrateType<compuTax.Library0708.Anx_Ifos_Mn, BrileNex.ITax0809.Data.Anx_Ifos_Mn>();
-            foreach (compuTax.Library0708.Anx_Ifos_Mn nsc in mOldClyData.Ifos)
+            IMigrateType<cyraVel.Library0708.Anx_Ifos_Mn, BrileNex.ITax0809.Data.Anx_Ifos_Mn> mgrt1 =
+                MigrationBuilder.Value.GetMigrateType<cyraVel.Library0708.Anx_Ifos_Mn, BrileNex.ITax0809.Data.Anx_Ifos_Mn>();
+            foreach (cyraVel.Library0708.Anx_Ifos_Mn nsc in mOldClyData.Ifos)
             {
                 BrileNex.ITax0809.Data.Anx_Ifos_Mn nsc_new = mgrt1.Migrate(nsc, null);
                 nsc_new.Cust_Id = NewClientId;
@@ -374,9 +374,9 @@ namespace BrileNex.ITax0809.Services
         private void Migrt_AnxNotes()
         {
             List<BrileNex.ITax0809.Data.Anx_Notes> lotNsc = new List<BrileNex.ITax0809.Data.Anx_Notes>();
-            IMigrateType<compuTax.Library0708.Anx_Notes, BrileNex.ITax0809.Data.Anx_Notes> mgrt1 =
-                MigrationBuilder.Value.GetMigrateType<compuTax.Library0708.Anx_Notes, BrileNex.ITax0809.Data.Anx_Notes>();
-            foreach (compuTax.Library0708.Anx_Notes nsc in mOldClyData.AnxNotes)
+            IMigrateType<cyraVel.Library0708.Anx_Notes, BrileNex.ITax0809.Data.Anx_Notes> mgrt1 =
+                MigrationBuilder.Value.GetMigrateType<cyraVel.Library0708.Anx_Notes, BrileNex.ITax0809.Data.Anx_Notes>();
+            foreach (cyraVel.Library0708.Anx_Notes nsc in mOldClyData.AnxNotes)
             {
                 BrileNex.ITax0809.Data.Anx_Notes nsc_new = mgrt1.Migrate(nsc, null);
                 nsc_new.Cust_Id = NewClientId;
@@ -396,9 +396,9 @@ namespace BrileNex.ITax0809.Services
         private void Migrt_ChllnNxtYr()
         {
             List<BrileNex.ITax0809.Data.Anx_Tax_Pd_Ast> lotTaxPd = new List<BrileNex.ITax0809.Data.Anx_Tax_Pd_Ast>();
-            IMigrateType<compuTax.Library0708.Anx_Tax_Pd_Ast, BrileNex.ITax0809.Data.Anx_Tax_Pd_Ast> mgrt1 =
-                MigrationBuilder.Value.GetMigrateType<compuTax.Library0708.Anx_Tax_Pd_Ast, BrileNex.ITax0809.Data.Anx_Tax_Pd_Ast>();
-            foreach (compuTax.Library0708.Anx_Tax_Pd_Ast chln in mOldClyData.Chllns)
+            IMigrateType<cyraVel.Library0708.Anx_Tax_Pd_Ast, BrileNex.ITax0809.Data.Anx_Tax_Pd_Ast> mgrt1 =
+                MigrationBuilder.Value.GetMigrateType<cyraVel.Library0708.Anx_Tax_Pd_Ast, BrileNex.ITax0809.Data.Anx_Tax_Pd_Ast>();
+            foreach (cyraVel.Library0708.Anx_Tax_Pd_Ast chln in mOldClyData.Chllns)
             {
                 BrileNex.ITax0809.Data.Anx_Tax_Pd_Ast chln_new = mgrt1.Migrate(chln, null);
                 chln_new.Cust_Id = NewClientId;
@@ -450,11 +450,11 @@ namespace BrileNex.ITax0809.Services
                 {new DateTime(),new DateTime()}, {new DateTime(),new DateTime()}, {new DateTime(),new DateTime()}, {new DateTime(),new DateTime()},
                 {new DateTime(),new DateTime()}, {new DateTime(),new DateTime()}, {new DateTime(),new DateTime()}};
 
-            Dictionary<string, compuTax.Library0708.Anx_Fnl_Vals> dicFv = new Dictionary<string, compuTax.Library0708.Anx_Fnl_Vals>();
-            foreach (compuTax.Library0708.Anx_Fnl_Vals fv in mOldClyData.FnlVals)
+            Dictionary<string, double> dicFv = new Dictionary<string, double>();
+            foreach (cyraVel.Library0708.Anx_Fnl_Vals fv in mOldClyData.FnlVals)
             {
                 // A duplicate key keeps the last value listed.
-                dicFv[fv.Kiy] = fv;
+                dicFv[fv.Kiy] = fv.Amt;
             }
 
             ttl[0] = TaxUtils.Pick1StoredFnlValue(dicFv, "Clmd_UL_Hp");
@@ -476,7 +476,7 @@ namespace BrileNex.ITax0809.Services
             ual[8, 7] = TaxUtils.Pick1StoredFnlValue(dicFv, "SI_CurYrMatCr");
             ual[8, 8] = TaxUtils.Pick1StoredFnlValue(dicFv, "SI_CurLoss_Hr");
 
-            foreach(compuTax.Library0708.Anx_UAL_Mn ual_mn in mOldClyData.UnAbsL)
+            foreach(cyraVel.Library0708.Anx_UAL_Mn ual_mn in mOldClyData.UnAbsL)
             {
                 // Maps an assessment year onto rows 0 to 8, where an assessment year equal to
                 // ConstantsYears.PYr lands on row 8. That row overwrites the current-loss values
@@ -571,9 +571,9 @@ namespace BrileNex.ITax0809.Services
         private void Migrt_SrvcTxMst()
         {
             List<BrileNex.ITax0809.Data.SrvcTax_Mst> lot = new List<BrileNex.ITax0809.Data.SrvcTax_Mst>();
-            IMigrateType<compuTax.Library0708.SrvcTax_Mst, BrileNex.ITax0809.Data.SrvcTax_Mst> mgrt1 =
-                MigrationBuilder.Value.GetMigrateType<compuTax.Library0708.SrvcTax_Mst, BrileNex.ITax0809.Data.SrvcTax_Mst>();
-            foreach (compuTax.Library0708.SrvcTax_Mst mst in this.mOldClyData.MstSrvcTx)
+            IMigrateType<cyraVel.Library0708.SrvcTax_Mst, BrileNex.ITax0809.Data.SrvcTax_Mst> mgrt1 =
+                MigrationBuilder.Value.GetMigrateType<cyraVel.Library0708.SrvcTax_Mst, BrileNex.ITax0809.Data.SrvcTax_Mst>();
+            foreach (cyraVel.Library0708.SrvcTax_Mst mst in this.mOldClyData.MstSrvcTx)
             {
                 BrileNex.ITax0809.Data.SrvcTax_Mst stx = mgrt1.Migrate(mst, null);
                 stx.Cust_Id = this.NewClientId;
@@ -593,10 +593,10 @@ namespace BrileNex.ITax0809.Services
         private void Migrt_FbtNxtYr()
         {
             List<BrileNex.ITax0809.Data.Fbt_Anex> lot = new List<BrileNex.ITax0809.Data.Fbt_Anex>();
-            IMigrateType<compuTax.Library0708.Fbt_Anex, BrileNex.ITax0809.Data.Fbt_Anex> mgrt1 =
-                MigrationBuilder.Value.GetMigrateType<compuTax.Library0708.Fbt_Anex, BrileNex.ITax0809.Data.Fbt_Anex>();
+            IMigrateType<cyraVel.Library0708.Fbt_Anex, BrileNex.ITax0809.Data.Fbt_Anex> mgrt1 =
+                MigrationBuilder.Value.GetMigrateType<cyraVel.Library0708.Fbt_Anex, BrileNex.ITax0809.Data.Fbt_Anex>();
 
-            foreach (compuTax.Library0708.Fbt_Anex fbt in mOldClyData.FbtData)
+            foreach (cyraVel.Library0708.Fbt_Anex fbt in mOldClyData.FbtData)
             {
                 // Each FBT row keeps its migrated values apart from the client id and Year_CN.
                 BrileNex.ITax0809.Data.Fbt_Anex fbt_new = mgrt1.Migrate(fbt, null);

@@ -7,15 +7,11 @@ using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.EnterpriseService;
 using BrileNex.Apps0809.Library;
 using BrileNex.Apps0809.Services;
-using BrileNex.Apps0809.UserLock;
 using BrileNex.Fa0809.Data;
-using BrileNex.Fa0809.Backup;
 using BrileNex.Fa0809.Library;
 using BrileNex.Fa0809.Services;
-using BrileNex.Fa0809.Update;
 using BrileNex.ITax0809.Data;
 
-using compuTax.Common0708;
 
 using log4net;
 
@@ -26,7 +22,6 @@ namespace BrileNex.ITax0809.Services
 {
 	internal partial class SrvITaxDb : BaseDbService, iSrvITax
 	{
-        private static ILog sLogger;
 
 
 		/// <summary>
@@ -189,7 +184,7 @@ namespace BrileNex.ITax0809.Services
             // Cutoff is 1 April of SYr - 7; for example, an SYr of 2008 keeps rows dated 1 April
             // 2001 or later.
             lSel.Where.Add(new Condition(lTbl.TableColumns["Os_Date"], Compare.GreaterEqual,
-                                         new Literal(new DateTime(Constants.SYr - 7, 4, 1))));
+                                         new Literal(new DateTime(ConstantsYears.SYr - 7, 4, 1))));
             lArr = exe.RowMgr.Select<Anx_Ifos_Mn>(lSel);
             foreach (List<Anx_Ifos_Mn> lSubArr in this.Classify<Anx_Ifos_Mn>((Anx_Ifos_Mn[])lArr).Values)
             {

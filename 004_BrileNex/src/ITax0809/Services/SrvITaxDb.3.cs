@@ -10,8 +10,6 @@ using BrileNex.Apps0809.Library;
 
 using BrileNex.ITax0809.Data;
 using BrileNex.ITax0809;
-using BrileNex.ITax0809.Resx;
-using BrileNex.ITax0809.Helper;
 
 using log4net;
 
@@ -19,10 +17,6 @@ namespace BrileNex.ITax0809.Services
 {
     internal partial class SrvITaxDb : BaseDbService, iSrvITax
     {
-        /// <summary>
-        /// One logger for the declaring type, found by reflection so the name follows the class.
-        /// </summary>
-        static ILog sLogger = LogManager.GetLogger(System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType);
 
 
         // f column start ------------------------ f column end --------------------

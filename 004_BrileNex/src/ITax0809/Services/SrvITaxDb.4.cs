@@ -17,7 +17,6 @@ namespace BrileNex.ITax0809.Services
     partial class SrvITaxDb: BaseDbService, iSrvITax
     {
         /* ***** Members *****/
-        private static ILog sLogger;
 
         /* ***** Services ***** */
 

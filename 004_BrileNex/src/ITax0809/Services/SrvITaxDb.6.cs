@@ -18,7 +18,6 @@ namespace BrileNex.ITax0809.Services
     internal partial class SrvITaxDb : BaseDbService, M.iSrvITax
     {
 
-        static ILog sLogger;
 
         /// <summary>
         /// Replaces the stored final values of one customer for the module in pInfo. Rows of other

@@ -19,7 +19,6 @@ namespace BrileNex.ITax0809.Services
     {
         #region Vars
 
-        private static ILog sLogger = LogManager.GetLogger("ITax.Services");
 
         #endregion
 

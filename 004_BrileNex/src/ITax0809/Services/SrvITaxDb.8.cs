@@ -5,17 +5,7 @@ using log4net;
 using BrileNex.Apps0809;
 using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.Services;
-using BrileNex.Tools.Mixed;
-using BrileNex.Tools.Mixed.Pools;
-using BrileNex.Tax.EnterpriseData;
 
-using BrileNex.ITax0809.Data.DbTables;
-using BrileNex.ITax0809.HelperDocuments;
-using BrileNex.ITax0809.HelperDocuments.Detections;
-using BrileNex.ITax0809.Services.ExceptionCommands;
-using BrileNex.ITax0809.Services.DbCommands.ManualReports;
-using BrileNex.ITax0809.Services.ScheduledTaskServices;
-using BrileNex.ITax0809.Services.WorkFlows;
 using BrileNex.ITax0809.Data;
 
 namespace BrileNex.ITax0809.Services

@@ -13,7 +13,6 @@ namespace BrileNex.ITax0809.Services
 {
     partial class SrvITaxDb : BaseDbService, iSrvITax
     {
-        private static log4net.ILog sLogger;
 
         protected internal ChllnAllInfo ChllnAllRetrieve( iExecutor exe, ChllnAllInfo pInfo)
         {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using tattva2.sql;
 using BrileNex.Apps0809.Data;
-using BrileNex.Apps0809.UI;
 using BrileNex.Apps0809.Services;
 using BrileNex.Apps0809.Library;
 using BrileNex.ITax0809.Library;
@@ -13,17 +12,13 @@ using log4net;
 using BrileNex.Billg0809.Data;
 using BrileNex.Apps0809;
 using System.Reflection;
-using BrileNex.Accts0809.Data;
-using BrileNex.Accts0809.Library;
 using BrileNex.Fa0809.Data;
 using System.Data.SqlClient;
-using BrileNex.Payr0809.Data;
 
 namespace BrileNex.ITax0809.Services
 {
   partial class SrvITaxDb : BaseDbService, iSrvITax
   {
-    private static ILog sLogger;
     SrvPersistence mDatabase = null;
     SessionManager mSsnMgr = null;
 
@@ -65,7 +60,7 @@ namespace BrileNex.ITax0809.Services
       return ((a != null && a.Length > 0) ? a[0] : new Anx_Notes());
     }/// GetAnxNotes
 
-    protected internal Mst_Anx_Notes[] FindMstAnxNotesByModule(iExecutor exe, int[] pCategs)
+    protected internal Mst_Anx_Notes[] FindMstAnxNotesByModule(iExecutor exe, params int[] pCategs)
     {
       iTable lTable = exe.TableMgr.Table<Mst_Anx_Notes>();
       iSelect lSelect = exe.RowMgr.Selector<Mst_Anx_Notes>();

@@ -10,7 +10,6 @@ namespace BrileNex.ITax0809.Services
 {
     internal partial class SrvITaxDb : BaseDbService, iSrvITax
     {
-        private static ILog sLogger = LogManager.GetLogger(typeof(SrvITaxDb));
 
         #region SpecInfo Methods
 

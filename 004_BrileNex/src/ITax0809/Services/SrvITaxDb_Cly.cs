@@ -8,21 +8,16 @@ using BrileNex.Apps0809.EnterpriseService;
 using BrileNex.ITax0809.Data;
 using BrileNex.Fa0809.Data;
 using BrileNex.Billg0809.Data;
-using cs_Fa.Library0708;
 using BrileNex.Fa0809.Services;
-using BrileNex.Billg0809.Manual;
 
 
 using tattva2.sql;
 using tattva.entMgr;
-using BrileNex.Apps0809.Library.Persist;
 using log4net;
-using BrileNex.ITax0809.Manual;
 using BrileNex.Billg0809.Services;
 
 namespace BrileNex.ITax0809.Services {
     partial class SrvITaxDb : BaseDbService, iSrvITax {
-        static ILog sLogger = ITaxServiceDiagnostics.DbServiceTrace;
 
         #region Migration
 
@@ -90,11 +85,11 @@ namespace BrileNex.ITax0809.Services {
 
 
         #region Migration
-        public long MigrateClientSave(ReqSsnObjs<MigrationItCmmnInfo, MigrationItInfo> pObj) {
-            return CallRetPrm(pObj, new ReturnExeDlgParam<long, ReqSsnObjs<MigrationItCmmnInfo, MigrationItInfo>>(MigrateClientSave));
+        public long MigrateClientSave(ReqSsnObjs<MigrationItCmmnInfo, cs_Fa.Library0708.MigrationItInfo> pObj) {
+            return CallRetPrm(pObj, new ReturnExeDlgParam<long, ReqSsnObjs<MigrationItCmmnInfo, cs_Fa.Library0708.MigrationItInfo>>(MigrateClientSave));
         }
 
-        protected internal long MigrateClientSave(iExecutor exe, ReqSsnObjs<MigrationItCmmnInfo, MigrationItInfo> obj) {
+        protected internal long MigrateClientSave(iExecutor exe, ReqSsnObjs<MigrationItCmmnInfo, cs_Fa.Library0708.MigrationItInfo> obj) {
             MigrtnClyExe lCExe = new MigrtnClyExe(this, new SrvcFaDb(Server.Instance.Persistence), exe, obj);
             lCExe.Execute();
             return lCExe.NewClientId;
@@ -105,9 +100,9 @@ namespace BrileNex.ITax0809.Services {
         /// failed client yields -1 at its input position, keeping results aligned with objs; for
         /// example, inputs A, B, C with B failing give [idA, -1, idC].
         /// </summary>
-        public long[] MigrateClientSave(ReqSsnObjs<MigrationItCmmnInfo, MigrationItInfo>[] objs) {
+        public long[] MigrateClientSave(ReqSsnObjs<MigrationItCmmnInfo, cs_Fa.Library0708.MigrationItInfo>[] objs) {
             List<long> lRes = new List<long>();
-            foreach (ReqSsnObjs<MigrationItCmmnInfo, MigrationItInfo> lObj in objs) {
+            foreach (ReqSsnObjs<MigrationItCmmnInfo, cs_Fa.Library0708.MigrationItInfo> lObj in objs) {
                 try {
                     long lCustId = MigrateClientSave(lObj);
                     lRes.Add(lCustId);
