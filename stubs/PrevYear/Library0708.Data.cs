@@ -363,7 +363,6 @@ namespace cyraVel.Library0708
 		public DateTime eFylgAckDt { get; set; }
 		public string eFylgAckDt_Str { get; set; } = "";
 		public int Ret_Ready { get; set; }
-		public string Ret_Rcpt_Dt_Str { get; set; } = "";
 	}
 
 	[Serializable]

@@ -46,6 +46,15 @@ namespace cyraVel.Library0708
 		}
 	}
 
+	public partial class Mst_Cly_Misc
+	{
+		/// <summary>Receipt date of last year's return as dd/MM/yyyy; "dd/mm/yyyy" when it is not known.</summary>
+		public string Ret_Rcpt_Dt_Str
+		{
+			get { return Ret_Rcpt_Dt == DateTime.MinValue ? "dd/mm/yyyy" : Ret_Rcpt_Dt.ToString("dd/MM/yyyy"); }
+		}
+	}
+
 	/// <summary>Business rows of a client with their depreciation rows.</summary>
 	[Serializable]
 	public class BpInfo

@@ -14,7 +14,7 @@ internal partial class FrmEntprsClient : Form
     {
         // Each handler checks rights before it constructs its screen, so a denied command never
         // builds the form. LoadAForm only receives screens whose check passed.
-        if(OpenForm(eAccessMngmnt.MENU_ANX,true,eModules.ANX_NOTES))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_NOTES))
         {
             Form ofrm;
             ofrm = new FrmMstAnxNotes(mServices);
@@ -26,7 +26,7 @@ internal partial class FrmEntprsClient : Form
     {
         // Admin parameters are gated by MENU_ADMIN, not by the income tax right used for the
         // schedules.
-        if(OpenForm(eAccessMngmnt.MENU_ADMIN,true,eModules.ADMIN_PARA))
+        if(OpenForm(eAccessMngmnt.UserPara,true,eModules.ADMIN_PARA))
         {
             Form ofrm;
             ofrm = new FrmMstUserPara(mServices);
@@ -36,7 +36,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxSalary(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_SALARY))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_SALARY))
         {
             Form ofrm;
             ofrm = new FrmAnxSalary(mServices);
@@ -46,7 +46,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxSop(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_SOP))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_SOP))
         {
             Form ofrm;
             // One screen class serves both ANX_SOP and ANX_OHP. The module passed in selects
@@ -58,7 +58,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxOhp(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_OHP))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_OHP))
         {
             Form ofrm;
             // This is the same class as the ANX_SOP entry, given ANX_OHP, which matches this
@@ -70,7 +70,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxBp(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_BP))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_BP))
         {
             Form ofrm;
             ofrm = new FrmAnxBp(mServices);
@@ -80,7 +80,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxBpSpecIncm(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_BP_SPECINCM))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_BP_SPECINCM))
         {
             Form ofrm;
             // FrmAnxBpSpecI is built with 1. This handler is its only caller in this class.
@@ -91,7 +91,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxBpPtnrBenf(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_BP_PTNR_BENF))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_BP_PTNR_BENF))
         {
             Form ofrm;
             ofrm = new FrmAnxBpPtnrBenf(mServices);
@@ -101,7 +101,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxBpSpf(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_BP_SPF))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_BP_SPF))
         {
             Form ofrm;
             ofrm = new FrmAnxBpSpf(mServices);
@@ -111,7 +111,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxBpPi(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_BP_PRSM_INCM))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_BP_PRSM_INCM))
         {
             Form ofrm;
             ofrm = new FrmAnxBpPi(mServices);
@@ -121,7 +121,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxCgCurr(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_CG_CURR))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_CG_CURR))
         {
             Form ofrm;
             // FrmAnxCg takes 1 here and 2 from the next-year menu. Each of those values is checked
@@ -133,7 +133,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxCgDmdIncm(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_CG_DMD_INCM))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_CG_DMD_INCM))
         {
             Form ofrm;
             ofrm = new FrmAnxCgDeemdI(mServices);
@@ -143,7 +143,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxCgNextYr(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_CG_NXT_YR))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_CG_NXT_YR))
         {
             Form ofrm;
             // This is the next-year counterpart of the current capital gains entry, which passes 1
@@ -155,7 +155,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxIfos(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_IFOS))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_IFOS))
         {
             Form ofrm;
             ofrm = new FrmAnxIfos(mServices);
@@ -165,7 +165,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxDuc6A(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_DUC_6A))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_DUC_6A))
         {
             Form ofrm;
             ofrm = new FrmAnxDuc6A(mServices);
@@ -175,7 +175,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxUnAbsLoss(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_UNABS_LOSS))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_UNABS_LOSS))
         {
             Form ofrm;
             ofrm = new FrmAnxUnAbsLoss(mServices);
@@ -185,7 +185,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxTaxPd_AST(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_AST))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_AST))
         {
             Form ofrm;
             ofrm = new FrmAnxTaxPd_AST(mServices);
@@ -195,7 +195,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxMinorIncm(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_MINORIN))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_MINORIN))
         {
             Form ofrm;
             ofrm = new FrmAnxMinor(mServices);
@@ -205,7 +205,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxXmptIncm(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_XMPT_INCM))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_XMPT_INCM))
         {
             Form ofrm;
             ofrm = new FrmAnxXmptIncm(mServices);
@@ -215,7 +215,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxXmpt_11(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_XMPT_11))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_XMPT_11))
         {
             Form ofrm;
             ofrm = new FrmAnxXmpt_11(mServices);
@@ -225,7 +225,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxAopAgri(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_AOP_AGRI))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_AOP_AGRI))
         {
             Form ofrm;
             ofrm = new FrmAnxAopAgri(mServices);
@@ -235,7 +235,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxChllnNtry(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_CHLLN_NTRY))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_CHLLN_NTRY))
         {
             Form ofrm;
             // FrmAnxChllnNtry is shared. It takes 2 here and 3 for fringe benefit tax challans,
@@ -247,7 +247,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxDocXmptList(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_DOC_XMPT_LIST))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_DOC_XMPT_LIST))
         {
             Form ofrm;
             ofrm = new FrmAnxDocsXmptList(mServices);
@@ -257,7 +257,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxAdvTxCal(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_ADV_TX_CAL))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_ADV_TX_CAL))
         {
             Form ofrm;
             ofrm = new FrmAnxAdvTxCal(mServices);
@@ -267,7 +267,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxTdsSalary(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_TDS_SAL))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_TDS_SAL))
         {
             Form ofrm;
             ofrm= new FrmAnxTdsSal(mServices);
@@ -277,7 +277,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxCoDstrbtdProf(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_DISTBTD_PROF))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_DISTBTD_PROF))
         {
             Form ofrm;
             ofrm = new FrmAnxCoDstrbtdProfit(mServices);
@@ -287,7 +287,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnx_ItFa(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_IT_FA))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_IT_FA))
         {
             Form ofrm;
             // FrmAnxItFa is built with 1. This handler is its only caller in this class.
@@ -300,7 +300,7 @@ internal partial class FrmEntprsClient : Form
     {
         // Both fringe benefit tax entry menus check ANX_FBT, so a right to one grants the other.
         // Only the 1 or 2 passed to FrmAnxFringeBTax tells them apart.
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_FBT))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_FBT))
         {
             Form ofrm;
             ofrm = new FrmAnxFringeBTax(mServices,1);
@@ -314,7 +314,7 @@ internal partial class FrmEntprsClient : Form
         // ends the command before rights are even checked.
         if(mServices.CloseForms())
         {
-            if(OpenForm(eAccessMngmnt.MENU_REPORT,true,eModules.REP_FBT))
+            if(OpenForm(eAccessMngmnt.AnnexReports,true,eModules.REP_FBT))
             {
                 mServices.RepManager.RetForms(eModules.REP_FBT);
             }
@@ -323,7 +323,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniFbtChllns(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_FBT_CHLLNS))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_FBT_CHLLNS))
         {
             Form ofrm;
             // This is the same challan screen as the income tax entry, which passes 2 under
@@ -336,7 +336,7 @@ internal partial class FrmEntprsClient : Form
     private void ClickMniFbtNxtYrEntries(object sender, System.EventArgs e) 
     {
         // This shares the ANX_FBT check with the current entries and differs only in passing 2.
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.ANX_FBT))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_FBT))
         {
             Form ofrm;
             ofrm = new FrmAnxFringeBTax(mServices,2);
@@ -347,7 +347,7 @@ internal partial class FrmEntprsClient : Form
     private void ClickMniFbtRetFiledReg(object sender, System.EventArgs e) 
     {
         // Unlike the return reports, this register runs without closing open screens first.
-        if(OpenForm(eAccessMngmnt.MENU_REPORT,true,eModules.REP_FBT_FYLD))
+        if(OpenForm(eAccessMngmnt.AnnexReports,true,eModules.REP_FBT_FYLD))
         {
             mServices.RepManager.FBT_RetFylgReg(1);
         }
@@ -356,7 +356,7 @@ internal partial class FrmEntprsClient : Form
     private void ClickMniRepSofI(object sender, System.EventArgs e) 
     {
         // The statement of income also runs without closing open screens first.
-        if(OpenForm(eAccessMngmnt.MENU_REPORT,true,eModules.REP_SOFI))
+        if(OpenForm(eAccessMngmnt.AnnexReports,true,eModules.REP_SOFI))
         {	
             mServices.RepManager.StmntOfIncome();
         }
@@ -364,7 +364,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniRepOtherForms(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_REPORT,true,eModules.REP_OTHER_FORM))
+        if(OpenForm(eAccessMngmnt.AnnexReports,true,eModules.REP_OTHER_FORM))
         {
             Form ofrm = new FrmRepOtherForm(mServices);
             mServices.LoadAForm(ofrm);
@@ -373,7 +373,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniRepClyInfo(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_REPORT,true,eModules.REP_CLIENT_INFO))
+        if(OpenForm(eAccessMngmnt.AnnexReports,true,eModules.REP_CLIENT_INFO))
         {
             Form ofrm; 
             ofrm = new FrmRepClyInfo(mServices);
@@ -386,7 +386,7 @@ internal partial class FrmEntprsClient : Form
         // This uses the same close-then-check order as the other return reports.
         if(mServices.CloseForms())
         {
-            if(OpenForm(eAccessMngmnt.MENU_REPORT,true,eModules.REP_FE1))
+            if(OpenForm(eAccessMngmnt.AnnexReports,true,eModules.REP_FE1))
             {	
                 mServices.RepManager.RetForms(eModules.REP_FE1);
             }
@@ -397,7 +397,7 @@ internal partial class FrmEntprsClient : Form
     {
         if(mServices.CloseForms())
         {
-            if(OpenForm(eAccessMngmnt.MENU_REPORT,true,eModules.REP_FE2))
+            if(OpenForm(eAccessMngmnt.AnnexReports,true,eModules.REP_FE2))
             {
                 mServices.RepManager.RetForms(eModules.REP_FE2);
             }
@@ -408,7 +408,7 @@ internal partial class FrmEntprsClient : Form
     {
         if(mServices.CloseForms())
         {
-            if(OpenForm(eAccessMngmnt.MENU_REPORT,true,eModules.REP_FE3))
+            if(OpenForm(eAccessMngmnt.AnnexReports,true,eModules.REP_FE3))
             {	
                 mServices.RepManager.RetForms(eModules.REP_FE3);
             }
@@ -419,7 +419,7 @@ internal partial class FrmEntprsClient : Form
     {
         if(mServices.CloseForms())
         {
-            if(OpenForm(eAccessMngmnt.MENU_REPORT,true,eModules.REP_FE4))
+            if(OpenForm(eAccessMngmnt.AnnexReports,true,eModules.REP_FE4))
             {
                 mServices.RepManager.RetForms(eModules.REP_FE4);
             }
@@ -430,7 +430,7 @@ internal partial class FrmEntprsClient : Form
     {
         if(mServices.CloseForms())
         {
-            if(OpenForm(eAccessMngmnt.MENU_REPORT,true,eModules.REP_FE5))
+            if(OpenForm(eAccessMngmnt.AnnexReports,true,eModules.REP_FE5))
             {	
                 mServices.RepManager.RetForms(eModules.REP_FE5);
             }
@@ -441,7 +441,7 @@ internal partial class FrmEntprsClient : Form
     {
         if(mServices.CloseForms())
         {
-            if(OpenForm(eAccessMngmnt.MENU_REPORT,true,eModules.REP_FE6))
+            if(OpenForm(eAccessMngmnt.AnnexReports,true,eModules.REP_FE6))
             {
                 mServices.RepManager.RetForms(eModules.REP_FE6);
             }
@@ -451,7 +451,7 @@ internal partial class FrmEntprsClient : Form
     {
         if(mServices.CloseForms())
         {
-            if(OpenForm(eAccessMngmnt.MENU_REPORT,true,eModules.REP_FE7))
+            if(OpenForm(eAccessMngmnt.AnnexReports,true,eModules.REP_FE7))
             {	
                 mServices.RepManager.RetForms(eModules.REP_FE7);
             }
@@ -463,7 +463,7 @@ internal partial class FrmEntprsClient : Form
         {
             // This report goes through RetForms_Anx instead of RetForms, under its own module
             // REP_F_00.
-            if(OpenForm(eAccessMngmnt.MENU_REPORT,true,eModules.REP_F_00))
+            if(OpenForm(eAccessMngmnt.AnnexReports,true,eModules.REP_F_00))
             {
                 mServices.RepManager.RetForms_Anx(eModules.REP_F_00);
             }
@@ -474,7 +474,7 @@ internal partial class FrmEntprsClient : Form
     {
         // Utility commands are gated by MENU_INCM_TAX, the same right as the schedules, not by a
         // separate menu right.
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.UTL_APPNTMT))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.UTL_APPNTMT))
         {
             Form ofrm;
             ofrm = new FrmUtlAppntmt(mServices);
@@ -484,7 +484,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniUtlLibrry(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.UTL_LIBRARY))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.UTL_LIBRARY))
         {
             Form ofrm;
             ofrm = new FrmUtlLibrary(mServices);
@@ -494,7 +494,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniUtlInOut(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.UTL_EXPORT_IMPORT))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.UTL_EXPORT_IMPORT))
         {
             Form ofrm;
             ofrm = new FrmUtlInOut(mServices);
@@ -504,7 +504,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniUtlOpMntnc(object sender, System.EventArgs e) 
     {
-		if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.UTL_OP_MNTNC))
+		if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.UTL_OP_MNTNC))
 		{
 			Form ofrm;
 			ofrm = new FrmUtlOpMntnc(mServices);
@@ -514,7 +514,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniUtlFileRevise(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.UTL_FILE_REVISE))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.UTL_FILE_REVISE))
         {
 			Form ofrm;
 			// The file revision command opens FrmUtlCopyFileNo under the UTL_FILE_REVISE module.
@@ -525,7 +525,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniUtlMailLbl(object sender, System.EventArgs e) 
     {
-		if(OpenForm(eAccessMngmnt.MENU_INCM_TAX,true,eModules.UTL_MAIL_LBL))
+		if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.UTL_MAIL_LBL))
         {
 		Form ofrm;
 			ofrm = new FrmMlLblEml(mServices);

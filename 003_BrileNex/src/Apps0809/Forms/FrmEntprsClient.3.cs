@@ -9,8 +9,6 @@ using BrileNex.eTds0809.Forms;
 using BrileNex.Fa0809.Forms;
 using BrileNex.ITax0809.Data;
 using BrileNex.ITax0809.Forms;
-using BrileNex.Tdsbilg0809.Forms;
-using cs_Fa.Library0708;
 
 namespace BrileNex.Apps0809.Forms
 {
@@ -23,12 +21,12 @@ namespace BrileNex.Apps0809.Forms
         {
             // Migration goes through the same access check and lock as the TDS screens
             // (ICLNT_LOCKING), under its own module entry.
-            if (OpenForm(eAccessMngmnt.ICLNT_LOCKING, true, eModules.LastYearMigration))
+            if (OpenForm(eAccessMngmnt.eTds, true, eModules.LastYearMigration))
             {
                 IMigrationJob _srvMgrt = mServices.GetMigrationService();
                 // The common details supply the previous-year client list and group list that feed
                 // the picker.
-                MigrationItCmmnInfo _getCmnInfo = _srvMgrt.GetLastYearCommonDetails();
+                cs_Fa.Library0708.MigrationItCmmnInfo _getCmnInfo = _srvMgrt.GetLastYearCommonDetails();
                 FrmFileNoList _frmFileList = new FrmFileNoList(mServices, true, _getCmnInfo.Clients, _getCmnInfo.ClyM_Grp);
                 _frmFileList.ShowDialog();
                 // No migration takes place unless a previous-year client was chosen before the
@@ -139,7 +137,7 @@ namespace BrileNex.Apps0809.Forms
         {
             // Billing screens share the CLNT_GR_LCKNG lock. Only the module value differs between
             // them.
-            if (OpenForm(eAccessMngmnt.CLNT_GR_LCKNG, true, eModules.BillIssue))
+            if (OpenForm(eAccessMngmnt.Billing, true, eModules.BillIssue))
             {
                 Form _frmBillg = new FrmBillg(mServices);
                 this.mServices.LoadAForm(_frmBillg);
@@ -148,7 +146,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniReceipt(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.CLNT_GR_LCKNG, true, eModules.Receipt))
+            if (OpenForm(eAccessMngmnt.Billing, true, eModules.Receipt))
             {
                 Form _frmRcpt = new FrmReceipt(mServices);
                 this.mServices.LoadAForm(_frmRcpt);
@@ -157,7 +155,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniBillRcptAdj(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.CLNT_GR_LCKNG, true, eModules.BillAdjust))
+            if (OpenForm(eAccessMngmnt.Billing, true, eModules.BillAdjust))
             {
                 Form _frmBillRcptAdj = new FrmBillRcptAdj(mServices);
                 this.mServices.LoadAForm(_frmBillRcptAdj);
@@ -166,7 +164,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniMstBylItems(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.CLNT_GR_LCKNG, true, eModules.MstParticulars))
+            if (OpenForm(eAccessMngmnt.Billing, true, eModules.MstParticulars))
             {
                 Form _frmMstParticulars = new FrmMstBylPartic(mServices);
                 this.mServices.LoadAForm(_frmMstParticulars);
@@ -175,7 +173,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniMstBylCtgry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.CLNT_GR_LCKNG, true, eModules.MstCategory))
+            if (OpenForm(eAccessMngmnt.Billing, true, eModules.MstCategory))
             {
                 Form _frmCatgry = new FrmMstBylCatgory(mServices);
                 this.mServices.LoadAForm(_frmCatgry);
@@ -184,7 +182,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniMstBylCo(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.CLNT_GR_LCKNG, true, eModules.MstBillCo))
+            if (OpenForm(eAccessMngmnt.Billing, true, eModules.MstBillCo))
             {
                 Form _frmBylCo = new FrmMstBylCo(mServices);
                 this.mServices.LoadAForm(_frmBylCo);
@@ -198,7 +196,7 @@ namespace BrileNex.Apps0809.Forms
         {
             // Billing reports are gated by ACC_STMNTS rather than the billing lock, so report
             // access is granted separately from data entry.
-            if (OpenForm(eAccessMngmnt.ACC_STMNTS, true, eModules.RepBillRegister))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.RepBillRegister))
             {
                 mServices.BylgRepManager.BillRegister();
             }
@@ -206,7 +204,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniBylRepPndgBylReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ACC_STMNTS, true, eModules.RepPndgBillReg))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.RepPndgBillReg))
             {
                 mServices.BylgRepManager.PndgBillReg();
             }
@@ -214,7 +212,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniBylRepRmndrLttr(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ACC_STMNTS, true, eModules.RepRmndrLttr))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.RepRmndrLttr))
             {
                 mServices.BylgRepManager.PymntReminder();
             }
@@ -222,7 +220,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniBylRepClyNotByld(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ACC_STMNTS, true, eModules.RepClyNotBilled))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.RepClyNotBilled))
             {
                 mServices.BylgRepManager.ClyNotBilled();
             }
@@ -230,7 +228,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniBylRepCatgryWise(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ACC_STMNTS, true, eModules.RepBill4Categ))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.RepBill4Categ))
             {
                 mServices.BylgRepManager.Bill4Categ();
             }
@@ -238,7 +236,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniBylRepSrvcTaxChrgd(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ACC_STMNTS, true, eModules.RepSrvcTaxChargdReg))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.RepSrvcTaxChargdReg))
             {
                 mServices.BylgRepManager.SrvcTaxChargedReg();
             }
@@ -246,7 +244,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniBylRepRcptReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ACC_STMNTS, true, eModules.RepRcptReg))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.RepRcptReg))
             {
                 mServices.BylgRepManager.RcptRegister();
             }
@@ -254,7 +252,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniBylRepSrvcTaxCollctd(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ACC_STMNTS, true, eModules.RepSrvcTaxCollctdReg))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.RepSrvcTaxCollctdReg))
             {
                 mServices.BylgRepManager.SrvcTaxCollctdReg();
             }
@@ -262,7 +260,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniBylRepAdjReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ACC_STMNTS, true, eModules.BillAdjust))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.BillAdjust))
             {
                 mServices.BylgRepManager.AdjRegister();
             }
@@ -278,7 +276,7 @@ namespace BrileNex.Apps0809.Forms
         {
             // Accounting entry and master screens all use FA_LCKING. The reports further down use
             // RPT_LCKING instead.
-            if (OpenForm(eAccessMngmnt.FA_LCKING, true, eModules.FaCly_Group))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaCly_Group))
             {
                 Form _frmAdmMstGroup = new FrmFaClyGrp(mServices);
                 this.mServices.LoadAForm(_frmAdmMstGroup);
@@ -287,7 +285,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaClyAccs(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FA_LCKING, true, eModules.FaCly_Account))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaCly_Account))
             {
                 Form _frmAdmMstAcc = new FrmFaClyAcc(mServices);
                 this.mServices.LoadAForm(_frmAdmMstAcc);
@@ -296,7 +294,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaClyTrans(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FA_LCKING, true, eModules.FaCly_Trans))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaCly_Trans))
             {
                 Form _frmClyTrans = new FrmFaClyTrans(mServices);
                 this.mServices.LoadAForm(_frmClyTrans);
@@ -305,7 +303,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaClyDprctn(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FA_LCKING, true, eModules.FaCly_Dprctn))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaCly_Dprctn))
             {
                 Form _frmClyDprctn = new FrmFaClyDprn(mServices);
                 this.mServices.LoadAForm(_frmClyDprctn);
@@ -314,7 +312,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaClyMisc(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FA_LCKING, true, eModules.FaCly_Misc))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaCly_Misc))
             {
                 Form _frmClyMisc = new FrmFaClyMisc(mServices);
                 this.mServices.LoadAForm(_frmClyMisc);
@@ -323,14 +321,14 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaBankReco(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FA_LCKING, true, eModules.FA_BnkReco))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FA_BnkReco))
             {
             }
         }
 
         private void ClickMniFaMstGroup(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FA_LCKING, true, eModules.FaMstGroup))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaMstGroup))
             {
                 Form _frmMstGroup = new FrmFaMstGrp(mServices);
                 this.mServices.LoadAForm(_frmMstGroup);
@@ -339,7 +337,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaMstAccs(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FA_LCKING, true, eModules.FaMstAccs))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaMstAccs))
             {
                 Form _frmMstAcc = new FrmFaMstAccs(mServices);
                 this.mServices.LoadAForm(_frmMstAcc);
@@ -348,7 +346,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaMstNrrtns(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FA_LCKING, true, eModules.FaMstNrrtns))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaMstNrrtns))
             {
                 Form _frmMstNrrtns = new FrmFaMstNrrtn(mServices);
                 this.mServices.LoadAForm(_frmMstNrrtns);
@@ -362,7 +360,7 @@ namespace BrileNex.Apps0809.Forms
         {
             // Accounting reports run directly through the report manager. No form is loaded
             // through LoadAForm.
-            if (OpenForm(eAccessMngmnt.RPT_LCKING, true, eModules.RepFaTrialBal))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.RepFaTrialBal))
             {
                 mServices.FaRepManager.TrialBal();
             }
@@ -370,7 +368,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaRepProfitLoss(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.RPT_LCKING, true, eModules.RepFaProfitLoss))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.RepFaProfitLoss))
             {
                 mServices.FaRepManager.ProfitLoss();
             }
@@ -378,7 +376,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaRepBalSheet(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.RPT_LCKING, true, eModules.RepFaBalSheet))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.RepFaBalSheet))
             {
                 mServices.FaRepManager.BalSheet();
             }
@@ -386,7 +384,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaRepGenLedger(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.RPT_LCKING, true, eModules.RepFaGenLedger))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.RepFaGenLedger))
             {
                 mServices.FaRepManager.GenLedger();
             }
@@ -394,7 +392,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaRepCostCntrSmmry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.RPT_LCKING, true, eModules.RepFaACCSmmry))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.RepFaACCSmmry))
             {
                 mServices.FaRepManager.CostCntrSmmry();
             }
@@ -402,7 +400,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaRepAccSummry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.RPT_LCKING, true, eModules.RepFaCCSmmry))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.RepFaCCSmmry))
             {
                 mServices.FaRepManager.AccSummry();
             }
@@ -410,7 +408,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaRepStFrmgAcc(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.RPT_LCKING, true, eModules.RepFaStFrmgAcc))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.RepFaStFrmgAcc))
             {
                 mServices.FaRepManager.StFrmgAcc();
             }
@@ -425,7 +423,7 @@ namespace BrileNex.Apps0809.Forms
         private void ClickMniSrvcTxChallan(object sender, EventArgs e)
         {
             // The service-tax screens share SRVCTAX_LCKING.
-            if (OpenForm(eAccessMngmnt.SRVCTAX_LCKING, true, eModules.ServiceTax_Challan))
+            if (OpenForm(eAccessMngmnt.SrvcTax, true, eModules.ServiceTax_Challan))
             {
                 Form _frmSrvcTxChlln = new FrmSrvcTxChlln(mServices);
                 this.mServices.LoadAForm(_frmSrvcTxChlln);
@@ -434,7 +432,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniSrvcTxMst(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.SRVCTAX_LCKING, true, eModules.ServiceTax_Mst))
+            if (OpenForm(eAccessMngmnt.SrvcTax, true, eModules.ServiceTax_Mst))
             {
                 Form _frmSrvcTxMst = new FrmSrvcTxMst(mServices);
                 this.mServices.LoadAForm(_frmSrvcTxMst);
@@ -443,7 +441,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniSrvcTxReturn(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.SRVCTAX_LCKING, true, eModules.ServiceTax_Return))
+            if (OpenForm(eAccessMngmnt.SrvcTax, true, eModules.ServiceTax_Return))
             {
                 Form _frmSrvcTxRet = new FrmSrvcTxRet(mServices);
                 this.mServices.LoadAForm(_frmSrvcTxRet);
@@ -536,7 +534,7 @@ namespace BrileNex.Apps0809.Forms
         // Master 
         private void ClickMni_TdsMstDdctr(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ICLNT_LOCKING, true, eModules.TdsMst_Ddctr))
+            if (OpenForm(eAccessMngmnt.eTds, true, eModules.TdsMst_Ddctr))
             {
                 Form _frmTdsMstDdctr = new FrmTds_MstDdctr(mServices);
                 this.mServices.LoadAForm(_frmTdsMstDdctr);
@@ -545,7 +543,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMni_TdsMstDdctee(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ICLNT_LOCKING, true, eModules.TdsMst_Emplyee))
+            if (OpenForm(eAccessMngmnt.eTds, true, eModules.TdsMst_Emplyee))
             {
                 string _empCode = string.Empty; // default
                 // The deductee master opens with the individual default option and a blank
@@ -557,7 +555,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMni_TdsMstEmplyee(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ICLNT_LOCKING, true, eModules.TdsMst_Emplyee))
+            if (OpenForm(eAccessMngmnt.eTds, true, eModules.TdsMst_Emplyee))
             {
                 string _empCode = string.Empty; // default
                 // The employee master opens with the corporate default option, unlike the deductee
@@ -569,7 +567,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMni_TdsMstBank(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ICLNT_LOCKING, true, eModules.TdsMst_Bank))
+            if (OpenForm(eAccessMngmnt.eTds, true, eModules.TdsMst_Bank))
             {
                 Form _frmTdsMstBank = new FrmTds_MstBank(mServices);
                 this.mServices.LoadAForm(_frmTdsMstBank);
@@ -579,7 +577,7 @@ namespace BrileNex.Apps0809.Forms
         //Transaction
         private void ClickMni_Tds26q_BylPay(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ICLNT_LOCKING, true, eModules.TdsTrans_BylPay))
+            if (OpenForm(eAccessMngmnt.eTds, true, eModules.TdsTrans_BylPay))
             {
                 Form _frmTdsBilPay = new FrmTds_BPentry(mServices, (int)eDefltOptn.Indv);
                 this.mServices.LoadAForm(_frmTdsBilPay);
@@ -588,7 +586,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMni_Tds26q_Compute(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ICLNT_LOCKING, true, eModules.TdsTrans_Calcn))
+            if (OpenForm(eAccessMngmnt.eTds, true, eModules.TdsTrans_Calcn))
             {
                 Form _frmTdsCalcu = new FrmTds_Calcu(mServices, (int)eDefltOptn.Indv);
                 this.mServices.LoadAForm(_frmTdsCalcu);
@@ -599,7 +597,7 @@ namespace BrileNex.Apps0809.Forms
         {
             // Challan working, advance challans, bill-payment adjustment and the returns use
             // TDS_CHALLAN. Masters and transactions use ICLNT_LOCKING.
-            if (OpenForm(eAccessMngmnt.TDS_CHALLAN, true, eModules.TdsChlln_Wrkng))
+            if (OpenForm(eAccessMngmnt.Challan, true, eModules.TdsChlln_Wrkng))
             {
                 Form _frmTdsChlnWrkng = new FrmTds_ChllnWrkg(mServices, (int)eDefltOptn.Indv);
                 this.mServices.LoadAForm(_frmTdsChlnWrkng);
@@ -608,7 +606,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMni_Tds26q_IntCal(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.ICLNT_LOCKING, true, eModules.TdsTrans_IntCalc))
+            if (OpenForm(eAccessMngmnt.eTds, true, eModules.TdsTrans_IntCalc))
             {
                 Form _frmTdsIntCalc = new FrmTds_IntCalcu(mServices);
                 this.mServices.LoadAForm(_frmTdsIntCalc);
@@ -617,7 +615,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMni_Tds26q_ChllnAdv(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.TDS_CHALLAN, true, eModules.TdsChlln_Advnc))
+            if (OpenForm(eAccessMngmnt.Challan, true, eModules.TdsChlln_Advnc))
             {
                 // Advance challans are tied to the 26Q return type here. Other return types need
                 // their own menu entry.
@@ -628,7 +626,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMni_Tds26q_ChllnBylAdj(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.TDS_CHALLAN, true, eModules.TdsChlln_BylPayAdj))
+            if (OpenForm(eAccessMngmnt.Challan, true, eModules.TdsChlln_BylPayAdj))
             {
                 Form _frmTdsChlnBylAdj = new FrmTds_BpChllnAdj(mServices, (int)eDefltOptn.Indv);
                 this.mServices.LoadAForm(_frmTdsChlnBylAdj);
@@ -638,7 +636,7 @@ namespace BrileNex.Apps0809.Forms
         //Returns
         private void ClickMni_Tds26q_TxtFvu(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.TDS_CHALLAN, true, eModules.TdsChlln_TxtFvu))
+            if (OpenForm(eAccessMngmnt.Challan, true, eModules.TdsChlln_TxtFvu))
             {
                 // Turns the zero-based position in the quarter menu into a quarter number: the
                 // first entry gives 1 and the fourth gives 4. With nothing selected, SelectedIndex
@@ -650,7 +648,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMni_Tds26q_F27A(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.TDS_CHALLAN, true, eModules.TdsRep_Frm27A))
+            if (OpenForm(eAccessMngmnt.Challan, true, eModules.TdsRep_Frm27A))
             {
                 // Same quarter mapping as the text/FVU screen: the selected index plus one, always
                 // paired with the 26Q return type.
@@ -660,7 +658,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMni_Tds26q_Ret(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.TDS_CHALLAN, true, eModules.TdsRep_Form26A))
+            if (OpenForm(eAccessMngmnt.Challan, true, eModules.TdsRep_Form26A))
             {
                 // The 26Q return uses the same quarter number as Form 27A. Changing the quarter
                 // menu changes both reports.

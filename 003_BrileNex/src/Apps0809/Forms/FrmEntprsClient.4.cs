@@ -5,14 +5,9 @@ namespace BrileNex.Apps0809.Forms
     using System.Xml.XPath;
     using System.Windows.Forms;
     using BrileNex.Apps0809.Data;
-    using BrileNex.Apps0809.Agents;
-    using BrileNex.Apps0809.Utils;
     using BrileNex.Apps0809.Forms;
     using BrileNex.eTds0809.Data;
-    using BrileNex.eTds0809.Agents;
-    using BrileNex.eTds0809.Utils;
     using BrileNex.eTds0809.Forms;
-    using BrileNex.Library0708.Data;
 
     internal partial class FrmEntprsClient : Form
     {
@@ -57,7 +52,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMni_Tcs27eq_BylPay(object sender, EventArgs e)
         {
-            if (this.OpenForm(eAccessMngmnt.BpTds, true, new eModules[] { eModules.DataEntryBpTds }))
+            if (this.OpenForm(eAccessMngmnt.eTds, true, new eModules[] { eModules.DataEntryBpTds }))
             {
                 Form frm = new FrmTds_BPentry(this.mServices, 5);
                 this.mServices.LoadAForm(frm);
@@ -66,7 +61,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMni_Tcs27eq_Compute(object sender, EventArgs e)
         {
-            if (this.OpenForm(eAccessMngmnt.BpTds, true, new eModules[] { eModules.ProcessTdsBp }))
+            if (this.OpenForm(eAccessMngmnt.eTds, true, new eModules[] { eModules.ProcessTdsBp }))
             {
                 Form frm = new FrmTds_Calcu(this.mServices, 5);
                 this.mServices.LoadAForm(frm);
@@ -271,7 +266,7 @@ namespace BrileNex.Apps0809.Forms
         /// open their screen or report only then. pModules must hold at least one entry, because
         /// the denied message reads pModules[0].
         /// </summary>
-        private bool OpenForm(eAccessMngmnt AccsMngmt, bool ClrCurForm, eModules[] pModules)
+        private bool OpenForm(eAccessMngmnt AccsMngmt, bool ClrCurForm, params eModules[] pModules)
         {
             bool flag = false;
             // If any open screen refuses to close, nothing further happens: the current lock stays

@@ -465,19 +465,19 @@ namespace BrileNex.Apps0809.Forms {
 		private void ClickMniMstGroups(object sender, System.EventArgs e) {
 			// OpenForm decides by access right and module whether the form may open. The masters
 			// below follow the same pattern.
-			if (this.OpenForm(eAccessMngmnt.AccsMngmnt_MstGroup, true, eModules.Master_Groups)) {
+			if (this.OpenForm(eAccessMngmnt.Group, true, eModules.Master_Groups)) {
 				Form frmToOpen = new FrmMstGroup(this.mServices);
 				mServices.LoadAForm(frmToOpen);
 			}
 		}
 		private void ClickMniMstClients(object sender, System.EventArgs e) {
-			if (this.OpenForm(eAccessMngmnt.AccsMngmnt_MstClient, true, eModules.Master_Clients)) {
+			if (this.OpenForm(eAccessMngmnt.Client, true, eModules.Master_Clients)) {
 				Form frmToOpen = new FrmMstCly(this.mServices);
 				mServices.LoadAForm(frmToOpen);
 			}
 		}
 		private void ClickMniMstClyGenInfo(object sender, System.EventArgs e) {
-			if (this.OpenForm(eAccessMngmnt.AccsMngmnt_MstClyGenNfo, true, eModules.Master_ClyGenNfo)) {
+			if (this.OpenForm(eAccessMngmnt.GenInfo, true, eModules.Master_ClyGenNfo)) {
 				Form frmToOpen = new FrmMstClyGenInfo(mServices);
 				mServices.LoadAForm(frmToOpen);
 			}
@@ -490,7 +490,7 @@ namespace BrileNex.Apps0809.Forms {
 		/// AskAndSavePartic, so all three go through the same access check.
 		/// </summary>
 		private void OpenMstParticForm() {
-			if (this.OpenForm(eAccessMngmnt.AccsMngmnt_MstPartic, true, eModules.Master_Partics)) {
+			if (this.OpenForm(eAccessMngmnt.Partic, true, eModules.Master_Partics)) {
 				Form frmToOpen = new FrmMstPartic(mServices);
 				mServices.LoadAForm(frmToOpen);
 			}

@@ -10,14 +10,8 @@ using tattva2.forms;
 using TXTextControl;
 
 using BrileNex.ITax0809.Forms;
-using BrileNex.ITax0809.Source;
-using BrileNex.ITax0809.Source.Entities;
-using BrileNex.ITax0809.Source.CdView.Entities;
-using BrileNex.ITax0809.Source.Enums;
-using BrileNex.ITax0809.Source.QryResponse;
 
 using BrileNex.Apps0809.Library;
-using BrileNex.Apps0809.Qrys;
 using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.Reports;
 

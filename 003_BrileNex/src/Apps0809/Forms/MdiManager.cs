@@ -158,7 +158,7 @@ namespace BrileNex.Apps0809.Forms
 			}
 			// The single-instance check applies only when multiple client sessions are not
 			// licensed.
-			if ( !mAccessMgmt.Info.License.IsModuleLicensed( LicenseModule.MultipleClientSessions ) )
+			if ( !mAccessMgmt.Info.License.IsModuleLicensed( LicenseModule.MultiInstance ) )
 			{
 				if ( UtilsApp.MultiInstance( out Process pProcess ) )
 				{
@@ -256,11 +256,11 @@ namespace BrileNex.Apps0809.Forms
 				}
 				foreach( ToolStripMenuItem lMnu in MgrData.MenusRequireLicenseFa )
 				{
-					lMnu.Enabled = pEnabled && loginInfo.License.IsModuleLicensed( LicenseModule.FixedAsset );
+					lMnu.Enabled = pEnabled && loginInfo.License.IsModuleLicensed( LicenseModule.FA );
 				}
 				foreach( ToolStripMenuItem lMnu in MgrData.MenusRequireLicenseEtds )
 				{
-					lMnu.Enabled = pEnabled && loginInfo.License.IsModuleLicensed( LicenseModule.ETDS_CLIENT );
+					lMnu.Enabled = pEnabled && loginInfo.License.IsModuleLicensed( LicenseModule.eTds );
 				}
 				foreach( ToolStripMenuItem lMnu in MgrData.MenusRequireLicenseEtdsPart )
 				{
@@ -269,16 +269,16 @@ namespace BrileNex.Apps0809.Forms
 					{
 						// These are hidden rather than disabled. They are visible only while a
 						// client is open and the partial eTDS module is not licensed.
-						lMnu.Visible = pEnabled && !loginInfo.License.IsModuleLicensed( LicenseModule.ETDS_CLIENT_PART );
+						lMnu.Visible = pEnabled && !loginInfo.License.IsModuleLicensed( LicenseModule.eTdsPart );
 					}
 				}
 				foreach( ToolStripMenuItem lMnu in MgrData.MenusRequireLicenseBillg )
 				{
-					lMnu.Enabled = pEnabled && loginInfo.License.IsModuleLicensed( LicenseModule.BILLG );
+					lMnu.Enabled = pEnabled && loginInfo.License.IsModuleLicensed( LicenseModule.Billing );
 				}
 				foreach( ToolStripMenuItem lMnu in MgrData.MenusRequireLicenseSrvTx )
 				{
-					lMnu.Enabled = pEnabled && loginInfo.License.IsModuleLicensed( LicenseModule.SERVICETAX );
+					lMnu.Enabled = pEnabled && loginInfo.License.IsModuleLicensed( LicenseModule.ServiceTax );
 				}
 			}
 		}
@@ -311,7 +311,7 @@ namespace BrileNex.Apps0809.Forms
 			}
 			// Without the MultiCompany license these menus are removed, not disabled. A later
 			// login in the same run with that license does not bring them back.
-			if( mAccessMgmt.Info.License.IsModuleLicensed( LicenseModule.MultiCompany ) == false )
+			if( mAccessMgmt.Info.License.IsModuleLicensed( LicenseModule.MultiCoBillg ) == false )
 			{
 				foreach ( ToolStripMenuItem lMnu in MgrData.MultiClyMenus )
 				{
@@ -626,7 +626,7 @@ namespace BrileNex.Apps0809.Forms
 			}
 			else if ( pExc is ServerStatusException )
 			{
-				Server.ServerInitStats pStatus =  ((ServerStatusException)pExc).ServerStatus;
+				ServerState pStatus =  ((ServerStatusException)pExc).ServerStatus;
 
 				pInfo.Caption = "Server is Initialising";
 				pInfo.Message = "Server is not ready." + 

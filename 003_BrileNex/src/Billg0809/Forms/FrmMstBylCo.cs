@@ -68,7 +68,7 @@ namespace BrileNex.Billg0809.Forms
             mControlsChanged = false;
             btnDelete.Enabled = true;
             mFormMstCo.Changed += ControlsChangedHandler;
-            if (mClientInterface.AccessMgmt.Info.License.IsModuleLicensed(BrileNex.License.Data.LicenseModule.GstBilg))
+            if (mClientInterface.AccessMgmt.Info.License.IsModuleLicensed(BrileNex.License.Data.LicenseModule.Bill2Fa))
             {
               // The file number list is looked up by Cust_Id. A Cust_Id of -1 or no match leaves
               // the File Number box empty.
@@ -106,7 +106,7 @@ namespace BrileNex.Billg0809.Forms
       mFormMstCo = new FormBinding<Mst_Byl_Co>(this);
       dgvMstCo.AutoGenerateColumns = false;
       if (!mClientInterface.AccessMgmt.Info.License.IsModuleLicensed(
-        License.Data.LicenseModule.ModuleNew))
+        License.Data.LicenseModule.MultiCoBillg))
       { btnNew.Visible = false; }
 
       // Set form's selfness
@@ -122,9 +122,9 @@ namespace BrileNex.Billg0809.Forms
         UtilsApp.StringPairs(
         AccgSystem.sAccgSystem, AccgSystem.iAccgSystem, false));
       // The file number and accounting style controls are hidden in the designer and shown only
-      // when GstBilg is licensed. The setter reads the file number under the same license check.
+      // when Bill2Fa is licensed. The setter reads the file number under the same license check.
       if (mClientInterface.AccessMgmt.Info.License.IsModuleLicensed(
-        License.Data.LicenseModule.GstBilg))
+        License.Data.LicenseModule.Bill2Fa))
       {
         lblCust_Cd.Visible = true;
         tbCust_Cd.Visible = true;

@@ -6,7 +6,6 @@ using rpt = BrileNex.Apps0809.Reports;
 using apl = BrileNex.Apps0809.Library;
 using by = BrileNex.Billg0809.Data;
 using abs = abstraction.reporting;
-using ph = BrileNex.ITax0809.Library.PartyHelper;
 using aps = BrileNex.Apps0809.Data;
 using it = BrileNex.ITax0809.Data;
 using ti = BrileNex.ITax0809.Reports;

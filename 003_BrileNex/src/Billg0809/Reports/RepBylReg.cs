@@ -2,6 +2,7 @@ using abstraction.reporting;
 using BrileNex.Apps0809.Library;
 using BrileNex.Billg0809.Data;
 using BrileNex.Billg0809.Library;
+using eRepAllPartic = BrileNex.eTds0809.Library.eRepAllPartic;
 using BrileNex.ITax0809.Data;
 using BrileNex.ITax0809.Reports;
 using System;

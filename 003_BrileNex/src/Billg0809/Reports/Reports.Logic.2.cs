@@ -11,6 +11,7 @@ using CubicITax = global::BrileNex.ITax0809;
 using CubicData = global::BrileNex.Billg0809.Data;
 using CubicLib = global::BrileNex.Apps0809.Library;
 using CubicBill = global::BrileNex.Billg0809.Library;
+using CubicTds = global::BrileNex.eTds0809.Library;
 using CubicRep = global::BrileNex.Billg0809.Reports;
 
 using BrileNex.Apps0809.Library;
@@ -38,11 +39,11 @@ namespace BrileNex.Billg0809.Reports
         /// </summary>
         private long mCoCtr = 0;
         private CubicBill.eRepBillOrder mBlPR_Order = CubicBill.eRepBillOrder.Client;
-        private CubicBill.eRepAllPartic mBlPR_ClyGrp = CubicBill.eRepAllPartic.All;
+        private CubicTds.eRepAllPartic mBlPR_ClyGrp = CubicTds.eRepAllPartic.All;
         private long mGroupId = -1;
         
         private long mClientId = -1;
-        private CubicBill.eRepAllPartic mSrl_AllPartic = CubicBill.eRepAllPartic.All;
+        private CubicTds.eRepAllPartic mSrl_AllPartic = CubicTds.eRepAllPartic.All;
         private string mSrl_Code = string.Empty;
 
         /// <summary>
@@ -94,7 +95,7 @@ namespace BrileNex.Billg0809.Reports
         }
 
         [Browsable(true)]
-        public CubicBill.eRepAllPartic BlPR_ClyGrp
+        public CubicTds.eRepAllPartic BlPR_ClyGrp
         {
             get { return mBlPR_ClyGrp; }
             set { mBlPR_ClyGrp = value; }
@@ -115,7 +116,7 @@ namespace BrileNex.Billg0809.Reports
         }
 
         [Browsable(true)]
-        public CubicBill.eRepAllPartic BlPR_Srl
+        public CubicTds.eRepAllPartic BlPR_Srl
         {
             get { return mSrl_AllPartic; }
             set { mSrl_AllPartic = value; }
@@ -257,7 +258,7 @@ namespace BrileNex.Billg0809.Reports
             // Partic with Client order reports just the client at ClientId. Partic with Group
             // order filters to BlPR_GroupId unless it is -1. All sorts every client by group or by
             // client code.
-            if (mRepOptions.BlPR_ClyGrp == CubicBill.eRepAllPartic.Partic)
+            if (mRepOptions.BlPR_ClyGrp == CubicTds.eRepAllPartic.Partic)
             {
                 switch(mRepOptions.BlPR_Order)
                 {
@@ -366,7 +367,7 @@ namespace BrileNex.Billg0809.Reports
                 {
                     lFilteredBills = lFilteredBills.FilterByCoCtr(mCoCtr);
                 }
-                if (mRepOptions.BlPR_Srl == CubicBill.eRepAllPartic.Partic)
+                if (mRepOptions.BlPR_Srl == CubicTds.eRepAllPartic.Partic)
                 {
                     lFilteredBills = lFilteredBills.FilterBySrl(mRepOptions.Srl_Code);
                 }

@@ -3,6 +3,7 @@ using aps = BrileNex.Apps0809.Data;
 using it = BrileNex.ITax0809.Data;
 using rpt = BrileNex.Apps0809.Reports;
 using blg = BrileNex.Billg0809.Library;
+using tds = BrileNex.eTds0809.Library;
 using fm = BrileNex.Apps0809.Forms;
 using by = BrileNex.Billg0809.Data;
 using fm_G = tattva2.forms;
@@ -25,11 +26,11 @@ namespace BrileNex.Billg0809.Reports
         long mCoCtr = 0;
 
         blg.eRepBillOrder mOrder_CGB = blg.eRepBillOrder.Client;
-        blg.eRepAllPartic mClyGrp_AllPartic = blg.eRepAllPartic.All;
+        tds.eRepAllPartic mClyGrp_AllPartic = tds.eRepAllPartic.All;
         long mGroupId = -1;
         long mClientId = -1;
 
-        blg.eRepAllPartic mSrl_AllPartic = blg.eRepAllPartic.All;
+        tds.eRepAllPartic mSrl_AllPartic = tds.eRepAllPartic.All;
         string mSrl_Code = string.Empty;
 
         bool mBillDetails = false;
@@ -69,7 +70,7 @@ namespace BrileNex.Billg0809.Reports
 
         // 2. Client/Group
         [System.ComponentModel.Browsable(true)]
-        public blg.eRepAllPartic BYR_ClyGrp { get { return mClyGrp_AllPartic; } set { mClyGrp_AllPartic = value; } }
+        public tds.eRepAllPartic BYR_ClyGrp { get { return mClyGrp_AllPartic; } set { mClyGrp_AllPartic = value; } }
 
         [fm_G.ComboBoxAttribute]
         public long BYR_GroupId { get { return mGroupId; } set { mGroupId = value; } }
@@ -77,7 +78,7 @@ namespace BrileNex.Billg0809.Reports
         public long ClientId { get { return mClientId; } set { mClientId = value; } }
 
         [System.ComponentModel.Browsable(true)]
-        public blg.eRepAllPartic BYR_Srl { get { return mSrl_AllPartic; } set { mSrl_AllPartic = value; } }
+        public tds.eRepAllPartic BYR_Srl { get { return mSrl_AllPartic; } set { mSrl_AllPartic = value; } }
 
         [fm_G.ComboBoxAttribute]
         public string BYR_SrlCode { get { return mSrl_Code; } set { mSrl_Code = value; } }

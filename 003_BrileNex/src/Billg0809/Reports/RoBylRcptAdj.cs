@@ -16,6 +16,7 @@ using BrileNex.ITax0809.Reports;
 
 using BrileNex.Billg0809.Data;
 using BrileNex.Billg0809.Library;
+using eRepAllPartic = BrileNex.eTds0809.Library.eRepAllPartic;
 
 namespace BrileNex.Billg0809.Reports
 {

@@ -191,7 +191,7 @@ namespace BrileNex.Billg0809.Reports
 
                     // These are the bill adjustments made from this receipt. With none, the whole
                     // amount is described as an advance.
-                    BylRcpt_AdjColl lDoneAdjColl = lAdjCol[lR];
+                    AdjColl lDoneAdjColl = lAdjCol[lR];
 
                     if (lDoneAdjColl.Count == 0)
                     {

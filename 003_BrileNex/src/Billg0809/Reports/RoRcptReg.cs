@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using log4net;
 using System.Collections.Generic;
-using compuTax.Library0708;
 using abstraction.reporting;
 using BrileNex.ITax0809.Data;
 using BrileNex.ITax0809.Reports;

@@ -95,7 +95,7 @@ namespace BrileNex.Fa0809.Forms
 
             // Values 1 and 2 are what DoSave casts to int and what BindDpr matches against
             // Dpr_Method.
-            cmbDprnMethod.AssignListToListControl(
+            ListControlItem.AssignListToListControl(cmbDprnMethod,
 
                 UtilsApp.StringPairs(
                        new string[]{
@@ -215,7 +215,7 @@ namespace BrileNex.Fa0809.Forms
                     mAccList.Sort();
 
                     DataGridViewComboBoxColumn pC = dgvcAcc_Code;
-                    pC.AssignListToDgvcCombo(mAccList);
+                    ListControlItem.AssignListToDgvcCombo(pC, mAccList);
 
                     BindDpr();
                     

@@ -210,7 +210,7 @@ namespace BrileNex.Fa0809.Forms {
          }
       }
 
-      private int GetYearCN() { return cbxNextYear.Checked ? (int) YearCN.Next : (int) YearCN.Current; }
+      private int GetYearCN() { return cbxNextYear.Checked ? (int) iYearMode.Next : (int) iYearMode.Current; }
 
       private void ShownFrmAnxTran(object sender, EventArgs e) {
          RetrieveData();

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using abstraction.reporting;
 using BrileNex.Fa0809.Data;
+using BrileNex.Fa0809.Library;
 using BrileNex.Apps0809.Library;
 using BrileNex.Apps0809.Reports;
 

@@ -4,7 +4,6 @@ using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.Forms;
 using BrileNex.Apps0809.Reports;
 using BrileNex.Apps0809.Library;
-using BrileNex.Apps0809.Widgets;
 
 using BrileNex.Fa0809.Library;
 using BrileNex.Fa0809.Data;

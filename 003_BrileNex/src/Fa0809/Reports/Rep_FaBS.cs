@@ -2,7 +2,6 @@ using System;
 using BrileNex.Apps0809.Library;
 using abstraction.reporting;
 using BrileNex.Apps0809.Data;
-using BrileNex.Apps0809.Reports.Library;
 using BrileNex.Fa0809.Library;
 using BrileNex.Fa0809.Data;
 using BrileNex.ITax0809.Reports;

@@ -6,7 +6,6 @@ using tattva2.forms;
 
 using BrileNex.Apps0809.Forms;
 using BrileNex.Apps0809.Data;
-using BrileNex.Apps0809.Defaults;
 using BrileNex.Apps0809.Library;
 using BrileNex.Apps0809.Reports;
 using BrileNex.Fa0809.Library;

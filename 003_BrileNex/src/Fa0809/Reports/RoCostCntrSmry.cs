@@ -13,7 +13,6 @@ using BrileNex.Apps0809.Forms;
 using BrileNex.Apps0809.Reports;
 using BrileNex.ITax0809.Library;
 using BrileNex.ITax0809.Reports;
-using BrileNex.ITax0809.Controls;
 using BrileNex.ITax0809.Data;
 
 using BrileNex.Fa0809.Data;

@@ -1,8 +1,6 @@
 using System;
 using BrileNex.Apps0809.Forms;
-using BrileNex.Apps0809.Classes;
 using BrileNex.Apps0809.Reports;
-using BrileNex.Apps0809.Widgets;
 using BrileNex.Apps0809.Data;
 
 using BrileNex.ITax0809.Data;

@@ -7,10 +7,10 @@ using System.Windows.Forms;
 
 using BrileNex.ITax0809.Data;
 using BrileNex.Apps0809.Forms;
-using Library = BrileNex.Apps0809.Library;
 
 namespace BrileNex.ITax0809.Forms
 {
+    using Library = BrileNex.Apps0809.Library;
     /// Displays form for Partner / Beneficiary details of a Firm or Trust (Client)
     
     internal partial class FrmAnxBpPtnrBenf : Form

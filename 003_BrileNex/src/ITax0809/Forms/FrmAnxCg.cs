@@ -538,7 +538,7 @@ namespace BrileNex.ITax0809.Forms
                     if (UtilsString.IsDouble((string)e.FormattedValue))
                     {
                         double vDivSt = Convert.ToDouble(e.FormattedValue);
-                        if (vAnx_Cg_Mn.Cg_Module != iCGMode.Short && vDivSt != 0)
+                        if (vAnx_Cg_Mn.Cg_Module != iCGMode.Short_T && vDivSt != 0)
                         {
                             DialogResult vResponse = MessageBox.Show(Messages.FrmAnxCg_DivStrpErr,
                             Messages.Gui_HdgValidationError, MessageBoxButtons.YesNo, MessageBoxIcon.Error);
@@ -546,7 +546,7 @@ namespace BrileNex.ITax0809.Forms
                             // clears the amount.
                             mCellFlagDivStrpd = vResponse == DialogResult.Yes;
                         }
-                        else if (vAnx_Cg_Mn.Cg_Module == iCGMode.Short && vDivSt != 0)
+                        else if (vAnx_Cg_Mn.Cg_Module == iCGMode.Short_T && vDivSt != 0)
                         {
                             mCellFlagDivStrpd = true;
                         }
@@ -590,7 +590,7 @@ namespace BrileNex.ITax0809.Forms
                     // the Module cell shows any change.
                     if (mCellFlagDivStrpd)
                     {
-                        vAnx_Cg_Mn.Cg_Module = iCGMode.Short;
+                        vAnx_Cg_Mn.Cg_Module = iCGMode.Short_T;
                     }
                     else
                     {
@@ -735,37 +735,37 @@ namespace BrileNex.ITax0809.Forms
                     vLtChkCostDt = vAnx_Cg_Mn.Sale_Date.AddYears(-1);
                 }
                 // Exempt combined with property type is always rejected, whatever the dates.
-                if (vAnx_Cg_Mn.Cg_Module == iCGMode.Exempt && vAnx_Cg_Mn.Cg_Spd == iCgSpdType.Property)
+                if (vAnx_Cg_Mn.Cg_Module == iCGMode.Xmpt_Incm && vAnx_Cg_Mn.Cg_Spd == iCgSpdType.Property)
                 {
                     vIsValid = false;
                     vMessage = "Property Income !!\n\nEntry seems to be ST / LT,  Please Recheck . . .";
                 }
-                if (vAnx_Cg_Mn.Cg_Module == iCGMode.LTerm && vAnx_Cg_Mn.Cg_Spd == iCgSpdType.Property &&
+                if (vAnx_Cg_Mn.Cg_Module == iCGMode.Long_T && vAnx_Cg_Mn.Cg_Spd == iCgSpdType.Property &&
                     UtilsDate.HasDate(vAnx_Cg_Mn.Sale_Date) && vAnx_Cg_Mn.Cost_Date > vStChkCostDt)
                 {
                     vIsValid = false;
                     vMessage = "Property Income !!\n\nEntry seems to be SHORT TERM,  Please Recheck . . .";
                 }
-                if (vAnx_Cg_Mn.Cg_Module == iCGMode.LTerm && vAnx_Cg_Mn.Cg_Spd != iCgSpdType.Property &&
+                if (vAnx_Cg_Mn.Cg_Module == iCGMode.Long_T && vAnx_Cg_Mn.Cg_Spd != iCgSpdType.Property &&
                     UtilsDate.HasDate(vAnx_Cg_Mn.Sale_Date) && vAnx_Cg_Mn.Cost_Date > vLtChkCostDt)
                 {
                     vIsValid = false;
                     vMessage = "Entry seems to be SHORT TERM,  Please Recheck . . .";
                 }
-                if (vAnx_Cg_Mn.Cg_Module == iCGMode.Short && vAnx_Cg_Mn.Cg_Spd == iCgSpdType.Property &&
+                if (vAnx_Cg_Mn.Cg_Module == iCGMode.Short_T && vAnx_Cg_Mn.Cg_Spd == iCgSpdType.Property &&
                     UtilsDate.HasDate(vAnx_Cg_Mn.Sale_Date) && vAnx_Cg_Mn.Cost_Date <= vStChkCostDt)
                 {
                     vIsValid = false;
                     vMessage = "Property Income !!\n\nEntry seems to be LONG TERM,  Please Recheck . . .";
                 }
-                if (vAnx_Cg_Mn.Cg_Module == iCGMode.Short && vAnx_Cg_Mn.Cg_Spd != iCgSpdType.Property &&
+                if (vAnx_Cg_Mn.Cg_Module == iCGMode.Short_T && vAnx_Cg_Mn.Cg_Spd != iCgSpdType.Property &&
                     UtilsDate.HasDate(vAnx_Cg_Mn.Cost_Date) && UtilsDate.HasDate(vAnx_Cg_Mn.Sale_Date) &&
                     vAnx_Cg_Mn.Cost_Date <= vLtChkCostDt)
                 {
                     vIsValid = false;
                     vMessage = "Entry seems to be LONG TERM,  Please Recheck . . .";
                 }
-                if (vAnx_Cg_Mn.Cg_Module == iCGMode.Exempt && UtilsDate.HasDate(vAnx_Cg_Mn.Sale_Date) &&
+                if (vAnx_Cg_Mn.Cg_Module == iCGMode.Xmpt_Incm && UtilsDate.HasDate(vAnx_Cg_Mn.Sale_Date) &&
                     vAnx_Cg_Mn.Cost_Date > vLtChkCostDt)
                 {
                     vIsValid = false;
@@ -773,7 +773,7 @@ namespace BrileNex.ITax0809.Forms
                 }
                 // Long term non-property rows that are both listed and STT paid are flagged as
                 // exempt instead.
-                if (vAnx_Cg_Mn.Cg_Module == iCGMode.LTerm && vAnx_Cg_Mn.Cg_Spd != iCgSpdType.Property &&
+                if (vAnx_Cg_Mn.Cg_Module == iCGMode.Long_T && vAnx_Cg_Mn.Cg_Spd != iCgSpdType.Property &&
                     vAnx_Cg_Mn.Lstd_Yn == iYesNo.Yes && vAnx_Cg_Mn.Stt_Pd_Yn == iYesNo.Yes)
                 {
                     vIsValid = false;
@@ -816,10 +816,10 @@ namespace BrileNex.ITax0809.Forms
                         }
                         else if (vCcCol == dgvcBtnDedn)
                         {
-                            if (vAnx_Cg_Mn.Cg_Module == iCGMode.LTerm || vAnx_Cg_Mn.Cg_Module == iCGMode.Short)
+                            if (vAnx_Cg_Mn.Cg_Module == iCGMode.Long_T || vAnx_Cg_Mn.Cg_Module == iCGMode.Short_T)
                             {
                                 Anx_Cg_Othr[] vExpnss = new Anx_Cg_Othr[0];
-                                if (vAnx_Cg_Mn.Cg_Module == iCGMode.LTerm)
+                                if (vAnx_Cg_Mn.Cg_Module == iCGMode.Long_T)
                                 {
                                     vExpnss = Anx_Cg_Othr.IndivDdns(vAnx_Cg_Mn.Deduction_LT, "04LtD");
                                 }
@@ -835,7 +835,7 @@ namespace BrileNex.ITax0809.Forms
                                 vBlIndlExpnsList.AllowRemove = false;
                                 FrmAnxCGainsDedExp vFrm = new FrmAnxCGainsDedExp(vAnx_Cg_Mn, vBlIndlExpnsList, ControlsChangedHandler);
                                 vFrm.ShowDialog();
-                                if (vAnx_Cg_Mn.Cg_Module == iCGMode.LTerm)
+                                if (vAnx_Cg_Mn.Cg_Module == iCGMode.Long_T)
                                 {
                                     vAnx_Cg_Mn.Deduction_LT = FilterBadDataBeforeSaveOthr(vIndlExpnsList);
                                 }
@@ -999,7 +999,7 @@ namespace BrileNex.ITax0809.Forms
         /// </summary>
         private int AssignModule(Anx_Cg_Mn pMnRow)
         {
-            int vModule = iCGMode.Short;
+            int vModule = iCGMode.Short_T;
 
             DateTime vCurrSt = UtilsDate.DateBad;
             DateTime vCurrLt = UtilsDate.DateBad;
@@ -1033,11 +1033,11 @@ namespace BrileNex.ITax0809.Forms
             // cutoff stays Short.
             if (pMnRow.Cg_Spd == iCgSpdType.Property)
             {
-                vModule = (vCostDt < vCurrSt) ? iCGMode.LTerm : iCGMode.Short;
+                vModule = (vCostDt < vCurrSt) ? iCGMode.Long_T : iCGMode.Short_T;
             }
             else
             {
-                vModule = (pMnRow.Cost_Date < vCurrLt) ? iCGMode.Exempt : iCGMode.Short;
+                vModule = (pMnRow.Cost_Date < vCurrLt) ? iCGMode.Xmpt_Incm : iCGMode.Short_T;
             }
             return vModule;
         }
@@ -1166,13 +1166,13 @@ namespace BrileNex.ITax0809.Forms
                     switch (vFaItem.PFixCd)
                     {
                         case "04STCG":
-                            AddNewRow(vFaItem, mCgMain, iCGMode.Short, sender, e);
+                            AddNewRow(vFaItem, mCgMain, iCGMode.Short_T, sender, e);
                             break;
                         case "04LTCG":
-                            AddNewRow(vFaItem, mCgMain, iCGMode.LTerm, sender, e);
+                            AddNewRow(vFaItem, mCgMain, iCGMode.Long_T, sender, e);
                             break;
                         case "04LTCG_Xmpt":
-                            AddNewRow(vFaItem, mCgMain, iCGMode.Exempt, sender, e);
+                            AddNewRow(vFaItem, mCgMain, iCGMode.Xmpt_Incm, sender, e);
                             break;
                         default:
                             //Ignore . . .

@@ -8,9 +8,7 @@ using System.ComponentModel;
 using tattva2.forms;
 using BrileNex.Apps0809.Forms;
 using BrileNex.Apps0809.Data;
-using BrileNex.Apps0809.Core;
 using BrileNex.Apps0809.Library;
-using BrileNex.ITax0809.Core;
 using BrileNex.ITax0809.Data;
 
 

@@ -7,7 +7,6 @@ using tattva2.forms;
 
 using log4net;
 
-using BrileNex.ITax0809.UI.RepMnger;
 
 using BrileNex.Apps0809.Library;
 using BrileNex.Apps0809.Forms;
@@ -74,14 +73,14 @@ namespace BrileNex.ITax0809.Forms
             Utils_Gui.SetTabPgKlr(new TabPage[] { this.tpChlnDtls } ,
                 ConstantsGui.KlrScrn_DE , string.Empty );
 
-            this.dgvcCo_NonCo.AssignListToDgvcCombo(UtilsApp.StringPairs(
+            ListControlItem.AssignListToDgvcCombo(this.dgvcCo_NonCo, UtilsApp.StringPairs(
                 ChllnType.sDesc,
                 ChllnType.iValue, false));
 
             // Any mode other than 2 is set up as FBT.
             if (this.mChllnMode == 2)
             {
-                this.dgvcP_Fix_Cd.AssignListToDgvcCombo(
+                ListControlItem.AssignListToDgvcCombo(this.dgvcP_Fix_Cd, 
                     UtilsApp.StringPairs(
                     ChllnTypes.sItShowVals,
                  ChllnTypes.sItSaveVals, false));
@@ -89,7 +88,7 @@ namespace BrileNex.ITax0809.Forms
             else
             {
                 this.Text = " FBT  Challan  Entry  &  Printing" ;
-                this.dgvcP_Fix_Cd.AssignListToDgvcCombo(
+                ListControlItem.AssignListToDgvcCombo(this.dgvcP_Fix_Cd, 
                     UtilsApp.StringPairs(
                     ChllnTypes.sFbtShowVals ,
                  ChllnTypes.sFbtSaveVals, false)); 
@@ -109,7 +108,7 @@ namespace BrileNex.ITax0809.Forms
                 lTdsVals.Add(lParam.P_Items);
                 lTdsSaveState.Add(lParam.P_Status);
             }
-            this.dgvcTds_Code.AssignListToDgvcCombo(
+            ListControlItem.AssignListToDgvcCombo(this.dgvcTds_Code, 
                 UtilsApp.StringPairs(
                 lTdsVals.ToArray(), lTdsSaveState.ToArray(), true));
             this.ResumeLayout(false);
@@ -225,7 +224,7 @@ namespace BrileNex.ITax0809.Forms
                         if (lChllnPd.P_Fix_Cd.Equals("009Chln_AdvNxt"))
                         {
                             DateTime lChllnDate = UtilsDate.StringToDate((string)e.FormattedValue);
-                            if (!lChllnDate.Equals(UtilsDate.DateBad) && !UtilsDate.DateInFinYearRange(lChllnDate, DateRange.NextFy))
+                            if (!lChllnDate.Equals(UtilsDate.DateBad) && !UtilsDate.DateInFinYearRange(lChllnDate, iYearMode.Next))
                             {
                                 lErrorMsrssage =
                                         "Wrong Challan Date !!" + "\n" + "\n" +

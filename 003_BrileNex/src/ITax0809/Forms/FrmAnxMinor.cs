@@ -506,8 +506,8 @@ namespace BrileNex.ITax0809.Forms
 
                         // These reports are refreshed after the save because they use the clubbed
                         // amounts.
-                        mClientInterface.RepManager.Hp(false, eModules.AnxHp);
-                        mClientInterface.RepManager.Hp(false, eModules.AnxHp12B);
+                        mClientInterface.RepManager.Hp(false, eModules.SelfOccupiedProperty);
+                        mClientInterface.RepManager.Hp(false, eModules.OtherHouseProperty);
                         mClientInterface.RepManager.Bp(false);
                         mClientInterface.RepManager.BpSpf(false);
                         mClientInterface.RepManager.SpecIncm(false, 1);

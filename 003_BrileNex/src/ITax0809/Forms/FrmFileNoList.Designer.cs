@@ -8,7 +8,6 @@ namespace BrileNex.ITax0809.Forms
     using BrileNex.Apps0809.Forms;
     using BrileNex.Apps0809.Data;
     using BrileNex.Apps0809.Library;
-    using BrileNex.Apps0809.UserControls;
 
     using BrileNex.ITax0809.Data;
     #endregion

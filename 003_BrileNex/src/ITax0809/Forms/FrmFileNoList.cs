@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.Forms;
 using BrileNex.Apps0809.Library;
-using BrileNex.Apps0809.UserControls;
 using BrileNex.ITax0809.Data;
 
 using tattva2.forms;
@@ -39,7 +38,7 @@ namespace BrileNex.ITax0809.Forms
 
 		int mLastSortedCol = -1;
 
-        compuTax.Library0708.Mst_Cly_Off mSelectedPrevClient = null;
+        cyraVel.Library0708.Mst_Cly_Off mSelectedPrevClient = null;
 		
 		#region Constructors
 
@@ -66,7 +65,7 @@ namespace BrileNex.ITax0809.Forms
 		/// Lists previous-year clients only; mClients stays empty, so the indexers, DicClients,
 		/// AoCodes and WardNos return nothing here.
 		/// </summary>
-		public FrmFileNoList(iClientInterface pClientInterface, bool pSetClient, compuTax.Library0708.Mst_Cly_Off[] pPrvsClients, compuTax.Library0708.Mst_Cly_Group[] pPrvsGroups)
+		public FrmFileNoList(iClientInterface pClientInterface, bool pSetClient, cyraVel.Library0708.Mst_Cly_Off[] pPrvsClients, cyraVel.Library0708.Mst_Cly_Group[] pPrvsGroups)
 		{
 			mSetClient = pSetClient;
 
@@ -81,7 +80,7 @@ namespace BrileNex.ITax0809.Forms
 
 		#endregion
 
-        public compuTax.Library0708.Mst_Cly_Off SelectedPrevClient
+        public cyraVel.Library0708.Mst_Cly_Off SelectedPrevClient
         {
             get { return mSelectedPrevClient; }
             set
@@ -285,15 +284,15 @@ namespace BrileNex.ITax0809.Forms
 			SortLviByColumnHeader(0);
 		}
 
-		private void RetrieveData(compuTax.Library0708.Mst_Cly_Off[] pPrvsClients, compuTax.Library0708.Mst_Cly_Group[] pPrvsGroups)
+		private void RetrieveData(cyraVel.Library0708.Mst_Cly_Off[] pPrvsClients, cyraVel.Library0708.Mst_Cly_Group[] pPrvsGroups)
 		{
             // Collecting the Dictionary
-            Dictionary<long, compuTax.Library0708.Mst_Cly_Group> dicGroups = new Dictionary<long, compuTax.Library0708.Mst_Cly_Group>();
-            foreach (compuTax.Library0708.Mst_Cly_Group grp in pPrvsGroups)
+            Dictionary<long, cyraVel.Library0708.Mst_Cly_Group> dicGroups = new Dictionary<long, cyraVel.Library0708.Mst_Cly_Group>();
+            foreach (cyraVel.Library0708.Mst_Cly_Group grp in pPrvsGroups)
                 dicGroups[grp.Grp_Id] = grp;
 			
 			// Manage the List
-            foreach (compuTax.Library0708.Mst_Cly_Off client in pPrvsClients)
+            foreach (cyraVel.Library0708.Mst_Cly_Off client in pPrvsClients)
                 mAllLviItems.Add(client.Lvi(dicGroups));
 
 			listView.Items.AddRange(mAllLviItems.ToArray());
@@ -410,9 +409,9 @@ namespace BrileNex.ITax0809.Forms
                 {
                     // The Tag type decides whether this is a previous-year row or a current one,
                     // since both constructors fill the same list.
-                    if (objSelTag.GetType().Equals(typeof(compuTax.Library0708.Mst_Cly_Off)))
+                    if (objSelTag.GetType().Equals(typeof(cyraVel.Library0708.Mst_Cly_Off)))
                     {
-                        SelectedPrevClient = (compuTax.Library0708.Mst_Cly_Off)listView.SelectedItems[0].Tag;
+                        SelectedPrevClient = (cyraVel.Library0708.Mst_Cly_Off)listView.SelectedItems[0].Tag;
                     }
                     else
                     {

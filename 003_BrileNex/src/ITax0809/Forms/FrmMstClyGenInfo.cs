@@ -7,7 +7,6 @@ namespace BrileNex.ITax0809.Forms
 	using System.Drawing;
 	using System.Windows.Forms;
 	using System.Reflection;
-	using j4n0s.forms;
 	using tattva2.forms;
 	using BrileNex.ITax0809.Data;
 	using BrileNex.ITax0809.Library;

@@ -10,6 +10,7 @@ using tattva2.forms;
 
 namespace BrileNex.ITax0809.Forms
 {
+    using Library = BrileNex.Apps0809.Library;
     internal partial class FrmMstGroup : Form
     {
         #region Variables

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using BrileNex.Apps0809.Forms;
 using BrileNex.Apps0809.Library;
 using BrileNex.ITax0809.Data;
-using BrileNex.ITax0809.Gui;
 
 namespace BrileNex.ITax0809.Forms {
 	internal class FrmReferences : System.Windows.Forms.Form {

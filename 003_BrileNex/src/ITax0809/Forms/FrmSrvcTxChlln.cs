@@ -7,8 +7,6 @@ using System.Reflection;
 using BrileNex.Apps0809.Forms;
 using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.Library;
-using BrileNex.Apps0809.Master;
-using BrileNex.Apps0809.CompuDent;
 
 using BrileNex.ITax0809.Data;
 using tattva2.forms;

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.Forms;
-using BrileNex.Apps0809.Gui.Forms;
 using BrileNex.Apps0809.Library;
 using BrileNex.ITax0809.Data;
 using tattva2.forms;

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using log4net;
-using compuTax.Lib.Helpers;
 
 using BrileNex.Apps0809.Library;
 using BrileNex.ITax0809.Data;

@@ -2,7 +2,6 @@ using System;
 using BrileNex.ITax0809.Data;
 using System.Collections;
 using System.Collections.Generic;
-using BrileNex.SA.BaseClasses;
 using BrileNex.Apps0809.Library;
 
 namespace BrileNex.ITax0809.Library
@@ -162,7 +161,7 @@ namespace BrileNex.ITax0809.Library
             double dSlbAmt = mDicParamSlabs[TNSlabs.Fbt_Sec115WjSlb1].DblValue;
             // LTO status uses the four-instalment schedule. Every other status uses the
             // three-checkpoint schedule.
-            if (Status.IsStatusTrue(mStatus, Status.LTO))
+            if (Status.IsStatusTrue(mStatus, Status.Company))
             {
                 WrkgSec115Wj3_Co();
             }

@@ -28,7 +28,7 @@ namespace BrileNex.ITax0809.Reports
 		/// All the work runs in the constructor, so the totals and lists are ready as soon as it
 		/// returns.
 		/// </summary>
-		public Cal_MinorIncm(MinorInfo pInfo, string[] asFixCd)
+		public Cal_MinorIncm(MinorInfo pInfo, params string[] asFixCd)
 		{
 			mInfo = pInfo;
             asPFixCd = asFixCd;

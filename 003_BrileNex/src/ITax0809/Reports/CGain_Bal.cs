@@ -339,8 +339,8 @@ namespace BrileNex.ITax0809.Reports
 			LtCofI = pLtCofI;
 			iAssetCtr = pMnItm.Cg_Ctr;
 			iSPD = pMnItm.Cg_Spd;
-			bListdYes = pMnItm.Lstd_Yn.Equals(ConstantsYN.Yes); ;
-			bSttPd = pMnItm.Stt_Pd_Yn.Equals(ConstantsYN.Yes); ;
+			bListdYes = pMnItm.Lstd_Yn.Equals(iYesNo.Yes); ;
+			bSttPd = pMnItm.Stt_Pd_Yn.Equals(iYesNo.Yes); ;
 			sAssetNm = pMnItm.Cg_Name;
 			odTCostDt = pMnItm.Cost_Date;
 			odTSaleDt = pMnItm.Sale_Date;

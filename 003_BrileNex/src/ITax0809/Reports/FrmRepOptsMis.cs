@@ -47,6 +47,21 @@ namespace BrileNex.ITax0809.Reports {
 			}
 
 			mModule = pModule;
+			// The report manager opens the registers under their report-module names; the pages
+			// below are chosen by the register names.
+			switch (pModule) {
+				case eModules.INDX_CLY: mModule = eModules.FileIndx; break;
+				case eModules.TELE_LIST: mModule = eModules.TeleDir; break;
+				case eModules.BDAY_LIST: mModule = eModules.BdayList; break;
+				case eModules.RET_FILNG_REG: mModule = eModules.RetFy; break;
+				case eModules.REFUND_REG: mModule = eModules.RefundList; break;
+				case eModules.CATGRY_LIST: mModule = eModules.Category; break;
+				case eModules.LOGIN_REG: mModule = eModules.TimeSheet; break;
+				case eModules.CHALLAN_REG: mModule = eModules.ChallanReg; break;
+				case eModules.FBT_RET_FILG: mModule = eModules.FbtRetFylgReg; break;
+				case eModules.MAIL_I_TAX: mModule = eModules.Doc_MailLbl; break;
+				case eModules.LABEL_I_TAX: mModule = eModules.Labelg; break;
+			}
 			mRepOptions = pOptions;
 			// Modules not on this list get ShowBtnSofI set on the caller's options object. The
 			// listed ones, which have their own tab here, leave it untouched.

@@ -100,10 +100,10 @@ namespace BrileNex.ITax0809.Reports
         {
             try
             {
-                // HP_SOP selects filter 1 and HpSop data; every other mode selects filter 2 and
+                // SelfOccupiedProperty selects filter 1 and HpSop data; every other mode selects filter 2 and
                 // HpOhp data.
-                BrileNex.ITax0809.Data.HpInfo lYrFilter = new BrileNex.ITax0809.Data.HpInfo(pHpMode == Apps0809.Data.eModules.HP_SOP ? 1 : 2);
-                RoHp lOptions = new RoHp(mClientInterface.ITax.CurrentClient, pHpMode, pHpMode == Apps0809.Data.eModules.HP_SOP ? mDataMgr.HpSop_Retrieve(lYrFilter) : mDataMgr.HpOhp_Retrieve(lYrFilter), mDataMgr.MinorRetrieve(), pDisplayReport);
+                BrileNex.ITax0809.Data.HpInfo lYrFilter = new BrileNex.ITax0809.Data.HpInfo(pHpMode == Apps0809.Data.eModules.SelfOccupiedProperty ? 1 : 2);
+                RoHp lOptions = new RoHp(mClientInterface.ITax.CurrentClient, pHpMode, pHpMode == Apps0809.Data.eModules.SelfOccupiedProperty ? mDataMgr.HpSop_Retrieve(lYrFilter) : mDataMgr.HpOhp_Retrieve(lYrFilter), mDataMgr.MinorRetrieve(), pDisplayReport);
                 FrmRepOptsMis<RoHp> lOptsFrm = new FrmRepOptsMis<RoHp>(pHpMode, lOptions, mClientInterface);
                 if (!pDisplayReport || lOptsFrm.ShowDialog() == DialogResult.OK)
                 {
@@ -832,6 +832,19 @@ namespace BrileNex.ITax0809.Reports
         public void RetForms(BrileNex.Apps0809.Data.eModules pModule)
         {
             Dictionary<string, string> lDicXmlStruct = new Dictionary<string, string>();
+            // The Return Forms menu passes REP_FE1..7 and REP_FBT; the forms are told apart below
+            // by RET_FORM1..7 and FBT_RET.
+            switch (pModule)
+            {
+                case Apps0809.Data.eModules.REP_FE1: pModule = Apps0809.Data.eModules.RET_FORM1; break;
+                case Apps0809.Data.eModules.REP_FE2: pModule = Apps0809.Data.eModules.RET_FORM2; break;
+                case Apps0809.Data.eModules.REP_FE3: pModule = Apps0809.Data.eModules.RET_FORM3; break;
+                case Apps0809.Data.eModules.REP_FE4: pModule = Apps0809.Data.eModules.RET_FORM4; break;
+                case Apps0809.Data.eModules.REP_FE5: pModule = Apps0809.Data.eModules.RET_FORM5; break;
+                case Apps0809.Data.eModules.REP_FE6: pModule = Apps0809.Data.eModules.RET_FORM6; break;
+                case Apps0809.Data.eModules.REP_FE7: pModule = Apps0809.Data.eModules.RET_FORM7; break;
+                case Apps0809.Data.eModules.REP_FBT: pModule = Apps0809.Data.eModules.FBT_RET; break;
+            }
             try
             {
                 RoRetForms lOptions = new RoRetForms(mDataMgr.CurrentClient, true, pModule);
@@ -984,7 +997,7 @@ namespace BrileNex.ITax0809.Reports
                             lOptions.SalInfo = mDataMgr.SalaryRetrieve(new BrileNex.ITax0809.Data.SalaryInfo());
                             lOptions.TdsSal_Info = mDataMgr.TdsSal_Retrieve(new BrileNex.ITax0809.Data.TdsSalInfo());
                             // These are the same HpInfo(1) and HpInfo(2) filters that Hp uses for
-                            // HP_SOP and for the other house-property mode.
+                            // SelfOccupiedProperty and for the other house-property mode.
                             lOptions.HpS_Info = mDataMgr.HpSop_Retrieve(new BrileNex.ITax0809.Data.HpInfo(1));
                             lOptions.HpO_Info = mDataMgr.HpOhp_Retrieve(new BrileNex.ITax0809.Data.HpInfo(2));
 

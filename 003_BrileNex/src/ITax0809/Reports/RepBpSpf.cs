@@ -8,7 +8,6 @@ using BrileNex.Apps0809.Data;
 using BrileNex.ITax0809.Reports;
 using BrileNex.ITax0809.Data;
 using BrileNex.Apps0809;
-using BrileNex.Apps0708;
 
 namespace BrileNex.ITax0809.Reports
 {

@@ -71,8 +71,8 @@ namespace BrileNex.ITax0809.Reports
          Dictionary<Int64, Mst_Cly_Group> dicGrp = mRepOptions.ClientGroupHelper.DicGroups;
          Dictionary<Int64, Mst_Cly_Off> dicCust = mRepOptions.ClientGroupHelper.DicClients;
 
-         dicCust.AssignCustDetails(mRepOptions.ClyCatgrys);
-         dicGrp.AssignGrpDetails(mRepOptions.ClyCatgrys);
+         Mst_Cly_Off.AssignCustDetails(dicCust, mRepOptions.ClyCatgrys);
+         Mst_Cly_Group.AssignGrpDetails(dicGrp, mRepOptions.ClyCatgrys);
 
          // Filter by category group
          List<Mst_Cly_Category> clCtgryFin = new List<Mst_Cly_Category>(mRepOptions.ClyCatgrys);

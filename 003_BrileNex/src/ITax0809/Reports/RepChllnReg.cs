@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 
-using tattva2.sql;
 
 using abstraction.reporting;
 

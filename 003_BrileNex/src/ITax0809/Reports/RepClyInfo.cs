@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Text;
 
-using tattva2.sql;
+using iColumn = tattva2.sql.iColumn;
 
 using abstraction.reporting;
 

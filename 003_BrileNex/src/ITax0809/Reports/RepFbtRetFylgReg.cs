@@ -5,11 +5,9 @@ using abstraction.reporting;
 using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.Reports;
 using BrileNex.Apps0809.Library;
-using BrileNex.Apps0809.Interface;
 using BrileNex.Apps0809.Forms;
 
 using BrileNex.ITax0809.Data;
-using BrileNex.ITax0809.Interface;
 using BrileNex.ITax0809.Library;
 
 namespace BrileNex.ITax0809.Reports {

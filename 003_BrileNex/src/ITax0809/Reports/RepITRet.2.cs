@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.Library;
 using BrileNex.ITax0809.Data;
-using BrileNex.ITax0809.Entities;
 using BrileNex.ITax0809.Library;
 using TXTextControl;
 

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 
 using BrileNex.ITax0809.Data;
 using BrileNex.ITax0809.Library;
-using BrileNex.ITax0809.Business;
 
 using TaxRpts = BrileNex.ITax0809.Reports;
 

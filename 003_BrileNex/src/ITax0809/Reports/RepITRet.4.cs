@@ -1,7 +1,5 @@
 using log4net;
 using BrileNex.Apps0809.Data;
-using BrileNex.EnterpriseData0809;
-using BrileNex.EnterpriseData0809.Data;
 using BrileNex.ITax0809.Data;
 using BrileNex.ITax0809.Library;
 

@@ -5,25 +5,14 @@ using BrileNex.Apps0809.Library;
 using BrileNex.ITax0809.Data;
 using BrileNex.ITax0809.Library;
 using System.Collections.Generic;
-using BrileNex.Common0809.Library;
-using BrileNex.Common0809;
 
 namespace BrileNex.ITax0809.Reports
 {
 	/// <summary>
 	/// Generates ITR Forms.
 	/// </summary>
-	internal class RepITRet: iTaxRLogic
+	internal partial class RepITRet: iTaxRLogic
 	{
-		protected RoRetForms mRepOptions;
-		internal Dictionary<string, string> mDicErrMssg;
-		/// <summary>
-		/// Used as the error key and incremented on every message, so each message gets a distinct
-		/// key and none overwrites another.
-		/// </summary>
-		private int mErrCtr;
-		private string sNotAplcbl;
-
 		#region SCH. D6A: Deductions under Sec. 80G
 		/// <summary>
 		/// The 80G entries.

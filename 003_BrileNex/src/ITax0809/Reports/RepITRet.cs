@@ -3,12 +3,11 @@ using System.Collections.Generic;
 using System.Text;
 using abstraction.reporting;
 using iT = BrileNex.ITax0809.Data;
-using comTax = BrileNex.ITax0809.Data.Enterprise;
 using BrileNex.ITax0809.Library;
 
 namespace BrileNex.ITax0809.Reports
 {
-    class RepITRet : iTaxRLogic
+    partial class RepITRet : iTaxRLogic
     {
         protected RoRetForms mRepOptions = null;
         internal Dictionary<string, string> mDicErrMssg = new Dictionary<string, string>();

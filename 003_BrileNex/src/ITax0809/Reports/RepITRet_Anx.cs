@@ -2,18 +2,9 @@ using System;
 using System.Collections.Generic;
 using BrileNex.Apps0809.Forms;
 using BrileNex.Apps0809.Library;
-using BrileNex.Plugin0809.Forms;
-using BrileNex.Plugin;
-using BrileNex.Pan0809.DataAccess.StoreProcs;
-using BrileNex.Pan0809.Data;
 using BrileNex.Apps0809.Reports;
-using BrileNex.Apps0809.Reports.Repgen;
 using abstraction.reporting;
-using tXT = abstraction.text;
-using BrileNex.Plugin.Forms;
 using BrileNex.ITax0809.Data;
-using BrileNex.ITax0809.DataAccess.StoreProcs;
-using BrileNex.EntrpsData0809.Data.Reports;
 
 namespace BrileNex.ITax0809.Reports
 {

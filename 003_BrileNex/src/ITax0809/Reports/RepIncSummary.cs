@@ -5,6 +5,7 @@ using System.Text;
 using tattva2.sql;
 
 using abstraction.reporting;
+using iTable = abstraction.reporting.iTable;
 
 using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.Forms;

@@ -3,23 +3,18 @@ using System.IO;
 
 using System.Windows.Forms;
 
-using iTaxLibrary=compuTax.Library0708;
 using iTaxCLib=BrileNex.ITax0809.Library;
 using iTaxData=BrileNex.ITax0809.Data;
 using iTaxRep=BrileNex.Apps0809.Reports;
 using iTaxLogic = BrileNex.Apps0809.Reports;
 
 using APP_Lib3=BrileNex.Apps0809.Library;
-using Log4NetHelper=BrileNex.Apps0809.Library.ULog;
 
 using log4net;
 using log4net.Config;
 
 using abstraction.reporting;
 
-using CUBIC_FormUtils = Brilenex0607.FormUtils;
-using CUBIC_LIB_F = Brilenex0607.LibraryFunctions;
-using CUBIC_LIB_U = Brilenex0607.Utils;
 
 
 namespace BrileNex.ITax0809.Reports {

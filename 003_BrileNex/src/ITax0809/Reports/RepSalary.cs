@@ -3,10 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using BrileNex.Apps0809.Log;
 using BrileNex.Apps0809.Library;
 using abstraction.reporting;
-using BrileNex.Apps0809.IO;
 using BrileNex.Apps0809.Reports;
 using BrileNex.ITax0809.Data;
 using BrileNex.ITax0809.Library;

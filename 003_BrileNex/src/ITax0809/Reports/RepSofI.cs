@@ -347,7 +347,7 @@ namespace BrileNex.ITax0809.Reports
             dHAff = Cal_ActlDuc6A(dOrg6A, dGTIAmt, bGtiTest);
             dGTIAmt -= dHAff;
             // Rebuilt after FnlCal_D6A has been saved, passing null instead of dicGti71.
-            htCurFnlVals = CurrentFinalValues(null);
+            htCurFnlVals = CurrentFinalValues((Dictionary<string, Anx_Fnl_Vals>)null);
             dCurTaxAbleInc = dGTIAmt;
             double dTotIwo288A = dGTIAmt;
             SaveAsFinalValue("SI_TotIncmAf6A", dCurTaxAbleInc, false);

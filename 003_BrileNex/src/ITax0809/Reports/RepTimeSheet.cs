@@ -162,7 +162,7 @@ namespace BrileNex.ITax0809.Reports
             // loop below then prints nothing.
             if (lSubSsnColl.Count > 0)
             {
-                Session s = lSubSsnColl[0];
+                BrileNex.Apps0809.Data.Session s = lSubSsnColl[0];
                 sStaffNm = s.Staff_Nm;
                 sCustNm = s.Cust_Nm;
             }

@@ -2,7 +2,6 @@ using abstraction.reporting;
 
 using UtilsString = BrileNex.Apps0809.Library.UtilsString;
 
-using Constants = BrileNex.ITax0809.Data.Constants;
 using FormatHelper = BrileNex.Apps0809.Library.FormatHelper;
 
 namespace BrileNex.ITax0809.Reports

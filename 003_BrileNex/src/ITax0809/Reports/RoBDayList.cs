@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 using tattva2.forms;
 
-using abstraction.cs;
-using abstraction.data;
 using abstraction.reporting;
 
 using BrileNex.Apps0809.Data;

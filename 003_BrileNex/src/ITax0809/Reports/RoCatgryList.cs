@@ -4,8 +4,6 @@ using System.Drawing.Drawing2D;
 
 using tattva2.forms;
 
-using abstraction.cs;
-using abstraction.data;
 using abstraction.reporting;
 
 using BrileNex.Apps0809.Data;

@@ -1,10 +1,8 @@
 using System;
 using System.ComponentModel;
 
-using compuTax.Library0708;
 using tattva2.forms;
 
-using abstraction.cs;
 using abstraction.reporting;
 
 using BrileNex.Apps0809.Data;

@@ -2,7 +2,6 @@ using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.Reports;
 
 using BrileNex.ITax0809.Data;
-using BrileNex.ITax0809.Interface;
 
 namespace BrileNex.ITax0809.Reports {
     /// <summary>

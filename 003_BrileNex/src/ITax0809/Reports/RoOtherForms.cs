@@ -1,4 +1,3 @@
-using BrileNex.Activity.Reports;
 using BrileNex.ITax0809.Data;
 using BrileNex.Apps0809.Reports;
 

@@ -2,31 +2,17 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using log4net;
 
-using BrileNex.Controls;
 
-using BrileNex.Utils;
-using ReportWriter.Properties;
-using ReportWriter;
-using TX.TextControl;
-using TX.TextControl.Barcode;
 
-using BrileNex.ITax0809.Enterprise;
 using BrileNex.ITax0809.Data;
-using BrileNex.icsXML.Exceptions;
-using BrileNex.icsXML.Constants;
-using BrileNex.icsXML.IO;
-using BrileNex.icsXML.Schema;
 
 using tattva2.forms;
 using BrileNex.Apps0809.Forms;
 using BrileNex.Apps0809.Data;
-using BrileNex.Apps0809.Utils;
 using BrileNex.Apps0809.Reports;
-using BrileNex.Apps0809.SharpZipLib.Zip;
 
 using Mst_Cly_Off = BrileNex.ITax0809.Data.Mst_Cly_Off;
 using UalInfo = BrileNex.ITax0809.Data.UalInfo;
-using MiscExpnsInfo = BrileNex.ITax0809.Data.MiscExpnsInfo;
 
 namespace BrileNex.ITax0809.Reports
 {

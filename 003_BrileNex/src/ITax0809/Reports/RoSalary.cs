@@ -1,5 +1,4 @@
 using BrileNex.Apps0809.Data;
-using BrileNex.Apps0809.Language;
 using BrileNex.Apps0809.Reports;
 using BrileNex.ITax0809.Data;
 

@@ -2,9 +2,6 @@ using System;
 using System.Xml;
 using abstraction.reporting;
 
-using BrileNex.Admin0809.Data;
-using BrileNex.Admin0809.TaxRetLogic;
-using BrileNex.Apps0809.Logic;
 using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.Library;
 using BrileNex.ITax0809.Data;

@@ -5,7 +5,6 @@ using abstraction.reporting;
 using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.Reports;
 using BrileNex.Apps0809.Library;
-using BrileNex.ITax0809.Office.Holder;
 
 using BrileNex.ITax0809.Data;
 

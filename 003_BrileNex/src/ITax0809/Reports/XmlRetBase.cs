@@ -5,18 +5,10 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using BrileNex.Apps0809.Library;
-using BrileNex.Apps0809.Business;
-using BrileNex.Apps0809.Business.Admin;
-using BrileNex.Apps0809.Business.Logic;
-using BrileNex.Apps0809.Business.Logic.Item;
-using BrileNex.Apps0809.Business.MasterData;
 
 using BrileNex.Apps0809.Data;
-using BrileNex.Apps0809.Methods;
 using BrileNex.Apps0809.Reports;
 using BrileNex.ITax0809.Data;
-using BrileNex.ITax0809.Methods;
-using BrileNex.ITax0809.Tasks;
 
 namespace BrileNex.ITax0809.Reports
 {

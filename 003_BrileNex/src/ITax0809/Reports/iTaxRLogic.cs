@@ -473,7 +473,7 @@ namespace BrileNex.ITax0809.Reports
             rw[0].Para.HAlign = RHAlignment.Centre;
         }
 
-        protected void ConstructCommonHeader(string sCoNm, string[] sRepHd)
+        protected void ConstructCommonHeader(string sCoNm, params string[] sRepHd)
         {
             string sVuDt = "" == "Y" ? DateTime.Now.ToString("dd/MM/yyyy") : "";
 
@@ -589,8 +589,8 @@ namespace BrileNex.ITax0809.Reports
                 rw1 = new string[] { pClient.AccessMgmt.Info.License.FirmName, "", "" };
                 // The firm name spans all three columns. The NewRow below leaves a blank row,
                 // which the page-number index at the end counts.
-                iRow rw = AddRowToTable(rw1, hdrTbl, 0, 3);
-                rw[0].TextStyle = RTextStyle.Bold;
+                iRow rwFirm = AddRowToTable(rw1, hdrTbl, 0, 3);
+                rwFirm[0].TextStyle = RTextStyle.Bold;
                 hdrTbl.NewRow();
             }
 

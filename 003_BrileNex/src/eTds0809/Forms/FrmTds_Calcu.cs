@@ -91,36 +91,36 @@ namespace BrileNex.eTds0809.Forms
             dgvBPntry.AutoGenerateColumns = false ;
 
             Utils_Gui.SetFormProperties
-              ( form          : this
-              , FormAttrbSets : ConstantsGui.KlrForm
-              , iCntlChngHdlr : null
-              , iFrmHndrPldr  : null
+              ( pForm         : this
+              , pFormBackKlr : ConstantsGui.KlrForm
+              , pFont         : null
+              , pImgNme       : null
               )  ;
 
             Utils_Gui.SetButtonProperties
-              ( pControl       : btnProcess
-              , pTooltip       : Messages.Gui_ToolTip_BtnSave
-              , pReadOnly      : false
-              , pBaseColor     : ConstBttn.KlrSave
-              , pNameString    : "btnSave"
-              , pcursor        : Cursors.Hand
+              ( pBtn           : btnProcess
+              , pTipMsg        : Messages.Gui_ToolTip_BtnSave
+              , bResize        : false
+              , btnBackKlr     : ConstBttn.KlrSave
+              , pImgNme        : "btnSave"
+              , pCursor        : Cursors.Hand
               )  ;
 
             Utils_Gui.SetButtonProperties
-              ( pControl       : btnReport
-              , pTooltip       : Messages.Gui_ToolTip_BtnReport
-              , pReadOnly      : false
-              , pBaseColor     : ConstBttn.KlrReport
-              , pNameString    : "btnReport"
-              , pcursor        : Cursors.Hand
+              ( pBtn           : btnReport
+              , pTipMsg        : Messages.Gui_ToolTip_BtnReport
+              , bResize        : false
+              , btnBackKlr     : ConstBttn.KlrReport
+              , pImgNme        : "btnReport"
+              , pCursor        : Cursors.Hand
               )  ;
 
            ListControlItem.AssignListToDgvcCombo
              ( dgvcLowr_Dedn_Reason
              , UtilsApp.StringPairs
-                 ( Constants_Name : TdsLowrReason.sDesc
-                 , Constants_Val  : TdsLowrReason.iValue
-                 , HasBlankOption : false
+                 ( text           : TdsLowrReason.sDesc
+                 , iVal           : TdsLowrReason.iValue
+                 , bBlank         : false
                  )
              )  ;
 
@@ -140,9 +140,9 @@ namespace BrileNex.eTds0809.Forms
               ListControlItem.AssignListToDgvcCombo
                 ( dgvcNtry_Type
                 , UtilsApp.StringPairs
-                    ( Constants_Name : TdsNtryType.sDescTcs
-                    , Constants_Val  : TdsNtryType.iValue
-                    , HasBlankOption : false
+                    ( text           : TdsNtryType.sDescTcs
+                    , iVal           : TdsNtryType.iValue
+                    , bBlank         : false
                     )
                 )  ;
              }
@@ -151,27 +151,27 @@ namespace BrileNex.eTds0809.Forms
               ListControlItem.AssignListToDgvcCombo
                 ( dgvcNtry_Type
                 , UtilsApp.StringPairs
-                    ( Constants_Name : TdsNtryType.sDesc
-                    , Constants_Val  : TdsNtryType.iValue
-                    , HasBlankOption : false
+                    ( text           : TdsNtryType.sDesc
+                    , iVal           : TdsNtryType.iValue
+                    , bBlank         : false
                     )
                 )  ;
              }
 
          ListControlItem.AssignListToListControl
-            ( lControl  : cmbSelctdSectn 
-            , lList     : TdsUtils.MasterSectionsCmbAssign ( iMasterSelect ) 
+            ( lctl      : cmbSelctdSectn 
+            , pList     : TdsUtils.MasterSectionsCmbAssign ( iMasterSelect ) 
             )  ;
 
           // The month handler is detached while the list is filled and the current month is
           // chosen. This keeps RetrieveData from running before the form is shown.
           cmbSelctdMnth.SelectedIndexChanged -= sic_Mnth ;
          ListControlItem.AssignListToListControl
-            ( lControl  : cmbSelctdMnth
-            , lList     : UtilsApp.StringPairs
-                            ( Constants_Name : Months.sDesc
-                            , Constants_Val  : Months.iValue
-                            , HasBlankOption : false
+            ( lctl      : cmbSelctdMnth
+            , pList     : UtilsApp.StringPairs
+                            ( text           : Months.sDesc
+                            , iVal           : Months.iValue
+                            , bBlank         : false
                             )
             )  ;
           // This relies on the month list starting at January with no blank entry, so index =

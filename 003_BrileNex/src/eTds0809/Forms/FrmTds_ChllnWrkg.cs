@@ -19,8 +19,6 @@ using BrileNex.eTds0809.Library;
 using BrileNex.eTds0809.Forms;
 using BrileNex.eTds0809.Reports;
 
-using BrileNex.Abstraction.Reporting;
-using BrileNex.Reporting;
 #endregion
 
 namespace BrileNex.eTds0809.Forms

@@ -12,8 +12,6 @@ using BrileNex.Apps0809.Library;          // for UtilsDate.StringToDate
 using BrileNex.Apps0809.Forms;            // for Constants Flagsc
 using BrileNex.Apps0809.Data;             // for ReqSsnKey
 
-using BrileNex.Apps0809.Data.Rqust.Grid;  //for  Cache
-using BrileNex.Apps0809.Data.Sys;         // for ListAvbl[]
 
 using BrileNex.ITax0809.Forms;            // for iGuiITax
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using BrileNex.Apps0809.Forms;
 
 using BrileNex.eTds0809.Data;
-using BrileNex.eTds0809.Laws;
 
 namespace BrileNex.eTds0809.Forms
 {

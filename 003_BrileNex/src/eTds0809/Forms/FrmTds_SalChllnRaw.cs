@@ -348,7 +348,7 @@ namespace BrileNex.eTds0809.Forms
 
                 allTot_Others += oneData.Amt_Int + oneData.Amt_Othrs;
 
-                if (oneData.Ddee_Id == Constants.NegOne)
+                if (oneData.Ddee_Id == ConstantsData.EmptyId)
                 {
                     isBlankEmplyee = true;
                 }

@@ -10,7 +10,6 @@ using log4net;
 
 using tattva2.csv;
 using ICSharpCode.SharpZipLib.Zip;
-using CompuTax.AccessRight;
 
 using BrileNex.Apps0809.Library;
 using BrileNex.Apps0809.Data;

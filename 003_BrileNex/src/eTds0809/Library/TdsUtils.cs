@@ -37,9 +37,6 @@ using APP_Rep3=BrileNex.Apps0809.Reports;
 
 using APP_EU=BrileNex.Apps0809.BusinessData;
 
-using CUBIC_LIB_U=Brilenex0607.Utils;
-using CUBIC_LIB_F=Brilenex0607.LibraryFunctions;
-using CUBIC_LIB_Tals=Brilenex0607.LibraryTallies;
 
 namespace BrileNex.eTds0809.Library
 {

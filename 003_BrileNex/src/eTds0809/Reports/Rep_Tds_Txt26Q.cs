@@ -18,7 +18,6 @@ using BrileNex.ITax0809.Reports;
 using BrileNex.eTds0809.Data;
 using BrileNex.eTds0809.Library;
 using BrileNex.eTds0809.Reports;
-using BrileNex.eTds0809.Reports.Dialogs;
 using abstraction.reporting;
 
 using log4net;

@@ -17,7 +17,6 @@ using BrileNex.Apps0809.Reports;
 
 using BrileNex.ITax0809.Data;
 using BrileNex.ITax0809.Reports;
-using BrileNex.ITax0809.Database;
 
 
 using BrileNex.eTds0809.Data;

@@ -10,7 +10,6 @@ using BrileNex.eTds0809.Library;
 using BrileNex.eTds0809.Data;
 using BrileNex.ITax0809.Library;
 using BrileNex.ITax0809.Reports;
-using BrileNex.ITax0809.Controls;
 #endregion
 
 namespace BrileNex.eTds0809.Reports

@@ -9,7 +9,6 @@ using BrileNex.Apps0809.Reports;
 using BrileNex.eTds0809.Data;
 using BrileNex.eTds0809.Library;
 using BrileNex.ITax0809.Reports;
-using BrileNex.ITax0809.Reports.Template;
 using BrileNex.ITax0809.Library;
 
 namespace BrileNex.eTds0809.Reports

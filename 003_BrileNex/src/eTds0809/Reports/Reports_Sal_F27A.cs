@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using BrileNex.Apps0809.Library;
 using BrileNex.Apps0809.Reports;
-using BrileNex.ITax0809.Controls;
 using BrileNex.ITax0809.Data;
 using BrileNex.ITax0809.Library;
 using BrileNex.ITax0809.Reports;
 using BrileNex.eTds0809.Library;
+using BrileNex.eTds0809.Data;
 using log4net;
 using tattva2.forms;
 

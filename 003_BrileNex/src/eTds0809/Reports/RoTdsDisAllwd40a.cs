@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 
+using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.Forms;
 using BrileNex.Apps0809.Library;
 using BrileNex.Apps0809.Reports;

@@ -5,7 +5,6 @@ using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.Reports;
 using BrileNex.Apps0809.Forms;
 
-using BrileNex.Core0809;
 
 using BrileNex.ITax0809;
 using BrileNex.ITax0809.Data;

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 
 using abstraction.reporting;
 using tattva2.forms;
-using compuTax.Library0708;
-using cs_Fa.Library0708;
 
 using BrileNex.Apps0809;
 using BrileNex.Apps0809.Data;
@@ -17,9 +15,7 @@ using BrileNex.Apps0809.Reports;
 
 using BrileNex.eTds0809.Data;
 using BrileNex.eTds0809.Library;
-using BrileNex.eTds0809.Misc;
 
-using BrileNex.ITax0809.Controls;
 using BrileNex.ITax0809.Data;
 using BrileNex.ITax0809.Reports;
 #endregion Using Directives...

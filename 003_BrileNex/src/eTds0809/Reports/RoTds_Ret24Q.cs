@@ -1,12 +1,8 @@
 #region Using Directives...
 
-using abstraction.basic;
 using abstraction.reporting;
-using abstraction.logging;
 using ICSharpCode.SharpZipLib;
 
-using compuTax.Library0708;
-using cs_Fa.Library0708;
 using BrileNex.Apps0809;
 using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.Forms;
@@ -15,7 +11,6 @@ using BrileNex.Apps0809.Reports;
 using BrileNex.eTds0809.Data;
 using BrileNex.eTds0809.Forms;
 using BrileNex.eTds0809.Library;
-using BrileNex.eTds0809.Misc;
 using BrileNex.ITax0809.Data;
 using BrileNex.ITax0809.Reports;
 using tattva2.forms;

@@ -81,7 +81,7 @@ namespace BrileNex.Apps0809.EnterpriseServiceMgr {
 
             // Start, Stop and Refresh all act on this name, so it must equal the name the service
             // installs under.
-            serviceController.ServiceName = Service.sServiceName;
+            serviceController = new ServiceController(Service.sServiceName);
             lblVersion.Text = "Server Version : 8.0.1.2";
             // A null argument means the addresses go to the on-screen label only.
             SetupIpAddresses(null);
@@ -428,7 +428,7 @@ namespace BrileNex.Apps0809.EnterpriseServiceMgr {
 			this.btnSrvcInstall = new System.Windows.Forms.Button();
 			this.serviceController = new System.ServiceProcess.ServiceController();
 			this.folderMysql = new System.Windows.Forms.FolderBrowserDialog();
-			this.srvcMysql = new System.ServiceProcess.ServiceController();
+			this.srvcMysql = new System.ServiceProcess.ServiceController("CsMySql5_06");
 			this.tabControl.SuspendLayout();
 			this.tpSrvcInstall.SuspendLayout();
 			this.gbxIpAddresses.SuspendLayout();
@@ -614,7 +614,6 @@ namespace BrileNex.Apps0809.EnterpriseServiceMgr {
 			// 
 			// srvcMysql
 			// 
-			this.srvcMysql.ServiceName = "CsMySql5_06";
 			// 
 			// FrmEntSrvrMgr
 			// 
