@@ -56,7 +56,7 @@ namespace BrileNex.Tests
 		{
 			if (pName == "Cust_Id") return pType == typeof(int) ? (object)(int)pCustId : pCustId;
 			Type t = Nullable.GetUnderlyingType(pType) ?? pType;
-			if (t == typeof(string)) return "1";
+			if (t == typeof(string)) return "062_80CCC";
 			if (t == typeof(DateTime)) return new DateTime(2008, 5, 1);
 			if (t == typeof(bool)) return true;
 			if (t.IsEnum) return Enum.GetValues(t).GetValue(Enum.GetValues(t).Length > 1 ? 1 : 0);
@@ -78,7 +78,7 @@ namespace BrileNex.Tests
 					foreach (PropertyInfo pi in t.GetProperties(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
 					{
 						var ca = (tattva2.sql.ColumnAttribute)Attribute.GetCustomAttribute(pi, typeof(tattva2.sql.ColumnAttribute), true);
-						if (ca == null || ca.AutoIncrement || !pi.CanWrite) continue;
+						if (ca == null || !pi.CanWrite) continue;
 						try { pi.SetValue(lRow, Fill(pi.PropertyType, pi.Name, lSrc), null); } catch (Exception e) { lLog.Add("fill " + t.Name + "." + pi.Name + ": " + e.Message); }
 					}
 					using (tattva2.sql.iExecutor exe = BrileNex.Apps0809.EnterpriseService.Server.Instance.Persistence.GetExe())
@@ -87,7 +87,8 @@ namespace BrileNex.Tests
 						catch (Exception e) { if (pass == 4) lLog.Add("insert " + t.Name + ": " + e.Message); }
 					}
 				}
-			byte[] lData = mSrv.Service.FileBackup(mSrv.Key, lSrc);
+			byte[] lData = null;
+			try { lData = mSrv.Service.FileBackup(mSrv.Key, lSrc); } catch (Exception e) { lLog.Add("backup: " + e); System.IO.File.WriteAllLines("/tmp/sv_exp.txt", lLog.ToArray()); throw; }
 			FileRestoreOptions lOpts = new FileRestoreOptions();
 			lOpts.Data = lData; lOpts.Overwrite = false; lOpts.NewCustCd = "DST";
 			try { mSrv.Service.FileRestore(mSrv.Key, lOpts); } catch (Exception e) { lLog.Add("restore: " + e.Message); }
