@@ -6,8 +6,14 @@ export MONO_IOMAP=all
 dotnet build BrileNex.slnx -nologo -v q
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472)
 out=tests/BrileNex.Tests/bin/Debug/net48
+cmd=(xvfb-run -a mono "$runner/xunit.console.exe" $out/BrileNex.Tests.dll -noappdomain -noshadow -parallel none -xml $out/result.xml)
 set +e
-xvfb-run -a mono "$runner/xunit.console.exe" $out/BrileNex.Tests.dll -noappdomain -noshadow -parallel none -xml $out/result.xml
+# The tests' server listens on its fixed port: where the machine allows, in a network namespace of their own.
+if unshare -n true 2>/dev/null; then
+  unshare -n sh -c 'ip link set lo up && exec "$@"' sh "${cmd[@]}"
+else
+  "${cmd[@]}"
+fi
 rc=$?
 set -e
 python3 - $out/result.xml <<'PY'

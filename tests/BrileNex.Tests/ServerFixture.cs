@@ -18,7 +18,10 @@ namespace BrileNex.Tests
 	{
 		public readonly SrvConnectivity Connection = new SrvConnectivity();
 
-		public ServerFixture()
+		public ServerFixture() : this(true) { }
+
+		/// <summary>pLogin: log ADMIN in here (the trial licence allows one session at a time).</summary>
+		protected ServerFixture(bool pLogin)
 		{
 			log4net.Config.BasicConfigurator.Configure(new log4net.Appender.FileAppender(
 				new log4net.Layout.SimpleLayout(), Path.Combine(ConstantsPath.PathAppHome, "tests.log")));
@@ -27,11 +30,11 @@ namespace BrileNex.Tests
 			Server.Instance.Start();
 			Connection.ConnectToServer();
 			Assert.True(Connection.ServerIsConnected);
-			Key = Login("ADMIN", "admin");
+			if (pLogin) Key = Login("ADMIN", "admin");
 		}
 
-		/// <summary>The session of ADMIN, logged in once: the trial licence allows few sessions.</summary>
-		public readonly long Key;
+		/// <summary>The session of ADMIN, logged in once: the trial licence allows one session.</summary>
+		public long Key { get; protected set; }
 
 		public iService Service { get { return Connection.RemoteObject; } }
 		public iSrvAccessMgmt Access { get { return (iSrvAccessMgmt)Connection.RemoteObject; } }
@@ -54,9 +57,9 @@ namespace BrileNex.Tests
 
 		public T[] All<T>() { return ((T[])ITax.RetrieveAllData(typeof(T))); }
 
-		public void Dispose()
+		public virtual void Dispose()
 		{
-			Access.Logout(new ReqSsnKey(Key));
+			if (Key > 0) Access.Logout(new ReqSsnKey(Key));
 			Connection.DisconnectFromServer();
 			Server.Instance.Stop();
 		}

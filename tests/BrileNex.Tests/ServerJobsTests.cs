@@ -52,8 +52,11 @@ namespace BrileNex.Tests
 			Assert.True(lFailed.Count == 0, string.Join("\n\n", lFailed));
 		}
 	
-		static object Fill(Type pType, string pName, long pCustId)
+		static readonly Dictionary<string, string> sFixCd = new Dictionary<string, string> { { "Anx_Ifos_Mn", "051BnkInt" }, { "Anx_Sal_Othr", "01_MnOthers" }, { "Anx_BP_Othr", "0301_44AD" }, { "Fbt_Anex", "FbtM_Emplyee" }, { "Anx_ItFa", "ItBsCptl" }, { "Anx_Misc_Prm.Module", "Xmpt12" }, { "Anx_Notes.Module", "Salary" }, { "Anx_Spf_Urf_Mn.Module", "Pre_Spf" }, { "Anx_Spf_Urf_Othr.Module", "Pre_Spf" } };
+		static object Fill(Type pType, string pName, long pCustId, Type pTable)
 		{
+			if (pName == "P_Fix_Cd" && sFixCd.ContainsKey(pTable.Name)) return sFixCd[pTable.Name];
+			if (sFixCd.ContainsKey(pTable.Name + "." + pName)) return sFixCd[pTable.Name + "." + pName];
 			if (pName == "Cust_Id") return pType == typeof(int) ? (object)(int)pCustId : pCustId;
 			Type t = Nullable.GetUnderlyingType(pType) ?? pType;
 			if (t == typeof(string)) return "062_80CCC";
@@ -79,7 +82,7 @@ namespace BrileNex.Tests
 					{
 						var ca = (tattva2.sql.ColumnAttribute)Attribute.GetCustomAttribute(pi, typeof(tattva2.sql.ColumnAttribute), true);
 						if (ca == null || !pi.CanWrite) continue;
-						try { pi.SetValue(lRow, Fill(pi.PropertyType, pi.Name, lSrc), null); } catch (Exception e) { lLog.Add("fill " + t.Name + "." + pi.Name + ": " + e.Message); }
+						try { pi.SetValue(lRow, Fill(pi.PropertyType, pi.Name, lSrc, t), null); } catch (Exception e) { lLog.Add("fill " + t.Name + "." + pi.Name + ": " + e.Message); }
 					}
 					using (tattva2.sql.iExecutor exe = BrileNex.Apps0809.EnterpriseService.Server.Instance.Persistence.GetExe())
 					{

@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+using BrileNex.Apps0809.Forms;
+
+namespace BrileNex.Tests
+{
+	/// <summary>
+	/// The server of ServerFixture and, on one UI thread, the client's main window as Program starts it,
+	/// logged in as ADMIN through its own GuiAccessMgmt. Dialogs that the client shows are closed
+	/// as they open (answered with Answer) and their texts kept in Dialogs.
+	/// </summary>
+	public class ClientFixture : ServerFixture
+	{
+		readonly Form mHost;
+		internal FrmEntprsClient Shell;
+		internal MdiManager Mdi;
+		public readonly List<string> Dialogs = new List<string>();
+		public DialogResult Answer = DialogResult.OK;
+
+		public ClientFixture() : base(false)
+		{
+			ManualResetEvent lReady = new ManualResetEvent(false);
+			Form lHost = null;
+			Thread lUi = new Thread(() =>
+			{
+				lHost = new Form();
+				lHost.ShowInTaskbar = false;
+				lHost.Load += (s, e) => lReady.Set();
+				System.Windows.Forms.Timer lCloser = new System.Windows.Forms.Timer();
+				lCloser.Interval = 100;
+				lCloser.Tick += (s, e) => CloseDialogs();
+				lCloser.Start();
+				Application.Run(lHost);
+			});
+			lUi.SetApartmentState(ApartmentState.STA);
+			lUi.IsBackground = true;
+			lUi.Start();
+			lReady.WaitOne();
+			mHost = lHost;
+			On(() =>
+			{
+				Shell = new FrmEntprsClient();
+				Shell.Show();
+				Mdi = (MdiManager)typeof(FrmEntprsClient).GetField("mServices", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Shell);
+				Mdi.AccessMgmt.Login("ADMIN", "admin");
+			});
+			Assert.True(Mdi.AccessMgmt.IsLoggedIn);
+			Key = Mdi.AccessMgmt.Info.SessionKey;
+		}
+
+		/// <summary>Runs pAction on the UI thread and waits for it.</summary>
+		public void On(Action pAction)
+		{
+			Exception lErr = null;
+			mHost.Invoke((MethodInvoker)delegate
+			{
+				try { pAction(); }
+				catch (Exception e) { lErr = e; }
+			});
+			if (lErr != null) throw new TargetInvocationException(lErr);
+		}
+
+		public T On<T>(Func<T> pFunc)
+		{
+			T lResult = default(T);
+			On(() => { lResult = pFunc(); });
+			return lResult;
+		}
+
+		/// <summary>The form of type T among the shell's open windows (null when none).</summary>
+		public T Open<T>() where T : Form
+		{
+			return On(() => Application.OpenForms.OfType<T>().LastOrDefault());
+		}
+
+		/// <summary>Clicks the named control (a button or menu item) of pForm on the UI thread.</summary>
+		public void Click(Control pForm, string pName)
+		{
+			On(() =>
+			{
+				Control[] lFound = pForm.Controls.Find(pName, true);
+				object lItem = lFound.Length > 0 ? lFound[0]
+					: pForm.GetType().GetField(pName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(pForm);
+				lItem.GetType().GetMethod("PerformClick").Invoke(lItem, null);
+			});
+		}
+
+		void CloseDialogs()
+		{
+			foreach (Form lForm in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+			{
+				lock (Dialogs) Dialogs.Add(lForm.Text + ": " + string.Join(" ", AllTexts(lForm)));
+				lForm.DialogResult = Answer;
+				lForm.Close();
+			}
+		}
+
+		static IEnumerable<string> AllTexts(Control pCtl)
+		{
+			foreach (Control lChild in pCtl.Controls)
+			{
+				if (lChild.Text.Length > 0) yield return lChild.Text;
+				foreach (string lText in AllTexts(lChild)) yield return lText;
+			}
+		}
+
+		public override void Dispose()
+		{
+			On(() => { Mdi.AccessMgmt.Logout(); Shell.Dispose(); });
+			Key = 0;
+			mHost.Invoke((MethodInvoker)delegate { mHost.Close(); });
+			base.Dispose();
+		}
+	}
+
+	[CollectionDefinition("Client")]
+	public class ClientCollection : ICollectionFixture<ClientFixture> { }
+}
