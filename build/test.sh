@@ -3,7 +3,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
-dotnet build BrileNex.slnx -nologo -v q
+dotnet build BrileNex.slnx -nologo -v q -clp:ErrorsOnly
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472)
 out=tests/BrileNex.Tests/bin/Debug/net48
 cmd=(xvfb-run -a mono "$runner/xunit.console.exe" $out/BrileNex.Tests.dll -noappdomain -noshadow -parallel none -xml $out/result.xml)
