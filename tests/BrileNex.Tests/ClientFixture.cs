@@ -22,6 +22,8 @@ namespace BrileNex.Tests
 		internal MdiManager Mdi;
 		public readonly List<string> Dialogs = new List<string>();
 		public DialogResult Answer = DialogResult.OK;
+		/// <summary>When set, called on the UI thread with each modal dialog before it is closed; returning true leaves the dialog to it.</summary>
+		public Func<Form, bool> OnDialog;
 
 		public ClientFixture() : base(false)
 		{
@@ -73,6 +75,19 @@ namespace BrileNex.Tests
 			return lResult;
 		}
 
+		/// <summary>Logs the shell out (when logged in) and in again as pUsr through its own access manager; Key follows,
+		/// and the File # in use is chosen again (a login leaves the client menus shut until then).
+		/// Tests that log in as someone else end with LoginAs("ADMIN", "admin").</summary>
+		public void LoginAs(string pUsr, string pPwd)
+		{
+			try { On(() => { if (Mdi.AccessMgmt.IsLoggedIn) Mdi.Logout(); Mdi.AccessMgmt.Login(pUsr, pPwd); }); }
+			finally { Key = On(() => Mdi.AccessMgmt.IsLoggedIn ? Mdi.AccessMgmt.Info.SessionKey : 0); }
+			On(() => { if (Mdi.AccessMgmt.IsLoggedIn && Mdi.ITax.CurrentClient != null) Mdi.ITax.CurrentClient = Mdi.ITax.CurrentClient; });
+		}
+
+		/// <summary>When set, the text typed into the first text box (or a file dialog's name box) of each modal dialog before it is closed.</summary>
+		public string Typed;
+
 		/// <summary>The form of type T among the shell's open windows (null when none).</summary>
 		public T Open<T>() where T : Form
 		{
@@ -91,13 +106,39 @@ namespace BrileNex.Tests
 			});
 		}
 
+		readonly HashSet<Form> mClosing = new HashSet<Form>();
+
 		void CloseDialogs()
 		{
-			foreach (Form lForm in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+			// The topmost dialog not already closing, closed from the message loop: closing one may open another
+			// from within (Mono validates every box of a closing form), which the next tick then closes.
+			foreach (Form lForm in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !mClosing.Contains(f)).Reverse().Take(1).ToArray())
 			{
 				lock (Dialogs) Dialogs.Add(lForm.Text + ": " + string.Join(" ", AllTexts(lForm)));
-				lForm.DialogResult = Answer;
-				lForm.Close();
+				if (OnDialog != null && OnDialog(lForm)) continue;
+				mClosing.Add(lForm);
+				lForm.BeginInvoke((MethodInvoker)delegate
+				{
+					try
+					{
+						Control lBox = Typed == null ? null : Boxes(lForm).FirstOrDefault();
+						if (lBox != null) lBox.Text = Typed;
+						// A file dialog takes the typed name through its own OK button.
+						if (lBox is ComboBox && Answer == DialogResult.OK && lForm.AcceptButton != null) { lForm.AcceptButton.PerformClick(); return; }
+						lForm.DialogResult = Answer;
+						lForm.Close();
+					}
+					finally { mClosing.Remove(lForm); }
+				});
+			}
+		}
+
+		static IEnumerable<Control> Boxes(Control pCtl)
+		{
+			foreach (Control lChild in pCtl.Controls)
+			{
+				if (lChild is TextBox || (lChild is ComboBox && ((ComboBox)lChild).DropDownStyle != ComboBoxStyle.DropDownList)) yield return lChild;
+				foreach (Control lBox in Boxes(lChild)) yield return lBox;
 			}
 		}
 

@@ -154,5 +154,36 @@ namespace PrevYear0708.Server
 		}
 
 		#endregion Select
+
+		#region Insert
+
+		/// <summary>Adds the rows to the table of T (the values go in as parameters).</summary>
+		public void Insert<T>(params T[] pRows)
+		{
+			PropertyInfo[] lCols = Columns(typeof(T));
+			StringBuilder lNames = new StringBuilder(), lParams = new StringBuilder();
+			for (int ii = 0; ii < lCols.Length; ii++)
+			{
+				lNames.Append(ii == 0 ? "" : ", ").Append('"').Append(lCols[ii].Name).Append('"');
+				lParams.Append(ii == 0 ? "" : ", ").Append("@p").Append(ii);
+			}
+			string lSql = "INSERT INTO \"" + typeof(T).Name + "\" (" + lNames + ") VALUES (" + lParams + ")";
+			using (SqliteConnection lConn = Open())
+			using (SqliteTransaction lTx = lConn.BeginTransaction())
+			{
+				foreach (T lRow in pRows)
+				{
+					using (SqliteCommand lCmd = new SqliteCommand(lSql, lConn, lTx))
+					{
+						for (int ii = 0; ii < lCols.Length; ii++)
+							lCmd.Parameters.AddWithValue("@p" + ii, lCols[ii].GetValue(lRow, null));
+						lCmd.ExecuteNonQuery();
+					}
+				}
+				lTx.Commit();
+			}
+		}
+
+		#endregion Insert
 	}
 }

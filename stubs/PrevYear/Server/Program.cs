@@ -4,12 +4,15 @@
 //   -init creates the tables in the database file and exits; -schema prints them. SIGINT/SIGTERM stop it.
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
 using Mono.Unix;
 using Mono.Unix.Native;
 using cyraVel.Common0708;
+
+[assembly: InternalsVisibleTo("BrileNex.Tests")]
 
 namespace PrevYear0708.Server
 {

@@ -53,9 +53,10 @@ namespace BrileNex.Apps0809.Data
     public static void AssignListToListControl(ListControl lctl, IList pList) {
       lctl.DataSource = null;
       if (pList.Count > 0) {
-        lctl.DataSource = pList;
+        // the members first, so the selection changed by binding already gives the item's value
         lctl.DisplayMember = cListDisplay;
         lctl.ValueMember = cListValue;
+        lctl.DataSource = pList;
       }
     }
     public static void AssignListToDgvcCombo(DataGridViewComboBoxColumn dgv, IList pList) {

@@ -283,7 +283,7 @@ namespace BrileNex.Fa0809.Data
 		private int mAcc_Order = 0;
 		private int mAcc_Type = 10;
 		private int mAcc_Tot = 1;
-		private string mP_Fix_Cd = "";
+		private string mP_Fix_Cd = "NIL";
 
 		/// <summary>
 		/// The parameters do not follow the field order. Acc_Order comes before Acc_Name, and

@@ -63,6 +63,8 @@ namespace BrileNex.Apps0809.Forms {
 
             Utils_Gui.SetTabPgKlr(new TabPage[] { this.tpChangeFileNo, this.tpLockFileNo },
                 ConstantsGui.KlrScrn_DE, "");
+            // Mono validates every box as a form closes; leaving this form saves nothing, so a refused box does not keep it open.
+            this.FormClosing += delegate(object pSender, FormClosingEventArgs pE) { pE.Cancel = false; };
 
             this.ResumeLayout(false);
         }
@@ -98,6 +100,7 @@ namespace BrileNex.Apps0809.Forms {
         /// </summary>
         private void VldtgCustCd(object sender, CancelEventArgs e) {
             TextBox mTextBox = (TextBox)sender;
+            if (this.mFrmFileNo == null) return;	// Mono validates the focused box as the form is shown, before the list is read
 
             this.mFrmFileNo.ShowDialog(mTextBox.Text);
 

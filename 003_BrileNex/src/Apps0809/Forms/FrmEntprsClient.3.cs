@@ -22,6 +22,7 @@ namespace BrileNex.Apps0809.Forms
             // Migration goes through the same access check and lock as the TDS screens
             // (ICLNT_LOCKING), under its own module entry.
             if (OpenForm(eAccessMngmnt.eTds, true, eModules.LastYearMigration))
+            try
             {
                 IMigrationJob _srvMgrt = mServices.GetMigrationService();
                 // The common details supply the previous-year client list and group list that feed
@@ -75,6 +76,11 @@ namespace BrileNex.Apps0809.Forms
                     // read of the list form does not see a stale client.
                     _frmFileList.SelectedPrevClient = null;
                 }
+            }
+            catch (Exception ex)
+            {
+                // A last-year server that is down (or any failure) is shown, as the report jobs do.
+                mServices.DisplayException(ex);
             }
         }
         private void ClickMniKillMySsns(object sender, EventArgs e)

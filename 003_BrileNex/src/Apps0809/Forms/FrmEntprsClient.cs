@@ -244,6 +244,8 @@ namespace BrileNex.Apps0809.Forms {
 			EnablePickMnuItem();
 		}
 		private void PostInit() {
+			// The client's own folders (an empty Temp among them) are made before anything uses them.
+			UtilsApp.CreatePathsClient();
 			// This needs at least one item in the quarter list from InitializeComponent. With an
 			// empty list, setting index 0 throws and construction fails.
 			mni_eTdsQrtrNo.SelectedIndex = 0;
@@ -297,8 +299,9 @@ namespace BrileNex.Apps0809.Forms {
 		#region Tax
 		private void SetMenuOnStatus(iGuiITax pDataMgr) {
 			// The client counts as a company taxpayer when its Status occurs anywhere in "LTO", so
-			// single codes L, T or O all match. A null CurrentClient or Status throws here. The
-			// two menu items below are always left in opposite states.
+			// single codes L, T or O all match. With no client (reset to none) the menus stay as
+			// SetClientMenus left them. The two menu items below are always left in opposite states.
+			if (this.mServices.ITax.CurrentClient == null) return;
 			bool isCoTxPayr = "LTO".IndexOf(this.mServices.ITax.CurrentClient.Status) != -1;
 			this.mniAnxMoCoDstrbtdProf.Enabled = isCoTxPayr;
 			this.mniAnxTdsSal.Enabled = !isCoTxPayr;

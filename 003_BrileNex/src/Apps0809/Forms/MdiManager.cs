@@ -619,7 +619,7 @@ namespace BrileNex.Apps0809.Forms
 				pInfo.Caption = "Server Not Connected !!";
 				pInfo.ShowDetails = true;
 			}
-			else if ( pExc is BrileNexBaseException )
+			else if ( pExc is BrileNexBaseException && !( pExc is ServerStatusException ) )
 			{
 				pInfo.Caption = "CompuTax Error";
 				pInfo.ShowDetails = false;
@@ -722,10 +722,10 @@ namespace BrileNex.Apps0809.Forms
 			UserParams pUsrPrm = new UserParams();
 			pUsrPrm.AddRange( ITax.UserParamRetrieve( new UserParamInfo() ).UserPrm );
 
-			// The remote address comes from the UpMc_LastYrIpAddr user parameter.
-			// Props.IpAddresses must hold at least one entry.
+			// The remote address comes from the UpMc_LastYrIpAddr user parameter; this year's server
+			// is the one the client is connected to (the first of Props.IpAddresses, else 127.0.0.1).
 			String remoteUrl = pUsrPrm.GetByPFixCd( "UpMc_LastYrIpAddr" ).U_Value;
-			return new MigrationJob( remoteUrl, this.Props.IpAddresses[0] );
+			return new MigrationJob( remoteUrl, this.Connection.IpAddress );
 		}
 
 		#endregion eTDS methods

@@ -15,6 +15,8 @@ namespace BrileNex.Apps0809.Forms {
 			log4net.Config.XmlConfigurator.Configure();
 			// Fixes formatting for the UI to en-GB, whatever the machine's regional setting.
 			Application.CurrentCulture = CultureInfo.GetCultureInfo("en-GB");
+			// Mono leaves the thread's culture as it was when Application.CurrentCulture is set.
+			System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("en-GB");
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 			try {

@@ -50,11 +50,10 @@ namespace BrileNex.Apps0809.Reports
 				throw new ReportingException("XML output is made for returns only: " + (mBasicOptions == null ? "" : mBasicOptions.ReportModule + ""), null);
 
 			string lFile		= OutputFileName(FileExtension);
-			XmlWriterSettings lSettings	= new XmlWriterSettings();
-			lSettings.Indent	= true;
-			lSettings.Encoding	= new UTF8Encoding(false);
-			using (XmlWriter lWriter = XmlWriter.Create(lFile, lSettings))
+			// the writers name their elements with the prefix in the name ("ITRForm:PAN"), which the text writer takes
+			using (XmlTextWriter lWriter = new XmlTextWriter(lFile, new UTF8Encoding(false)))
 			{
+				lWriter.Formatting	= Formatting.Indented;
 				iXmlReport lXml	= XmlWriterOf(lOptions, lWriter);
 				lXml.GenerateReport(report);
 				lWriter.Flush();

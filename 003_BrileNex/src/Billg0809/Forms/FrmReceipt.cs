@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using BrileNex.Apps0809.Data;
@@ -33,6 +34,7 @@ namespace BrileNex.Billg0809.Forms
         private DataGridView dgvRcpts;
         private DataGridViewCheckBoxColumn dgvcPrint;
         private DataGridViewTextBoxColumn dgvcCust_Cd;
+        private DataGridViewComboBoxColumn dgvcBnk_Cd;
         private Button btnSave;
         private Button btnPrint;
 
@@ -43,6 +45,7 @@ namespace BrileNex.Billg0809.Forms
             InitializeComponent();
             dgvRcpts.AutoGenerateColumns = false;
             tbRFin_Yr.Text = ConstantsYears.SYr.ToString();
+            dgvcBnk_Cd.Visible = mClientInterface.AccessMgmt.Info.License.IsModuleLicensed(BrileNex.License.Data.LicenseModule.Bill2Fa);
             Utils_Gui.SetFormProperties(this, ConstantsGui.KlrForm, null, null);
             Utils_Gui.SetButtonProperties(btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
             Utils_Gui.SetButtonProperties(btnPrint, "Print all the Selected Receipts . . .", false, ConstBttn.KlrPrint, "btnPrint", Cursors.Hand);
@@ -72,6 +75,16 @@ namespace BrileNex.Billg0809.Forms
                     cmbCo_Ctr.DisplayMember = "Co_Name";
                     cmbCo_Ctr.ValueMember = "Co_Ctr";
                     cmbCo_Ctr.SelectedIndexChanged += Sic_Reload;
+                }
+                // The bank a cheque went to is one of the firm's bank accounts in its books (Billing To FA).
+                if (dgvcBnk_Cd.Visible)
+                {
+                    DataTable lBanks = mBylDataMgr.BankAccounts(1, CoCtr);
+                    DataRow lNone = lBanks.NewRow();
+                    lNone["Acc_Code"] = -1L;
+                    lNone["Acc_Name"] = string.Empty;
+                    lBanks.Rows.InsertAt(lNone, 0);
+                    dgvcBnk_Cd.DataSource = lBanks;
                 }
                 RcptInfo lInfo = new RcptInfo();
                 lInfo.CoCtr = CoCtr;
@@ -323,6 +336,14 @@ namespace BrileNex.Billg0809.Forms
             AddColumn("Chq_No", "Chq No.", 7, 70);
             AddColumn("Chq_Dt_Str", "Chq Date", 10, 85);
             AddColumn("Bnk_Nm", "Drawn On", 40, 140);
+            this.dgvcBnk_Cd = new DataGridViewComboBoxColumn();
+            this.dgvcBnk_Cd.DataPropertyName = "Bnk_Cd";
+            this.dgvcBnk_Cd.Name = "dgvcBnk_Cd";
+            this.dgvcBnk_Cd.HeaderText = "Bank A/c";
+            this.dgvcBnk_Cd.ValueMember = "Acc_Code";
+            this.dgvcBnk_Cd.DisplayMember = "Acc_Name";
+            this.dgvcBnk_Cd.Width = 140;
+            this.dgvRcpts.Columns.Add(this.dgvcBnk_Cd);
             AddColumn("Remarks", "Remarks", 140, 160);
             this.dgvRcpts.AllowUserToDeleteRows = false;
             this.dgvRcpts.Location = new Point(15, 42);

@@ -78,7 +78,7 @@ namespace BrileNex.Billg0809.Reports
           mDataMngrByl.MstBylCoRetrieve(new MstBylCoInfo()));
         repop.UserParams.AddRange(mDataMngrIt.UserParamRetrieve(new UserParamInfo()).UserPrm);
         FrmRepOptsBillg<RoBill> fparm = new FrmRepOptsBillg<RoBill>(
-          repop.ReportModule, repop);
+          eModules.ByProceedsLetter, repop);
         // Client data is loaded and the report built only after OK; cancelling the options dialog
         // skips both.
         if (fparm.ShowDialog() == DialogResult.OK)
@@ -115,7 +115,7 @@ namespace BrileNex.Billg0809.Reports
           mDataMngrByl.MstBylCoRetrieve(new MstBylCoInfo()),
           mDataMngrByl.AdjRetrieve(adjInfo));
         FrmRepOptsBillg<RoRcpt> fparm = new FrmRepOptsBillg<RoRcpt>(
-          repop.ReportModule, repop);
+          eModules.ByProceedsLine, repop);
         if (fparm.ShowDialog() == DialogResult.OK)
         {
           //-- Retrieve Client Datas.
@@ -145,7 +145,7 @@ namespace BrileNex.Billg0809.Reports
 
         // Display the Report Option screen
         FrmRepOptsBillg<RoBillReg> fparm = new FrmRepOptsBillg<RoBillReg>(
-          eModules.BillRegister, repop, mClientInterface);
+          eModules.ByProceedsRegister, repop, mClientInterface);
         if (fparm.ShowDialog() == DialogResult.OK)
         {
           //-- Retrieve Adjustment Datas.
@@ -179,7 +179,7 @@ namespace BrileNex.Billg0809.Reports
 
         // Display the Report Option screen
         FrmRepOptsBillg<RoPndgReg> fparm = new FrmRepOptsBillg<RoPndgReg>(
-          eModules.PendingBillsReg, repop, mClientInterface);
+          eModules.PendingRegister, repop, mClientInterface);
         if (fparm.ShowDialog() == DialogResult.OK)
         {
           //-- Retrieve Adjustment Datas.
@@ -211,7 +211,7 @@ namespace BrileNex.Billg0809.Reports
 
         // Display the Report Option screen
         FrmRepOptsBillg<RoRmndrLttr> fparm = new FrmRepOptsBillg<RoRmndrLttr>(
-          eModules.PaymentReminder, repop, mClientInterface);
+          eModules.FeesRminderLetters, repop, mClientInterface);
         if (fparm.ShowDialog() == DialogResult.OK)
         {
           //-- Retrieve Adjustment Datas.
@@ -245,7 +245,7 @@ namespace BrileNex.Billg0809.Reports
 
         // Display the Report Option screen
         FrmRepOptsBillg<RoSrvcTxChgd> fparm = new FrmRepOptsBillg<RoSrvcTxChgd>(
-          eModules.ServiceTaxCharged, repop);
+          eModules.ServiceTaxBilled, repop);
         if (fparm.ShowDialog() == DialogResult.OK)
         {
           repop.ClientGroupHelper = new ClientGroupHelper(mDataMngrIt.ClientsRetrieve(), mDataMngrIt.GroupsRetrieve().Groups);
@@ -274,7 +274,7 @@ namespace BrileNex.Billg0809.Reports
 
         // Display the Report Option screen
         FrmRepOptsBillg<RoClyNotByld> fparm = new FrmRepOptsBillg<RoClyNotByld>(
-          eModules.ClientsNotBilled, repop, mClientInterface);
+          eModules.ClientNotBilled, repop, mClientInterface);
         if (fparm.ShowDialog() == DialogResult.OK)
         {
           // Misc client records are loaded only after OK, together with the client and group
@@ -339,7 +339,7 @@ namespace BrileNex.Billg0809.Reports
 
         // Display the Report Option screen
         FrmRepOptsBillg<RoSrvcTxColld> fparm = new FrmRepOptsBillg<RoSrvcTxColld>(
-          eModules.ServiceTax, repop);
+          eModules.ServiceTaxRcvd, repop);
         if (fparm.ShowDialog() == DialogResult.OK)
         {
           //-- Retrieve Adjustment Datas.
@@ -375,7 +375,7 @@ namespace BrileNex.Billg0809.Reports
 
         // Display the Report Option screen
         FrmRepOptsBillg<RoBylRcptAdj> fparm = new FrmRepOptsBillg<RoBylRcptAdj>(
-          eModules.AdjustmentsReg, repop, mClientInterface);
+          eModules.ByldRctAdjmts, repop, mClientInterface);
         if (fparm.ShowDialog() == DialogResult.OK)
         {
           //-- Retrieve Adjustment Datas.
@@ -411,7 +411,7 @@ namespace BrileNex.Billg0809.Reports
 
         // Display the Report Option screen
         FrmRepOptsBillg<RoBill4Categ> fparm = new FrmRepOptsBillg<RoBill4Categ>(
-          eModules.Bill4Category, repop, mClientInterface);
+          eModules.ByldPlusCatgry, repop, mClientInterface);
         if (fparm.ShowDialog() == DialogResult.OK)
         {
           //-- Retrieve BylMCategInfo .

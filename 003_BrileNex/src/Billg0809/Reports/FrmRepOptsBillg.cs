@@ -621,9 +621,8 @@ namespace BrileNex.Billg0809.Reports
                 if (this.mFrmFileNoList.SelectedClient != null)
                 {
                     vTBox.Text = this.mFrmFileNoList.SelectedClient.Cust_Cd;
-                    // Keyed on the options' ReportModule, not mModule. For modules without a case,
-                    // the code is shown but no ClientId is stored.
-                    switch (this.mRepOptions.ReportModule)
+                    // For modules without a case, the code is shown but no ClientId is stored.
+                    switch (this.mModule)
                     {
                         case eModules.ByProceedsRegister:
                             ((RoBillReg)this.mRepOptions).ClientId = this.mFrmFileNoList.SelectedClient.Cust_Id;
@@ -774,7 +773,7 @@ namespace BrileNex.Billg0809.Reports
                 if (vC.SelectedValue is long)
                 {
                     long vGroup = (long)vC.SelectedValue;
-                    switch (this.mRepOptions.ReportModule)
+                    switch (this.mModule)
                     {
                         case eModules.ByProceedsRegister:
                             ((RoBillReg)this.mRepOptions).BYR_GroupId = vGroup;
@@ -807,7 +806,7 @@ namespace BrileNex.Billg0809.Reports
                 if (vC.SelectedValue is string)
                 {
                     string vSrl = (string)vC.SelectedValue;
-                    switch (this.mRepOptions.ReportModule)
+                    switch (this.mModule)
                     {
                         case eModules.PendingRegister:
                             ((RoPndgReg)this.mRepOptions).Srl_Code = vSrl;

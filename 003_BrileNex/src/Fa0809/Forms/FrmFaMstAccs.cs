@@ -183,8 +183,8 @@ namespace BrileNex.Fa0809.Forms
 					}
 				Parameter[] nParams = MasterParams.Instance.FilterByAccOptions();
 				List<ListControlItem> nListPFix = new List<ListControlItem>();
-				// The "--" entry with an empty code stands for no tax link.
-				nListPFix.Add(new ListControlItem("--", string.Empty));
+				// The "--" entry with the code "NIL" stands for no tax link.
+				nListPFix.Add(new ListControlItem("--", "NIL"));
 				foreach (Parameter nParam in nParams)
 					{
 					string nP_Acc_Option = nParam.P_Acc_Option.Split(";".ToCharArray(), 1)[0];

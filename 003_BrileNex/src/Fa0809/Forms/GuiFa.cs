@@ -234,6 +234,8 @@ namespace BrileNex.Fa0809.Forms
     public TranInfo FaTranRenumber(TranInfo pInfo)
     {
       pInfo.SessionKey = mServices.AccessMgmt.Info.SessionKey;
+      // the form sends only the year: the vouchers renumbered are the current client's
+      pInfo.CustId = CurrentClient.Cust_Id;
       return mFa.FaTranRenumber(pInfo);
     }
     #endregion // Fa_Tran

@@ -16,7 +16,8 @@ namespace BrileNex.Fa0809.Reports
     /// Options of the accounts reports. The page is laid out from the options class T: a radio
     /// group rb&lt;Prop&gt;&lt;Name&gt; for each enum option (the year, the order), and a tb, cbx or cmb control
     /// for each property marked TextBox, CheckBox or ComboBox, bound with FormBinding like the other
-    /// report option forms. OK writes the controls back and returns DialogResult.OK.
+    /// report option forms, and, where T takes selected accounts (SelFaClyAccs), a checked list of
+    /// the chosen year's accounts, all ticked at first. Closing with OK writes the controls back.
     /// </summary>
     internal class FrmRepOptsFa<T> : Form
                                     where T : ReportOptionsBasic
@@ -31,6 +32,7 @@ namespace BrileNex.Fa0809.Reports
         private RadioButton rbOutputFormatExcel_Csv;
         private RadioButton rbOutputFormatTX;
         private CheckBox cbxPrintSpecialCharacters;
+        private CheckedListBox clbAccounts = null;
         private Button btnOk;
         private Button btnCancel;
 
@@ -120,6 +122,18 @@ namespace BrileNex.Fa0809.Reports
                     lTop += 28;
                 }
             }
+            if (typeof(T).GetProperty("SelFaClyAccs") != null)
+            {
+                clbAccounts = new CheckedListBox();
+                clbAccounts.Name = "clbAccounts";
+                clbAccounts.CheckOnClick = true;
+                clbAccounts.DisplayMember = "Acc_Name";
+                clbAccounts.Location = new Point(12, lTop);
+                clbAccounts.Size = new Size(380, 180);
+                pnlOptions.Controls.Add(clbAccounts);
+                lTop += 186;
+                FillAccounts();
+            }
             pnlOptions.Height = lTop + 4;
             gbxOutputFormat.Top = pnlOptions.Bottom + 6;
             btnOk.Top = btnCancel.Top = gbxOutputFormat.Bottom + 10;
@@ -160,13 +174,51 @@ namespace BrileNex.Fa0809.Reports
                 lLeft += 180;
             }
             FormsUtils.AssignRadioTags(lGbx, pProp.Name, lNames, Enum.GetValues(pProp.PropertyType));
+            if (pProp.PropertyType == typeof(eYear))
+            {
+                foreach (Control lRb in lGbx.Controls)
+                    ((RadioButton)lRb).CheckedChanged += delegate { FillAccounts(); };
+            }
             pnlOptions.Controls.Add(lGbx);
             mEnumProps.Add(pProp);
             return pTop + 52;
         }
 
+        /// <summary>
+        /// The accounts of the year ticked (CurrAccInfo for the current year, NextAccInfo for the
+        /// next), in group order, all ticked.
+        /// </summary>
+        private void FillAccounts()
+        {
+            if (clbAccounts == null)
+                return;
+            RadioButton lNext = FormsUtils.FindControl("rb" + YearProp.Name + eYear.Next, pnlOptions) as RadioButton;
+            Fa0809.Data.FaClyAccInfo lInfo = (Fa0809.Data.FaClyAccInfo)typeof(T).GetProperty(lNext != null && lNext.Checked ? "NextAccInfo" : "CurrAccInfo").GetValue(mRepOptions, null);
+            Fa0809.Data.FaClyAccColl lAccs = new Fa0809.Data.FaClyAccColl(lInfo.MstClyAccMn);
+            lAccs.SortByGroups(Fa0809.Data.Fa_Cly_Group.Dictionary(lInfo.MstClyGrpMn));
+            clbAccounts.Items.Clear();
+            foreach (Fa0809.Data.Fa_Cly_Acc lAcc in lAccs)
+                clbAccounts.Items.Add(lAcc, true);
+        }
+
+        private PropertyInfo YearProp
+        {
+            get { return mEnumProps.Find(delegate(PropertyInfo p) { return p.PropertyType == typeof(eYear); }); }
+        }
+
         private void ClickBtnOk(object sender, EventArgs e)
         {
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        /// <summary>
+        /// Closing with OK writes the options back; a value that can't be read keeps the form open.
+        /// </summary>
+        private void FrmClosing(object sender, FormClosingEventArgs e)
+        {
+            if (DialogResult != DialogResult.OK)
+                return;
             try
             {
                 // The enum options are set first: the dates read back next depend on the year.
@@ -182,12 +234,27 @@ namespace BrileNex.Fa0809.Reports
                 mBindingForm.WriteValue((T)mRepOptions);
                 mRepOptions.OutputFormat = FormsUtils.GetCheckedRadioValue<eReportOutputFormat>(gbxOutputFormat, "OutputFormat", Enum.GetNames(typeof(eReportOutputFormat)));
                 mRepOptions.PrintSpecialCharacters = cbxPrintSpecialCharacters.Checked;
-                DialogResult = DialogResult.OK;
-                Close();
+                if (clbAccounts != null)
+                {
+                    List<Fa0809.Data.Fa_Cly_Acc> lSel = new List<Fa0809.Data.Fa_Cly_Acc>();
+                    List<Fa0809.Data.Fa_Cly_Acc> lAll = new List<Fa0809.Data.Fa_Cly_Acc>();
+                    for (int i = 0; i < clbAccounts.Items.Count; i++)
+                    {
+                        lAll.Add((Fa0809.Data.Fa_Cly_Acc)clbAccounts.Items[i]);
+                        if (clbAccounts.GetItemChecked(i))
+                            lSel.Add((Fa0809.Data.Fa_Cly_Acc)clbAccounts.Items[i]);
+                    }
+                    typeof(T).GetProperty("SelFaClyAccs").SetValue(mRepOptions, lSel.ToArray(), null);
+                    PropertyInfo lAllProp = typeof(T).GetProperty("FaClyAccs");
+                    if (lAllProp != null)
+                        lAllProp.SetValue(mRepOptions, lAll.ToArray(), null);
+                }
             }
             catch (Exception lException)
             {
                 MessageBox.Show(lException.Message, Messages.Gui_HdgValidationError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DialogResult = DialogResult.None;
+                e.Cancel = true;
             }
         }
 
@@ -245,6 +312,7 @@ namespace BrileNex.Fa0809.Reports
             this.btnCancel.Size = new Size(87, 26);
             this.btnCancel.Text = "Cancel";
             this.btnCancel.Click += new EventHandler(this.ClickBtnCancel);
+            this.FormClosing += new FormClosingEventHandler(this.FrmClosing);
             this.AcceptButton = this.btnOk;
             this.CancelButton = this.btnCancel;
             this.ClientSize = new Size(420, 232);

@@ -128,10 +128,12 @@ namespace BrileNex.Fa0809.Reports
 
                 foreach (Summary lSmy in lSummaries)
                 {
-                    // The net is credit minus debit. Credit 1200 and debit 200 give 1000, which
-                    // goes to iTblDr and counts toward lCrTot. A net of -1000 goes to iTblCr as
-                    // 1000 and counts toward lDrTot.
+                    // The net is the addition: credit minus debit for categories 1, 4, 6 and 8,
+                    // debit minus credit for the others. A net of 1000 goes to iTblDr ("Add")
+                    // and counts toward lCrTot. A net of -1000 goes to iTblCr as 1000 and counts
+                    // toward lDrTot.
                     double lTr_Bal = lSmy.Credit - lSmy.Debit;
+                    if (!(lGrp_Cat == 1 || lGrp_Cat == 4 || lGrp_Cat == 6 || lGrp_Cat == 8)) lTr_Bal = -lTr_Bal;
                     // Contra accounts whose net CheckExactValue treats as zero print no row.
                     if ((lTr_Bal > 0) && (!UtilsDouble.CheckExactValue(lTr_Bal, 0)))
                     {

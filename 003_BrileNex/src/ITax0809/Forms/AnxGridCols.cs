@@ -52,7 +52,6 @@ namespace BrileNex.ITax0809.Forms
 			lDgv.AllowUserToAddRows = true;
 			lDgv.AllowUserToDeleteRows = true;
 			lDgv.Dock = DockStyle.Fill;
-			lDgv.EditMode = DataGridViewEditMode.EditOnEnter;
 			lDgv.DataError += delegate(object s, DataGridViewDataErrorEventArgs e) { Apps0809.Library.UtilsErrors.DgvDataErrorEvent((DataGridView)s, e); };
 			return lDgv;
 		}

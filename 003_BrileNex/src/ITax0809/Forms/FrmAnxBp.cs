@@ -53,6 +53,9 @@ namespace BrileNex.ITax0809.Forms
 			// The heads that BpInfo.AddBpOthers sorts into the business's arrays by code.
 			List<Parameter> lParams = new List<Parameter>();
 			lParams.AddRange(MasterParams.Instance["0301", 6]);
+			// Section A (the figures of the P&L account) carries no edit flag in the master list; on
+			// this screen its amounts are typed in.
+			foreach (Parameter lPl in lParams) lPl.P_Edit_Amt = "Y";
 			lParams.AddRange(MasterParams.Instance["0302", 9]);
 			lParams.AddRange(MasterParams.Instance["0303", 9]);
 			lParams.AddRange(MasterParams.Instance["0316", 6]);
@@ -326,6 +329,7 @@ namespace BrileNex.ITax0809.Forms
 			this.btnDprAddn.Click += new EventHandler(ClickBtnDprAddn);
 
 			this.prmBp = new ParamControl();
+			this.prmBp.Name = "prmBp";
 			this.prmBp.Dock = DockStyle.Fill;
 			this.lblBusns = new Label();
 			this.lblBusns.Dock = DockStyle.Top;

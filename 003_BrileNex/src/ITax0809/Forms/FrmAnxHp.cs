@@ -269,6 +269,7 @@ namespace BrileNex.ITax0809.Forms
 			this.dgvHpMn.UserDeletedRow += new DataGridViewRowEventHandler(delegate(object s, DataGridViewRowEventArgs a) { ControlsChanged = true; });
 
 			this.prmHp = new ParamControl();
+			this.prmHp.Name = "prmHp";
 			this.prmHp.Dock = DockStyle.Fill;
 			this.lblHouse = new Label();
 			this.lblHouse.Dock = DockStyle.Top;

@@ -278,6 +278,7 @@ namespace BrileNex.ITax0809.Forms
 			this.dgvSalMn.UserDeletedRow += new DataGridViewRowEventHandler(delegate(object s, DataGridViewRowEventArgs a) { ControlsChanged = true; });
 
 			this.prmSal = new ParamControl();
+			this.prmSal.Name = "prmSal";
 			this.prmSal.Dock = DockStyle.Fill;
 			this.lblEmplyr = new Label();
 			this.lblEmplyr.Dock = DockStyle.Top;

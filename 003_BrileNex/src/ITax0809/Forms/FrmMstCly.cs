@@ -210,6 +210,10 @@ namespace BrileNex.ITax0809.Forms
 			{
 				try
 				{
+					// The client classes bind with DataUpdate Never: the typed values are copied here.
+					mBindOff.WriteValue(mCurrent);
+					mBindPrsnl.WriteValue(mCurrent.ClyPersonal);
+					mBindMisc.WriteValue(mCurrent.ClyMisc);
 					if (!IsDataValid())
 						return false;
 					if (mCurrent.Cust_Id <= 0)

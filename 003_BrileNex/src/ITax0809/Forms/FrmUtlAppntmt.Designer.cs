@@ -323,7 +323,7 @@ namespace BrileNex.ITax0809.Forms
                         mn.Cust_Nm = this.mFrmFileNoList.SelectedClient.FullName;
                     }
 
-                    this.mblAppData.ResetBindings();
+                    this.mblAppData.ResetItem(row);
                 }
             }
         }

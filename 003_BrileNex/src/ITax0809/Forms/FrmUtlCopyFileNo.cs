@@ -44,6 +44,8 @@ namespace BrileNex.ITax0809.Forms
             Utils_Gui.SetFormProperties(this, ConstantsGui.KlrForm, null, null);
 
             Utils_Gui.SetButtonProperties(btnCopyFileNo, "Copy the DATA of Selected FILE # to new FILE # . . .", false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
+            // Mono validates every box as a form closes; leaving this form saves nothing, so a refused box does not keep it open.
+            this.FormClosing += delegate(object pSender, FormClosingEventArgs pE) { pE.Cancel = false; };
 
             this.ResumeLayout(false);
         }
@@ -69,6 +71,7 @@ namespace BrileNex.ITax0809.Forms
         private void VldtgCustCd(object sender, CancelEventArgs e)
         {
             TextBox tb = (TextBox)sender;
+            if (mFrmFileNo == null) return;	// Mono validates the focused box as the form is shown, before the list is read
 
             // The list opens with the typed text, so a partial number can be used to pick a
             // client.

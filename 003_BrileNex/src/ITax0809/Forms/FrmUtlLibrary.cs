@@ -157,13 +157,13 @@ namespace BrileNex.ITax0809.Forms {
           } // if
           // The value was changed on the bound object, not in the cell, so the grid is told to
           // reread it and show the uppercase text.
-          mblLibrry.ResetBindings();
+          mblLibrry.ResetItem(e.RowIndex);
         } // if 
         else if(lCol == dgvcCategory) {
           if(null != lInfo.Category) {
             lInfo.Category = lInfo.Category.ToUpper();
           } // if
-          mblLibrry.ResetBindings();
+          mblLibrry.ResetItem(e.RowIndex);
         } // if
       } // if
     } // CllVldtdDgvLibrry

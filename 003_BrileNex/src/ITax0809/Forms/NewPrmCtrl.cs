@@ -80,6 +80,7 @@ namespace BrileNex.ITax0809.Forms
 
 		private void Bind( Parameter[] pParams ) {
 			//clear all current info;
+			this.mShownParam = null;
 			this.dgvParam.DataSource = null;
 
 			//Bind the paramters list to the dgv
@@ -172,11 +173,12 @@ namespace BrileNex.ITax0809.Forms
 			sLogger.Debug( "dgv param row enter: " + this.mblLstCurrData.Count );
 
 			if ( Utils_Gui.IsValidDgvRowIndex( this.dgvParam, e.RowIndex ) ) {
-				// RowEnter fires before CurrentRow moves, so CurrentParam still holds the row
-				// being left and the comparison below spots a real change.
+				// Compared with the parameter shown last (not CurrentParam: some grids move CurrentRow
+				// before RowEnter fires), so the comparison below spots a real change.
 				Parameter lNewParam = (Parameter)this.dgvParam.Rows[ e.RowIndex ].DataBoundItem;
-				Parameter lOldParam = CurrentParam;
+				Parameter lOldParam = mShownParam;
 				if ( lNewParam != lOldParam ) {
+					mShownParam = lNewParam;
 
 					// The grid is detached before its list is cleared so it does not repaint or
 					// validate against rows that are going away.
@@ -392,6 +394,8 @@ namespace BrileNex.ITax0809.Forms
 		}
 
 		private void dgvData_Vlg( object sender, CancelEventArgs e ) {
+			// Focus can leave the data grid before Bind has run (the tab pages are cycled on Shown).
+			if ( this.mblLstCurrData == null || this.CurrentParam == null ) return;
 			sLogger.Debug( "dgv data vlg: " + this.mblLstCurrData.Count);
 
 			if ( this.ValidateData != null ) {
@@ -498,6 +502,7 @@ namespace BrileNex.ITax0809.Forms
 		/// </summary>
 		internal void ClearParamAmounts( Parameter[] pParams ) {
 			//clear all current info;
+			this.mShownParam = null;
 			this.dgvParam.DataSource = null;
 			this.dgvData.DataSource = null;
 
@@ -571,6 +576,7 @@ namespace BrileNex.ITax0809.Forms
 		#region	Double / Unbounded
 		#region	Variables
 		private Data.Mst_Cly_Off mCurrentClient = null;
+		private Parameter mShownParam = null;
 		private iClientInterface mClient = null;
 
 		private LstPrmObjs lstData = new LstPrmObjs();

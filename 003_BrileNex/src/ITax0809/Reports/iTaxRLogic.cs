@@ -150,6 +150,9 @@ namespace BrileNex.ITax0809.Reports
 
             if (mBasicOptions.OutputFormat == Apps0809.Data.eReportOutputFormat.XML)
             {
+                // The return's XML writer (XmlReportEngine) writes the file that RunReport uploads.
+                if (mBasicOptions.IsReportDataOK)
+                    ReportEngine.GetEngine("XML", abstractionHt).GenerateReport(report);
             }
             else
             {

@@ -39,16 +39,15 @@ namespace BrileNex.eTds0809.Forms
         }
 
         /// <summary>
-        /// Shows the list with the bank of pBsrCd selected (the first bank when none matches).
+        /// As the deductee list does: the bank of pBsrCd is taken without showing the list; for
+        /// any other code the list is shown with the first bank selected.
         /// </summary>
         public DialogResult ShowDialog(string pBsrCd)
         {
-            mSelectedBank = null;
-            foreach (ListViewItem lItem in listView.Items)
-            {
-                lItem.Selected = ((Tds_MstBank)lItem.Tag).Bnk_BSR_Cd.Equals(pBsrCd);
-            }
-            if (listView.SelectedItems.Count == 0 && listView.Items.Count > 0)
+            mSelectedBank = Array.Find(mBanks, b => b.Bnk_BSR_Cd.Equals(pBsrCd));
+            if (mSelectedBank != null)
+                return DialogResult.OK;
+            if (listView.Items.Count > 0)
             {
                 listView.Items[0].Selected = true;
             }

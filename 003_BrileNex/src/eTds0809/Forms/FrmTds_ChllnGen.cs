@@ -109,9 +109,10 @@ namespace BrileNex.eTds0809.Forms {
             dgvChllnGen.CommitEdit (DataGridViewDataErrorContexts.LeaveControl);
             if (ValidateChlln ()) {
                 IsToSave= true;
-                // Closes the form; the caller reads IsToSave afterwards to decide whether to keep
-                // the list.
-                Dispose (true);
+                // Closes the form (the closing handler disposes it; a dispose here would leave
+                // the other windows disabled under Mono); the caller reads IsToSave afterwards to
+                // decide whether to keep the list.
+                Close ();
              }
         }
 

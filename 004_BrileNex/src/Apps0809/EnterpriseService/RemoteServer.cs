@@ -645,8 +645,14 @@ namespace BrileNex.Apps0809.EnterpriseService
 			{
 				lInfo.Client.Cust_Id = pOptions.CustId;
 				lInfo.Client.Cust_Cd = pOptions.NewCustCd;
-				mITax.ClientUpdate( exe, new ReqSsnObj<Mst_Cly_Off>(
-						pOptions.SessionKey, lInfo.Client ) );
+				if( pOptions.CopyData )	// the file's rows are replaced whole: the old ones go with its old client row
+				{
+					mITax.ClientDelete( exe, new ReqSsnObj<Mst_Cly_Off>( pOptions.SessionKey, mITax.ClientRetrieve( exe, pOptions.CustId ) ) );
+					mITax.ClientSave( exe, new ReqSsnObj<Mst_Cly_Off>( pOptions.SessionKey, lInfo.Client ) );
+				}
+				else
+					mITax.ClientUpdate( exe, new ReqSsnObj<Mst_Cly_Off>(
+							pOptions.SessionKey, lInfo.Client ) );
 			}
 
 			if( lInfo.ClyGiInfo == null )

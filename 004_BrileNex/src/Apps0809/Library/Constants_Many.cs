@@ -242,7 +242,7 @@ namespace BrileNex.Apps0809.Library
         /// <summary>
         /// Exact FileSize ... 
         /// </summary>
-        public static readonly long AdminAxesArea = 8526765967;
+        public static readonly long AdminAxesArea = 8526765967 + (long)eAccessMngmnt.eTds;
     }
 
     internal static class States

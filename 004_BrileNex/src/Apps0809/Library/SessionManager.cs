@@ -274,6 +274,7 @@ namespace BrileNex.Apps0809.Library
 
 				Session ss = new Session();
 				LoadSession(us, ss, action);
+				((Services.DbSrvAccessMgmt)mSsnService).SessionSave(ss);
 			}
         }
 

@@ -365,7 +365,7 @@ namespace BrileNex.Apps0809.Services
         }
 
         /// <summary>
-        /// 0809: Session Migration: Search WHERE .. Cust_Id NOT EXISTS (SELECT Cust_Id FROM Mst_Cly_Off)
+        /// 0809: Session Migration: leaves out rows of non-existent clients: WHERE .. Cust_Id IN (SELECT Cust_Id FROM Mst_Cly_Off)
         /// </summary>
         /// <param name="exe"></param>
         /// <param name="pSelect"></param>
@@ -378,9 +378,9 @@ namespace BrileNex.Apps0809.Services
             iTable tblMstClyOff = exe.TableMgr.Table(typeof(Mst_Cly_Off));
             selNotExists.Select.Add(tblMstClyOff.TableColumns[@"Cust_Id"]);
             selNotExists.From.Add(tblMstClyOff);            //SELECT Cust_Id FROM Mst_Cly_Off
-            // The subquery is attached to the outer Where through Compare.NotExists on the outer
-            // table's Cust_Id column.
-            pSelect.Where.Add(new Condition(pTableWithCustId.TableColumns[@"Cust_Id"], Compare.NotExists, selNotExists));            //[CustId] NOT EXISTS (SELECT...
+            // The subquery is attached to the outer Where through Compare.In on the outer table's
+            // Cust_Id column.
+            pSelect.Where.Add(new Condition(pTableWithCustId.TableColumns[@"Cust_Id"], Compare.In, selNotExists));            //[CustId] IN (SELECT...
         }
 
 		#region HELPS IN GROUP MIGRATION

@@ -199,6 +199,19 @@ namespace BrileNex.Apps0809.Services
 
 		#endregion
 
+		/// <summary>
+		/// Stores a Session row: the SessionManager's record of logins, logouts and module locks.
+		/// </summary>
+		internal void SessionSave(Session pSsn)
+		{
+			CallPrm<Session>(pSsn, new VoidExeDlgParam<Session>(this.SessionSave));
+		}
+
+		protected void SessionSave(iExecutor exe, Session pSsn)
+		{
+			exe.RowMgr.Insert<Session>(pSsn);
+		}
+
 		public SessionInfo SessionDelete(SsnDelOptions pOptions)
 		{
 			return CallRetPrm<SessionInfo, SsnDelOptions>(pOptions,

@@ -260,14 +260,17 @@ namespace BrileNex.Fa0809.Library
         #region Constructors
 
         /// <summary>
-        /// Builds from already-retrieved data over a fixed range with no date narrowing.
+        /// Builds from already-retrieved data over the whole of its year with no date narrowing.
         /// CurrentClient stays null here.
         /// </summary>
         public FaHelper(int pYearCN, FaMiscInfo pMiscInfo, TranInfo pTranInfo)
         {
             mYearCN = pYearCN;
-            mFromDate = new DateTime(2008, 4, 1);
-            mToDate = new DateTime(ConstantsYears.EYr, 4, 1);
+            if (mYearCN == 2)
+            {
+                mFromDate = new DateTime(2008, 4, 1);
+                mToDate = new DateTime(ConstantsYears.EYr, 4, 1);
+            }
 
             SetRetrievedData(pMiscInfo, pTranInfo);
             ClassifyIntoCollections();

@@ -1,0 +1,503 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+using BrileNex.eTds0809.Data;
+using BrileNex.eTds0809.Forms;
+using BrileNex.ITax0809.Data;
+using BrileNex.Apps0809.Data;
+
+namespace BrileNex.Tests
+{
+	/// <summary>Jobs C9.1 to C9.40 of eTds, on a deductor client made for the try.</summary>
+	[Collection("Client")]
+	public class EtdsTests : IDisposable
+	{
+		readonly ClientFixture mCl;
+		public EtdsTests(ClientFixture pCl)
+		{
+			mCl = pCl;
+			// as Program sets it; the UI actions run under the culture of this thread (it flows through Invoke)
+			System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.GetCultureInfo("en-GB");
+		}
+
+		public void Dispose() { mCl.On(() => mCl.Mdi.ITax.CurrentClient = null); }
+
+		// ---------- helpers: the deductor client and data entry through the forms ----------
+
+		/// <summary>A new client with TAN, PAN and e-mail (the client master form is C1.2), made current.</summary>
+		Mst_Cly_Off NewDeductor(string pCd)
+		{
+			Mst_Cly_Off lCly = new Mst_Cly_Off();
+			lCly.Cust_Cd = pCd;
+			lCly.Cust_Nm = "DEDUCTOR " + pCd;
+			lCly.Grp_Id = 1;
+			lCly.Tds_No = "BLRA12345B";
+			lCly.Pan_No = "AAACA1234B";
+			lCly.Email1 = "tds@example.in";
+			long lId = mCl.ITax.ClientSave(new ReqSsnObj<Mst_Cly_Off>(mCl.Key, lCly));
+			mCl.On(() => mCl.Mdi.ITax.CurrentClient = mCl.Mdi.ITax.ClientRetrieve(lId));
+			return mCl.Mdi.ITax.CurrentClient;
+		}
+
+		/// <summary>Runs a menu item and returns the form it opened (fails with the dialogs shown otherwise).</summary>
+		T Menu<T>(string pMenu) where T : Form
+		{
+			int lShown = mCl.Dialogs.Count;
+			mCl.Click(mCl.Shell, pMenu);
+			T lFrm = mCl.Open<T>();
+			Assert.True(lFrm != null, pMenu + ": " + string.Join("\n", mCl.Dialogs.Skip(lShown)));
+			return lFrm;
+		}
+
+		static DataGridView Grid(Form pFrm, string pName) { return (DataGridView)pFrm.Controls.Find(pName, true)[0]; }
+
+		/// <summary>Types pValue into a cell as a user does and ends the edit (validating events run); a pick
+		/// in a list or a tick sets the cell's value.</summary>
+		void Type(DataGridView pDgv, int pRow, string pCol, object pValue)
+		{
+			mCl.On(() =>
+			{
+				pDgv.CurrentCell = pDgv.Rows[pRow].Cells[pCol];
+				if (pDgv.Columns[pCol] is DataGridViewComboBoxColumn || pDgv.Columns[pCol] is DataGridViewCheckBoxColumn)
+				{	// a pick in the list (a tick) gives the item's value
+					pDgv.CurrentCell.Value = pValue;
+					return;
+				}
+				pDgv.BeginEdit(true);
+				pDgv.EditingControl.Text = Convert.ToString(pValue);
+				pDgv.NotifyCurrentCellDirty(true);
+				pDgv.EndEdit();
+			});
+		}
+
+		/// <summary>A new row in a bound grid (as the grid's new-row line makes it); returns its index.</summary>
+		int NewRow(DataGridView pDgv)
+		{
+			return mCl.On(() =>
+			{
+				// Mono's new-row line adds blank items as the current cell moves: the row is added
+				// to the bound list as the new-row line would, with the line off meanwhile.
+				bool lAdd = pDgv.AllowUserToAddRows;
+				pDgv.AllowUserToAddRows = false;
+				IBindingList lList = (IBindingList)pDgv.DataSource;
+				lList.AddNew();
+				((ICancelAddNew)lList).EndNew(lList.Count - 1);
+				pDgv.AllowUserToAddRows = lAdd;
+				return lList.Count - 1;
+			});
+		}
+
+		void Close(Form pFrm) { mCl.On(() => { if (!pFrm.IsDisposed) pFrm.Close(); }); }
+
+		/// <summary>C9.31 and C9.32: the deductor master and two deductees, through their menu items.</summary>
+		void Masters(string pCd, params string[] pDdctees)
+		{
+			NewDeductor(pCd);
+			FrmTds_MstDdctr lDdctr = Menu<FrmTds_MstDdctr>("mni_eTdsMstDdctr");
+			mCl.On(() =>
+			{
+				PropertyGrid lPg = (PropertyGrid)lDdctr.Controls.Find("pgDdctr", true)[0];
+				Tds_MstDdctr lMst = (Tds_MstDdctr)lPg.SelectedObject;
+				lMst.RspnsblDdctr_Nm = "RAMESH KUMAR";
+				lMst.RDdctr_Dsgntn = "DIRECTOR";
+				lMst.RDdctr_Addrs1 = "12 MG ROAD";
+				lMst.RDdctr_City = "BANGALORE";
+				lMst.RDdctr_Pin = "560001";
+				typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(lPg, new object[] { new PropertyValueChangedEventArgs(null, null) });
+			});
+			mCl.Click(lDdctr, "btnSave");
+			Close(lDdctr);
+
+			FrmTds_MstDdctee lDdctee = Menu<FrmTds_MstDdctee>("mni_eTdsMstDdctee");
+			DataGridView lDgv = Grid(lDdctee, "dgvMst");
+			foreach (string lDef in pDdctees)
+			{
+				string[] lF = lDef.Split('|');	// code|name|PAN|status|type
+				int lRow = NewRow(lDgv);
+				Type(lDgv, lRow, "dgvcDdee_Cd", lF[0]);
+				Type(lDgv, lRow, "dgvcDe_Name", lF[1]);
+				Type(lDgv, lRow, "dgvcDe_PAN", lF[2]);
+				Type(lDgv, lRow, "dgvcDe_Status", int.Parse(lF[3]));
+				Type(lDgv, lRow, "dgvcDe_Type", int.Parse(lF[4]));
+			}
+			mCl.Click(lDdctee, "btnSave");
+			Close(lDdctee);
+		}
+
+		/// <summary>C9.1 / C9.14: bills entered in the entry form of the menu item; each bill is date|code|section|amount.</summary>
+		void Bills(string pMenu, params string[] pBills)
+		{
+			FrmTds_BPentry lFrm = Menu<FrmTds_BPentry>(pMenu);
+			DataGridView lDgv = Grid(lFrm, "dgvBPntry");
+			foreach (string lBill in pBills)
+			{
+				string[] lF = lBill.Split('|');
+				int lRow = NewRow(lDgv);
+				Type(lDgv, lRow, "dgvcCr_Pay_Date_Str", lF[0]);
+				Type(lDgv, lRow, "dgvcDdee_Cd", lF[1]);
+				Type(lDgv, lRow, "dgvcNtry_Type", 1);
+				Type(lDgv, lRow, "dgvcCr_Pay_Amt", lF[3]);
+				Type(lDgv, lRow, "dgvcTds_Sectn", lF[2]);
+			}
+			mCl.Answer = DialogResult.No;	// no opening balance to feed
+			mCl.Click(lFrm, "btnSave");
+			mCl.Answer = DialogResult.OK;
+			Close(lFrm);
+		}
+
+		/// <summary>C9.34: a bank of the (common) bank master, once.</summary>
+		void Bank(string pBsr)
+		{
+			if (mCl.All<Tds_MstBank>().Any(b => b.Bnk_BSR_Cd == pBsr)) return;
+			FrmTds_MstBank lFrm = Menu<FrmTds_MstBank>("mni_eTdsMstBank");
+			DataGridView lDgv = Grid(lFrm, "dgvMstBnk");
+			int lRow = NewRow(lDgv);
+			Type(lDgv, lRow, "dgvcBnk_BSR_Cd", pBsr);
+			Type(lDgv, lRow, "dgvcBnk_Name", "STATE BANK");
+			Type(lDgv, lRow, "dgvcBnk_Branch", "MG ROAD");
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+		}
+
+		static void Pick(Form pFrm, string pCombo, object pValue)
+		{
+			((ComboBox)pFrm.Controls.Find(pCombo, true)[0]).SelectedValue = pValue;
+		}
+
+		/// <summary>C9.2 / C9.15: "Process" of the computation form for a section, up to the end of a month.</summary>
+		void Compute(string pMenu, string pSectn, int pMonth)
+		{
+			FrmTds_Calcu lFrm = Menu<FrmTds_Calcu>(pMenu);
+			mCl.On(() => { Pick(lFrm, "cmbSelctdMnth", pMonth); Pick(lFrm, "cmbSelctdSectn", pSectn); });
+			mCl.Click(lFrm, "btnProcess");
+			Close(lFrm);
+		}
+
+		/// <summary>C9.3 / C9.16: a challan for the section's deductions up to the month, paid on pDate at bank pBsr.</summary>
+		void Challan(string pMenu, string pSectn, int pMonth, bool pCo, string pBsr, string pDate, string pSrl)
+		{
+			FrmTds_ChllnWrkg lFrm = Menu<FrmTds_ChllnWrkg>(pMenu);
+			DataGridView lDgv = Grid(lFrm, "dgvChllnWrkg");
+			mCl.On(() =>
+			{
+				((CheckBox)lFrm.Controls.Find("cbxCo", true)[0]).Checked = pCo;
+				Pick(lFrm, "cmbSelctdMnth", pMonth);
+				Pick(lFrm, "cmbSelctdSectn", pSectn);
+			});
+			int lRows = mCl.On(() => lDgv.Rows.Count);
+			for (int i = 0; i < lRows; i++)
+				Type(lDgv, i, "dgvcPay", true);
+			bool lFilled = false;
+			mCl.OnDialog = f =>
+			{
+				if (!(f is FrmTds_ChllnGen) || lFilled) return false;
+				lFilled = true;
+				DataGridView lGen = Grid(f, "dgvChllnGen");
+				Type(lGen, 0, "dgvcChln_SrlNo", pSrl);
+				Type(lGen, 0, "dgvcBnk_BSR_Cd", pBsr);
+				Type(lGen, 0, "dgvcChln_Dt_Str", pDate);
+				Type(lGen, 0, "dgvcTaxPd_toCG_Dt_Str", pDate);
+				Type(lGen, 0, "dgvcQuartr", 1);
+				((Button)f.Controls.Find("btnSaveChlln", true)[0]).PerformClick();
+				return true;
+			};
+			try { mCl.Click(lFrm, "btnGenrtChlln"); }
+			finally { mCl.OnDialog = null; }
+			Assert.True(lFilled, "no challan dialog: " + string.Join("\n", mCl.Dialogs));
+			Close(lFrm);
+		}
+
+		/// <summary>The validation utility installed where the forms look for it (the stand-in of stubs/TdsFvu).</summary>
+		static void InstallFvu([System.Runtime.CompilerServices.CallerFilePath] string pSrc = "")
+		{
+			string lTo = BrileNex.Apps0809.Library.ConstantsPath.PathTdsFvu;
+			if (System.IO.File.Exists(System.IO.Path.Combine(lTo, "TDS_FVU.bat"))) return;
+			System.IO.DirectoryInfo lRoot = new System.IO.DirectoryInfo(lTo);
+			while (lRoot != null && !System.IO.File.Exists(System.IO.Path.Combine(lRoot.FullName, "BrileNex.slnx"))) lRoot = lRoot.Parent;
+			if (lRoot == null) lRoot = new System.IO.FileInfo(pSrc).Directory.Parent.Parent;
+			string lTag = Environment.GetEnvironmentVariable("BUILD_TAG");
+			string lFrom = System.IO.Directory.GetDirectories(System.IO.Path.Combine(lRoot.FullName, "stubs", "TdsFvu"), "bin*")
+				.Select(d => System.IO.Path.Combine(d, "Debug", "net48")).Where(d => System.IO.File.Exists(System.IO.Path.Combine(d, "TDS_FVU.bat")))
+				.OrderByDescending(d => lTag != null && d.Contains("bin." + lTag)).ThenByDescending(d => System.IO.File.GetLastWriteTime(System.IO.Path.Combine(d, "TdsFvu.exe"))).First();
+			System.IO.Directory.CreateDirectory(lTo);
+			foreach (string lFile in System.IO.Directory.GetFiles(lFrom))
+				System.IO.File.Copy(lFile, System.IO.Path.Combine(lTo, System.IO.Path.GetFileName(lFile)), true);
+		}
+
+		/// <summary>C9.9 / C9.21 / C9.27: "Generate" of the TXT && FVU form of quarter 1; returns the text file kept on the server.</summary>
+		string TxtFvu(string pMenu, string pServerDir)
+		{
+			InstallFvu();
+			Quarter1();
+			DateTime lStart = DateTime.Now.AddSeconds(-1);
+			FrmTds_TxtFvu lFrm = Menu<FrmTds_TxtFvu>(pMenu);
+			mCl.Click(lFrm, "btnGenTxtFvu");
+			Close(lFrm);
+			System.IO.FileInfo lTxt = new System.IO.DirectoryInfo(pServerDir).GetFiles().Where(f => f.LastWriteTime >= lStart).OrderBy(f => f.LastWriteTime).LastOrDefault();
+			Assert.True(lTxt != null, "no text file: " + string.Join("\n", mCl.Dialogs));
+			return System.IO.File.ReadAllText(lTxt.FullName);
+		}
+
+		Tds_DataNtry[] Entries(int pModule)
+		{
+			return mCl.All<Tds_DataNtry>().Where(d => d.Cust_Id == Cust && d.DE_Module == pModule).OrderBy(d => d.Cr_Pay_Date).ToArray();
+		}
+
+		/// <summary>Runs pAction (a menu item or a button) and returns the text of the report that the viewer shows.</summary>
+		string Report(Action pAction)
+		{
+			string lText = null;
+			mCl.OnDialog = f =>
+			{
+				if (!(f is BrileNex.Apps0809.Forms.FrmRepoDisplay)) return false;
+				if (lText == null)	// what the viewer shows: its text box, or its document control
+				{
+					Control lTx = f.Controls.Find("TextControl", true).FirstOrDefault();
+					lText = lTx != null ? ((Control)lTx.GetType().GetProperty("Tx").GetValue(lTx)).Text
+						: f.Controls.Find("tbTxtRep", true)[0].Text;
+				}
+				return false;
+			};
+			int lShown = mCl.Dialogs.Count;
+			try { pAction(); }
+			finally { mCl.OnDialog = null; }
+			Assert.True(lText != null, "no report: " + string.Join("\n", mCl.Dialogs.Skip(lShown)));
+			return lText;
+		}
+
+		/// <summary>The quarter of the eTds menu (the shell's combo box): quarter 1.</summary>
+		void Quarter1()
+		{
+			mCl.On(() => ((ToolStripComboBox)typeof(BrileNex.Apps0809.Forms.FrmEntprsClient).GetField("mni_eTdsQrtrNo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mCl.Shell)).SelectedIndex = 0);
+		}
+
+		static long s26Q;
+		/// <summary>
+		/// The 26Q try, made once: a deductor with a company contractor (194C, 2% + 3% cess) and a
+		/// professional (194J, 10% + 3% cess), one bill each in quarter 1, computed, one challan each,
+		/// and the quarter's text file.
+		/// </summary>
+		void Deductor26Q()
+		{
+			if (s26Q > 0)
+			{
+				mCl.On(() => mCl.Mdi.ITax.CurrentClient = mCl.Mdi.ITax.ClientRetrieve(s26Q));
+				return;
+			}
+			Masters("TDS26", "CONCO|CONTRACTORS PVT LTD|AAACC1111C|1|1", "PROFI|PROF ASHA RAO|ABCPR2222D|8|2");
+			Bills("mni_eTds26Q_DeBylsPys", "15/05/2008|CONCO|194C1|100000", "20/06/2008|PROFI|194J1|50000");
+			Compute("mni_eTds26Q_DeCompute", "194C1", 6);
+			Bank("0510308");
+			Challan("mni_eTds26Q_ChllnGenrtn", "194C1", 6, true, "0510308", "07/06/2008", "10001");
+			Challan("mni_eTds26Q_ChllnGenrtn", "194J1", 6, false, "0510308", "07/07/2008", "10002");
+			s26QTxt = TxtFvu("mni_eTds26Q_TxtFvu", BrileNex.Apps0809.Library.ConstantsPath.PathTds26Q);
+			// C9.13: the certificate of the professional, numbered in the form's grid
+			FrmTds_F16a lFrm = Menu<FrmTds_F16a>("mni_eTds26Q_Form16a");
+			DataGridView lDgv = Grid(lFrm, "dgv16a");
+			mCl.On(() => { Pick(lFrm, "cmbSelctdMnth", 6); Pick(lFrm, "cmbSelctdSectn", "194J1"); });	// the listed bills come ticked
+			Type(lDgv, 0, "dgvcCrtfct_No", "1601");
+			Type(lDgv, 0, "dgvcCrtfct_FrnshgDt_Str", "15/07/2008");
+			s16A = Report(() => mCl.Click(lFrm, "btnGenerate16a"));
+			Close(lFrm);
+			s26Q = mCl.Mdi.ITax.CurrentClient.Cust_Id;
+		}
+		static string s26QTxt, s16A;
+
+		long Cust { get { return mCl.Mdi.ITax.CurrentClient.Cust_Id; } }
+
+		[Fact]
+		public void C9_31_32_34_Masters_StoreTheDeductorItsDeducteesAndTheBank()
+		{
+			Deductor26Q();
+			Assert.Equal("RAMESH KUMAR", mCl.All<Tds_MstDdctr>().Single(d => d.Cust_Id == Cust).RspnsblDdctr_Nm);
+			Tds_MstDdctee[] lDdctees = mCl.All<Tds_MstDdctee>().Where(d => d.Cust_Id == Cust).OrderBy(d => d.Ddee_Cd).ToArray();
+			Assert.Equal(new[] { "CONCO", "PROFI" }, lDdctees.Select(d => d.Ddee_Cd));
+			Assert.Equal(new[] { 1, 8 }, lDdctees.Select(d => d.De_Status));
+			Assert.Contains(mCl.All<Tds_MstBank>(), b => b.Bnk_BSR_Cd == "0510308" && b.Bnk_Name == "STATE BANK");
+		}
+
+		[Fact]
+		public void C9_1_Bills_TakeTheRatesOfTheSectionForTheDeducteesStatus()
+		{
+			Deductor26Q();
+			Tds_DataNtry[] lNtrys = Entries(1);
+			Tds_MstDdctee[] lDdctees = mCl.All<Tds_MstDdctee>().Where(d => d.Cust_Id == Cust).OrderBy(d => d.Ddee_Cd).ToArray();
+			Assert.Equal(lDdctees.Select(d => d.Ddee_Id), lNtrys.Select(n => n.Ddee_Id));
+			Assert.Equal(new[] { "194C1", "194J1" }, lNtrys.Select(n => n.Tds_SectnCd));
+			Assert.Equal(new[] { 100000.0, 50000.0 }, lNtrys.Select(n => n.Cr_Pay_Amt));
+			// 194C company: 2 % + 3 % cess = 2.06 %; 194J individual: 10 % + 3 % cess = 10.30 %
+			Assert.Equal(new[] { 2.0, 10.0 }, lNtrys.Select(n => n.Pc_Tds));
+			Assert.Equal(new[] { 0.0, 0.0 }, lNtrys.Select(n => n.Pc_Surchrg));
+			Assert.Equal(new[] { 2.06, 10.3 }, lNtrys.Select(n => n.Pc_TotTds));
+		}
+
+		[Fact]
+		public void C9_2_Compute_WorksTheTaxAndCessOfEachBill()
+		{
+			Deductor26Q();
+			Tds_DataNtry[] lNtrys = Entries(1);
+			// 2 % of 100000 = 2000, cess 3 % = 60; 10 % of 50000 = 5000, cess 150
+			Assert.Equal(new[] { 2000.0, 5000.0 }, lNtrys.Select(n => n.Amt_Tds));
+			Assert.Equal(new[] { 0.0, 0.0 }, lNtrys.Select(n => n.Amt_Surchrg));
+			Assert.Equal(new[] { 60.0, 150.0 }, lNtrys.Select(n => n.Amt_ECss));
+		}
+
+		[Fact]
+		public void C9_3_ChallanGeneration_MakesAChallanPerSectionAndLinksTheBills()
+		{
+			Deductor26Q();
+			Tds_Challan[] lChllns = mCl.All<Tds_Challan>().Where(c => c.Cust_Id == Cust).OrderBy(c => c.Ctr).ToArray();
+			Assert.Equal(new[] { "194C1", "194J1" }, lChllns.Select(c => c.Tds_SectnCd));
+			Assert.Equal(new[] { 2060.0, 5150.0 }, lChllns.Select(c => c.Tot_TaxDepostd));
+			Assert.Equal(new[] { "10001", "10002" }, lChllns.Select(c => c.Chln_SrlNo));
+			Assert.Equal(new[] { 1, 2 }, lChllns.Select(c => c.Co_NonCo));
+			Assert.Equal(lChllns.Select(c => c.Ctr), Entries(1).Select(n => n.Chlln_Link));
+		}
+
+		[Fact]
+		public void C9_9_TxtFvu_WritesTheQuarterFileWithBothDeducteesAndKeepsTheValidation()
+		{
+			Deductor26Q();
+			string[] lLines = s26QTxt.Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
+			Assert.Equal(new[] { "FH", "BH", "CD", "DD", "CD", "DD" }, lLines.Select(l => l.Split('^')[1]));
+			Assert.Contains("^BLRA12345B^", lLines[0]);
+			Assert.Contains("^26Q^", lLines[1]);
+			Assert.Contains("^AAACC1111C^^^CONTRACTORS PVT LTD^2000.00^0.00^60.00^2060.00^", lLines[3]);
+			Assert.Contains("^ABCPR2222D^^^PROF ASHA RAO^5000.00^0.00^150.00^5150.00^", lLines[5]);
+			Assert.All(Entries(1), n => Assert.Equal(1, n.RetFiled_No));
+			Assert.Contains(mCl.All<Tds_Fvu_FH>(), f => f.Cust_Id == Cust);
+		}
+
+		[Fact]
+		public void C9_11_12_13_Forms27A26Q16A_PrintTheFiguresOfTheQuarter()
+		{
+			Deductor26Q();
+			Quarter1();
+			string l27A = Report(() => mCl.Click(mCl.Shell, "mni_eTds26Q_Form27A"));
+			Assert.Contains("Form_No             : 26Q", l27A);
+			Assert.Contains("Period_To           : 30/06/2008", l27A);
+			Assert.Contains("Tot_Ddctees         : 2", l27A);
+			string l26Q = Report(() => mCl.Click(mCl.Shell, "mni_eTds26Q_FormRet"));
+			Assert.True(l26Q.Contains("CONTRACTORS PVT LTD") && l26Q.Contains("PROF ASHA RAO"), l26Q);
+			Assert.True(l26Q.Contains("2,060") || l26Q.Contains("2060"), l26Q);
+			Assert.True(s16A.Contains("Five Thousand One Hundred Fifty") && s16A.Contains("Professional Fees"), s16A);
+			Assert.Equal(new long[] { 0, 1601 }, Entries(1).Select(n => n.Crtfct_No));
+		}
+
+		[Fact]
+		public void C9_14_15_16_21_22_23_Tcs27EQ_BillsComputeChallansAndTheQuarterFile()
+		{
+			Masters("TCS27", "SCRAP|SCRAP TRADERS LTD|AAACS3333E|1|1", "TIMBR|RAVI TIMBERS|ABCPT4444F|8|2");
+			// scrap 206C(e) 1 % + 3 % cess; timber 206C(b) 2.5 % + 3 % cess
+			Bills("mni_eTds27EQ_DeBylsPys", "12/05/2008|SCRAP|206Ce|200000", "18/06/2008|TIMBR|206Cb|40000");
+			Compute("mni_eTds27EQ_DeCompute", "206Ce", 6);
+			Tds_DataNtry[] lNtrys = Entries(5);
+			Assert.Equal(new[] { 2000.0, 1000.0 }, lNtrys.Select(n => n.Amt_Tds));
+			Assert.Equal(new[] { 60.0, 30.0 }, lNtrys.Select(n => n.Amt_ECss));
+			Bank("0510308");
+			Challan("mni_eTds27EQ_ChllnGenrtn", "206Ce", 6, true, "0510308", "07/06/2008", "20001");
+			Challan("mni_eTds27EQ_ChllnGenrtn", "206Cb", 6, false, "0510308", "07/07/2008", "20002");
+			Assert.Equal(new[] { 2060.0, 1030.0 }, mCl.All<Tds_Challan>().Where(c => c.Cust_Id == Cust).OrderBy(c => c.Ctr).Select(c => c.Tot_TaxDepostd));
+			string lTxt = TxtFvu("mni_eTds27EQ_TxtFvu", BrileNex.Apps0809.Library.ConstantsPath.PathTds27EQ);
+			Assert.True(lTxt.Contains("^27EQ^") && lTxt.Contains("SCRAP TRADERS LTD^2000.00^0.00^60.00^2060.00^") && lTxt.Contains("RAVI TIMBERS^1000.00^0.00^30.00^1030.00^"), lTxt);
+			string l27A = Report(() => mCl.Click(mCl.Shell, "mni_eTds27EQ_Form27A"));
+			Assert.Contains("Form_No             : 27EQ", l27A);
+			string lRet = Report(() => mCl.Click(mCl.Shell, "mni_eTds27EQ_FormRet"));
+			Assert.True(lRet.Contains("SCRAP TRADERS LTD") && lRet.Contains("RAVI TIMBERS"), lRet);
+		}
+
+		[Fact]
+		public void C9_35_to_40_Reports_ListTheQuartersChallansAndDeductions()
+		{
+			Deductor26Q();
+			string lReg = Report(() => mCl.Click(mCl.Shell, "mni_eTdsRepChllnReg"));
+			Assert.True(lReg.Contains("10001") && lReg.Contains("10002"), lReg);
+			string lDdReg = Report(() => mCl.Click(mCl.Shell, "mni_eTdsRepChllnDdcteeReg"));
+			Assert.True(lDdReg.Contains("1,00,000        2,060      2,000          0         60") && lDdReg.Contains("PROF ASHA RAO             50,000        5,150      5,000          0        150"), lDdReg);
+			string lSmry = Report(() => mCl.Click(mCl.Shell, "mni_eTdsRepTdsSmmry"));
+			Assert.True(lSmry.Contains("Total -->                      1,00,000         2,060      2,000          0         60")
+				&& lSmry.Contains("Total -->                        50,000         5,150      5,000          0        150"), lSmry);
+			Report(() => mCl.Click(mCl.Shell, "mni_eTdsRepDdctdNotPd"));
+			string l16aReg = Report(() => mCl.Click(mCl.Shell, "mni_eTdsRep16aReg"));
+			Assert.True(l16aReg.Contains("1601") && l16aReg.Contains("5,150"), l16aReg);
+			Report(() => mCl.Click(mCl.Shell, "mni_eTdsRepDisall40aReg"));
+		}
+
+		// ---------- the rules the jobs rest on, worked out by hand ----------
+
+		static Tds_DataNtry Ntry(int pType, string pDate, double pAmt, double pTds, double pSur, double pCess, int pLink = 0)
+		{
+			Tds_DataNtry lN = new Tds_DataNtry();
+			lN.Ntry_Type = pType; lN.Cr_Pay_Date = DateTime.ParseExact(pDate, "dd/MM/yyyy", null); lN.Cr_Pay_Amt = pAmt;
+			lN.Pc_Tds = pTds; lN.Pc_Surchrg = pSur; lN.Pc_ECss = pCess; lN.Chlln_Link = pLink;
+			return lN;
+		}
+
+		[Fact]
+		public void TdsCalcu_SurchargeIsOnTheRoundedTaxAndCessOnTaxPlusSurcharge()
+		{
+			// 194J to a company above 1 Cr: 10 % + 10 % surcharge + 3 % cess on 30000 = 3000 + 300 + 99
+			Tds_DataNtry lN = Ntry(1, "10/05/2008", 30000, 10, 10, 3);
+			BrileNex.eTds0809.Library.TdsCalcu lCalc = new BrileNex.eTds0809.Library.TdsCalcu(new[] { lN }, 5);
+			Assert.Equal(new[] { 3000.0, 300.0, 99.0 }, new[] { lN.Amt_Tds, lN.Amt_Surchrg, lN.Amt_ECss });
+			Assert.Equal(3399.0, lCalc.dTotTxDdctd);
+			// 2 % of 12345 = 246.90 -> 247; cess 3 % of 247 = 7.41 -> 7
+			Tds_DataNtry lSmall = Ntry(1, "10/05/2008", 12345, 2, 0, 3);
+			new BrileNex.eTds0809.Library.TdsCalcu(new[] { lSmall }, 5);
+			Assert.Equal(new[] { 247.0, 0.0, 7.0 }, new[] { lSmall.Amt_Tds, lSmall.Amt_Surchrg, lSmall.Amt_ECss });
+		}
+
+		[Fact]
+		public void TdsCalcu_TaxesOnlyTheBillsUpToTheMonthNotYetInAChallan_AndAPaymentOnlyBeyondTheCredits()
+		{
+			Tds_DataNtry lPaid = Ntry(1, "05/04/2008", 10000, 10, 0, 3, 1);	// in a challan already
+			Tds_DataNtry lMay = Ntry(1, "10/05/2008", 20000, 10, 0, 3);
+			Tds_DataNtry lJuly = Ntry(1, "10/07/2008", 50000, 10, 0, 3);	// after June
+			BrileNex.eTds0809.Library.TdsCalcu lCalc = new BrileNex.eTds0809.Library.TdsCalcu(new[] { lPaid, lMay, lJuly }, 6);
+			Assert.Equal(new[] { lMay }, lCalc.mProcessedTdsDatas);
+			Assert.Equal(2060.0, lCalc.dTotTxDdctd);
+			Assert.Equal(0.0, lJuly.Amt_Tds);
+			// an advance of 15000 against credits of 10000: tax on the 5000 beyond them only
+			Tds_DataNtry lCr = Ntry(1, "05/04/2008", 10000, 10, 0, 0);
+			Tds_DataNtry lPay = Ntry(2, "06/04/2008", 15000, 10, 0, 0);
+			new BrileNex.eTds0809.Library.TdsCalcu(new[] { lCr, lPay }, 4);
+			Assert.Equal(new[] { 1000.0, 500.0 }, new[] { lCr.Amt_Tds, lPay.Amt_Tds });
+		}
+
+		[Fact]
+		public void TdsCalcu_ThresholdsAreNotApplied_ASmallBillIsTaxedToo()
+		{
+			// the thresholds of the section master (194C: 20000 a bill) are not used by the working
+			Tds_DataNtry lN = Ntry(1, "10/05/2008", 5000, 2, 0, 3);
+			new BrileNex.eTds0809.Library.TdsCalcu(new[] { lN }, 5);
+			Assert.Equal(100.0, lN.Amt_Tds);
+			Assert.Equal(20000.0, Tds_MstSectn.MasterData.Single(m => m.Tds_SectnCd == "194C1").Threshold_M);
+		}
+
+		[Fact]
+		public void TdsIntCalcu_Section201_1A_InterestRunsOnTheBalanceDayByDay()
+		{
+			// 12 % a year (1 % a month) on 10000 deducted 10/06/2008 and paid 20/06/2008:
+			// 10000 for 11 days (10..20 June) = 1200 / 365 * 11 = 36.16; then 0 up to 30/06
+			Tds_Data_Int lDed = new Tds_Data_Int(); lDed.Ntry_Type = 1; lDed.Cr_Pay_Date = new DateTime(2008, 6, 10); lDed.Cr_Pay_Amt = 10000;
+			Tds_Data_Int lPaid = new Tds_Data_Int(); lPaid.Ntry_Type = 2; lPaid.Cr_Pay_Date = new DateTime(2008, 6, 20); lPaid.Cr_Pay_Amt = 10000;
+			BrileNex.eTds0809.Library.TdsIntCalcu lInt = new BrileNex.eTds0809.Library.TdsIntCalcu(new[] { lDed, lPaid }, 12, new DateTime(2008, 6, 1), new DateTime(2008, 6, 30), false);
+			Assert.Equal(new[] { 11, 11 }, new[] { lDed.Days, lPaid.Days });
+			Assert.Equal(36.16, lDed.Amt_Int);
+			Assert.Equal(0.0, lPaid.Amt_Int);
+			Assert.Equal(36.16, lInt.TotIntAmt);
+			// rounded to rupees, and an earlier balance is the opening balance: 5000 from 1 April
+			Tds_Data_Int lOld = new Tds_Data_Int(); lOld.Ntry_Type = 1; lOld.Cr_Pay_Date = new DateTime(2008, 4, 1); lOld.Cr_Pay_Amt = 5000;
+			Tds_Data_Int lMid = new Tds_Data_Int(); lMid.Ntry_Type = 1; lMid.Cr_Pay_Date = new DateTime(2008, 6, 1); lMid.Cr_Pay_Amt = 0;
+			BrileNex.eTds0809.Library.TdsIntCalcu lR = new BrileNex.eTds0809.Library.TdsIntCalcu(new[] { lOld, lMid }, 12, new DateTime(2008, 6, 1), new DateTime(2008, 6, 30), true);
+			// 5000 * 12 % / 365 * 30 days = 49.32 -> 49
+			Assert.Equal(49.0, lR.TotIntAmt);
+		}
+	}
+}

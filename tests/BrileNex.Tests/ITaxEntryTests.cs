@@ -1,0 +1,400 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+using BrileNex.Apps0809.Data;
+using BrileNex.Apps0809.Forms;
+using BrileNex.ITax0809.Data;
+using BrileNex.ITax0809.Forms;
+
+namespace BrileNex.Tests
+{
+	/// <summary>Jobs C1.1-C1.6, C2.1-C2.25, C5.1-C5.3, C7.1-C7.3: income-tax masters, annexures, FBT and service-tax entry.</summary>
+	[Collection("Client")]
+	public class ITaxEntryTests : IDisposable
+	{
+		readonly ClientFixture mCl;
+		readonly Mst_Cly_Off mPrevClient;
+		public ITaxEntryTests(ClientFixture pCl) { mCl = pCl; mPrevClient = mCl.Mdi.ITax.CurrentClient; }
+
+		/// <summary>Closes what a test left open and gives the shell its earlier client back (the field itself when
+		/// there was none: the shell's client-changed handler reads the client's status).</summary>
+		public void Dispose()
+		{
+			mCl.Answer = DialogResult.No;
+			try { mCl.On(() => mCl.Mdi.CloseForms()); } finally { mCl.Answer = DialogResult.OK; }
+			if (mPrevClient != null) mCl.On(() => mCl.Mdi.ITax.CurrentClient = mPrevClient);
+			else mCl.Mdi.ITax.GetType().GetField("mCurrentClient", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(mCl.Mdi.ITax, null);
+		}
+
+		Mst_Cly_Off UseClient(string pCode, string pStatus)
+		{
+			long lId = mCl.NewClient(mCl.Key, pCode);
+			Mst_Cly_Off lCly = mCl.ITax.ClientRetrieve(lId);
+			lCly.Status = pStatus;
+			mCl.On(() => mCl.Mdi.ITax.CurrentClient = lCly);
+			return lCly;
+		}
+
+		/// <summary>Opens the job's form from its shell menu item and returns it once shown.</summary>
+		T Menu<T>(string pMni) where T : Form
+		{
+			mCl.Click(mCl.Shell, pMni);
+			mCl.On(() => Application.DoEvents());
+			T lFrm = mCl.Open<T>();
+			Assert.True(lFrm != null, pMni + " opened no " + typeof(T).Name + ": " + string.Join(" | ", mCl.Dialogs));
+			return lFrm;
+		}
+
+		Control Ctl(Form pFrm, string pName) { return pFrm.Controls.Find(pName, true)[0]; }
+
+		/// <summary>Types pText into the named control as a user would: focus, text, then leave it.</summary>
+		void Type(Form pFrm, string pName, string pText)
+		{
+			mCl.On(() =>
+			{
+				Control lCtl = Ctl(pFrm, pName);
+				lCtl.Focus();
+				if (lCtl is ComboBox && ((ComboBox)lCtl).DropDownStyle == ComboBoxStyle.DropDownList)
+					((ComboBox)lCtl).SelectedIndex = ((ComboBox)lCtl).FindString(pText);
+				else
+					lCtl.Text = pText;
+				lCtl.FindForm().SelectNextControl(lCtl, true, true, true, true);
+			});
+		}
+
+		/// <summary>Types pText into the cell of row pRow, column bound to pProp, through the grid's editing control.</summary>
+		void Cell(Form pFrm, string pDgv, int pRow, string pProp, string pText)
+		{
+			mCl.On(() =>
+			{
+				DataGridView lDgv = (DataGridView)Ctl(pFrm, pDgv);
+				bool lDirect = pProp.EndsWith("!");
+				pProp = pProp.TrimEnd('!');
+				DataGridViewColumn lCol = lDgv.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == pProp && c.Visible);
+				lDgv.Focus();
+				lDgv.CurrentCell = lDgv[lCol.Index, pRow];
+				if (lDirect)
+				{
+					// Mono's grid re-enters EndEdit without end when a form resets its bindings in CellValidated.
+					lDgv.CurrentCell.Value = Convert.ChangeType(pText, lDgv.CurrentRow.DataBoundItem.GetType().GetProperty(pProp).PropertyType);
+					return;
+				}
+				DataGridViewComboBoxColumn lCmb = lCol as DataGridViewComboBoxColumn;
+				if (lCmb != null)
+				{
+					// Mono's combo cell cannot parse its display text back: the chosen item's value is committed as .NET does.
+					ListControlItem lItem = ((IList)lCmb.DataSource).Cast<ListControlItem>().First(i => i.ListDisplay.StartsWith(pText));
+					lDgv.CurrentCell.Value = lItem.ListValue;
+					return;
+				}
+				lDgv.BeginEdit(true);
+				lDgv.EditingControl.Text = pText;
+				lDgv.NotifyCurrentCellDirty(true);
+				lDgv.EndEdit();
+			});
+		}
+
+		/// <summary>Adds a row to a bound grid as its new-row line would (Mono's grid cannot commit a typed new row).</summary>
+		int NewRow(Form pFrm, string pDgv)
+		{
+			return mCl.On(() =>
+			{
+				DataGridView lDgv = (DataGridView)Ctl(pFrm, pDgv);
+				IBindingList lList = (IBindingList)(lDgv.DataSource is BindingSource ? ((BindingSource)lDgv.DataSource).List : lDgv.DataSource);
+				if (lList.Count == 0)
+				{
+					// Mono's grid cannot add the first row of an empty list itself while it shows its new-row line.
+					lDgv.AllowUserToAddRows = false;
+					lList.AddNew();
+					((ICancelAddNew)lList).EndNew(lList.Count - 1);
+					lDgv.AllowUserToAddRows = true;
+				}
+				else
+				{
+					lList.AddNew();
+					((ICancelAddNew)lList).EndNew(lList.Count - 1);
+				}
+				return lList.Count - 1;
+			});
+		}
+
+		string CellText(Form pFrm, string pDgv, int pRow, string pProp)
+		{
+			return mCl.On(() =>
+			{
+				DataGridView lDgv = (DataGridView)Ctl(pFrm, pDgv);
+				DataGridViewColumn lCol = lDgv.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == pProp && c.Visible);
+				return Convert.ToString(lDgv[lCol.Index, pRow].FormattedValue);
+			});
+		}
+
+		/// <summary>Selects the parameter pFixCd in a ParamControl/NewPrmCtrl parameter grid.</summary>
+		void Param(Control pPrm, string pFixCd)
+		{
+			mCl.On(() =>
+			{
+				DataGridView lDgv = (DataGridView)pPrm.Controls.Find("dgvParam", true)[0];
+				lDgv.Focus();
+				int lRow = lDgv.Rows.Cast<DataGridViewRow>().First(r => ((Parameter)r.DataBoundItem).P_Fix_Cd == pFixCd).Index;
+				// .NET validates the row being left before it moves; Mono's grid skips RowValidating.
+				if (lDgv.CurrentRow != null && lDgv.CurrentRow.Index != lRow)
+					typeof(DataGridView).GetMethod("OnRowValidating", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+						.Invoke(lDgv, new object[] { new DataGridViewCellCancelEventArgs(0, lDgv.CurrentRow.Index) });
+				lDgv.CurrentCell = lDgv[lDgv.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, lRow];
+			});
+		}
+
+		/// <summary>In a NewPrmCtrl: picks parameter pFixCd, adds a row with pText in column pProp of its data grid,
+		/// then moves to parameter pLeaveTo so the control takes the rows in.</summary>
+		void NpcRow(Form pFrm, string pNpc, string pFixCd, string pProp, string pText, string pLeaveTo)
+		{
+			Control lNpc = mCl.On(() => Ctl(pFrm, pNpc));
+			Param(lNpc, pFixCd);
+			mCl.On(() =>
+			{
+				DataGridView lDgv = (DataGridView)lNpc.Controls.Find("dgvData", true)[0];
+				bool lAdd = lDgv.AllowUserToAddRows;
+				lDgv.AllowUserToAddRows = false;
+				((IBindingList)lDgv.DataSource).AddNew();
+				lDgv.AllowUserToAddRows = lAdd;
+				DataGridViewColumn lCol = lDgv.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == pProp && c.Visible);
+				lDgv.Focus();
+				lDgv.CurrentCell = lDgv[lCol.Index, lDgv.Rows.Count - (lAdd ? 2 : 1)];
+				lDgv.BeginEdit(true);
+				lDgv.EditingControl.Text = pText;
+				lDgv.NotifyCurrentCellDirty(true);
+				lDgv.EndEdit();
+			});
+			Param(lNpc, pLeaveTo);
+		}
+
+		string Text(Form pFrm, string pName) { return mCl.On(() => Ctl(pFrm, pName).Text); }
+
+		void Close(Form pFrm) { mCl.On(() => pFrm.Close()); }
+
+		[Fact]
+		public void C1_2_NewClient_IsSaved_AndListedInFileNo()
+		{
+			FrmMstCly lFrm = Menu<FrmMstCly>("mniMstClients");
+			mCl.Click(lFrm, "btnNew");
+			Type(lFrm, "tbCust_Cd", "NEW12");
+			Type(lFrm, "tbCust_Nm", "SHARMA");
+			Type(lFrm, "tbPan_No", "ABCDE1234F");
+			Type(lFrm, "cmbStatus", "01-");
+			Type(lFrm, "tbRes_City", "PUNE");
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			Mst_Cly_Off lSaved = mCl.ITax.ClientsRetrieve().Single(c => c.Cust_Cd == "NEW12");
+			Assert.Equal("SHARMA", lSaved.Cust_Nm);
+
+			FrmFileNoList lList = Menu<FrmFileNoList>("mniFileNo");
+			Assert.Contains(lList.Clients, c => c.Cust_Cd == "NEW12");
+			Close(lList);
+
+			lFrm = Menu<FrmMstCly>("mniMstClients");
+			mCl.On(() => ((ListBox)Ctl(lFrm, "lbxClients")).SelectedValue = lSaved.Cust_Id);
+			Assert.Equal("ABCDE1234F", Text(lFrm, "tbPan_No"));
+			Assert.Equal("PUNE", Text(lFrm, "tbRes_City"));
+			Close(lFrm);
+		}
+
+		double FnlVal(long pCustId, string pKiy)
+		{
+			return mCl.ITax.FnlValsRetrieve(pCustId).Where(v => v.Kiy == pKiy).Select(v => v.Amt).SingleOrDefault();
+		}
+
+		/// <summary>C2.1: an employer's salary with HRA (metro, rent paid) is saved, shown again, and reaches the SofI salary head with the HRA exemption.</summary>
+		[Fact]
+		public void C2_1_SalaryWithHra_IsSaved_AndTaxedAfterTheHraExemption()
+		{
+			Mst_Cly_Off lCly = UseClient("SAL1", "I");
+			FrmAnxSalary lFrm = Menu<FrmAnxSalary>("mniAnxSalary");
+			NewRow(lFrm, "dgvSalMn");
+			Cell(lFrm, "dgvSalMn", 0, "Co_Name", "ACME LTD");
+			Cell(lFrm, "dgvSalMn", 0, "Sal_Amt", "240000");
+			Control lPrm = mCl.On(() => Ctl(lFrm, "prmSal"));
+			Param(lPrm, "01_Mn_HRA");
+			mCl.On(() =>
+			{
+				ParamControl lPc = (ParamControl)lPrm;
+				lPc.TbParamAmount.Text = "50000";
+				Anx_Sal_Othr lHra = (Anx_Sal_Othr)lPc.CurrentData[0];
+				lHra.Amt2 = 240000; lHra.Amt3 = 60000; lHra.Int_1 = 1; lHra.Int_2 = 1;
+			});
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			int lN = mCl.Dialogs.Count;
+			mCl.Click(mCl.Shell, "mniRepSofI");
+			Assert.Contains(mCl.Dialogs.Skip(lN), d => d.Contains("Net Income Assessable under Salaries") && d.Contains("2,54,000"));
+			// least of (rent 60000 - 10% of 240000 = 36000, 50% of 240000) is exempt: 50000 - 36000 = 14000 taxable
+			Assert.Equal(254000, FnlVal(lCly.Cust_Id, "FnlOrg_Sal"));
+
+			lFrm = Menu<FrmAnxSalary>("mniAnxSalary");
+			Assert.Equal("ACME LTD", CellText(lFrm, "dgvSalMn", 0, "Co_Name"));
+			Param(mCl.On(() => Ctl(lFrm, "prmSal")), "01_Mn_HRA");
+			Assert.Equal("50000", mCl.On(() => ((ParamControl)Ctl(lFrm, "prmSal")).TbParamAmount.Text));
+			Close(lFrm);
+		}
+
+		/// <summary>C2.2/C2.3: a house entered in House Property is saved and shown again; a self-occupied one has a nil
+		/// annual value, a let-out one is taxed on its rent less municipal tax less the 30% repairs deduction.</summary>
+		[Theory]
+		[InlineData("mniAnxHpSop", "HPS", "FnlOrg_HpS", 0)]
+		[InlineData("mniAnxHpOhp", "HPO", "FnlOrg_HpO", 70000)]
+		public void C2_2_3_HouseProperty_IsSaved_AndTaxedAfterThe30PcDeduction(string pMni, string pCode, string pKiy, double pTaxable)
+		{
+			Mst_Cly_Off lCly = UseClient(pCode, "I");
+			FrmAnxHp lFrm = Menu<FrmAnxHp>(pMni);
+			NewRow(lFrm, "dgvHpMn");
+			Cell(lFrm, "dgvHpMn", 0, "Hp_Name", "FLAT 7");
+			Cell(lFrm, "dgvHpMn", 0, "Hp_NRV", "120000");
+			Cell(lFrm, "dgvHpMn", 0, "Hp_MuncplTax", "20000");
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			Assert.Equal(pTaxable, FnlVal(lCly.Cust_Id, pKiy));
+
+			lFrm = Menu<FrmAnxHp>(pMni);
+			Assert.Equal("FLAT 7", CellText(lFrm, "dgvHpMn", 0, "Hp_Name"));
+			Assert.Equal("120,000.00", CellText(lFrm, "dgvHpMn", 0, "Hp_NRV"));
+			Close(lFrm);
+		}
+
+		/// <summary>C2.4: a business with its book profit and a depreciation block is saved, shown again, and its
+		/// depreciation reduces the business income.</summary>
+		[Fact]
+		public void C2_4_Business_IsSaved_AndItsDepreciationDeducted()
+		{
+			Mst_Cly_Off lCly = UseClient("BP1", "I");
+			FrmAnxBp lFrm = Menu<FrmAnxBp>("mniAnxBp");
+			NewRow(lFrm, "dgvBpMn");
+			Cell(lFrm, "dgvBpMn", 0, "Co_Name", "TRADING");
+			Control lPrm = mCl.On(() => Ctl(lFrm, "prmBp"));
+			Param(lPrm, "0301_NetCnsldtd");
+			mCl.On(() => ((ParamControl)lPrm).TbParamAmount.Text = "500000");
+			NewRow(lFrm, "dgvDpr");
+			Cell(lFrm, "dgvDpr", 0, "Dpr_Name", "FURNITURE");
+			Cell(lFrm, "dgvDpr", 0, "Block_No", "FURNITURE");
+			Cell(lFrm, "dgvDpr", 0, "Dpr_Rate", "10");
+			Cell(lFrm, "dgvDpr", 0, "Dpr_Opng", "100000");
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			Assert.Equal(490000, FnlVal(lCly.Cust_Id, "FnlOrg_BP"));
+
+			lFrm = Menu<FrmAnxBp>("mniAnxBp");
+			Assert.Equal("TRADING", CellText(lFrm, "dgvBpMn", 0, "Co_Name"));
+			Assert.Equal("FURNITURE", CellText(lFrm, "dgvDpr", 0, "Dpr_Name"));
+			Close(lFrm);
+		}
+
+		/// <summary>C2.12: bank interest entered in Income From Other Sources is saved, shown again and taxed as other sources.</summary>
+		[Fact]
+		public void C2_12_BankInterest_IsSaved_AndTaxedUnderOtherSources()
+		{
+			Mst_Cly_Off lCly = UseClient("OS1", "I");
+			FrmAnxIfos lFrm = Menu<FrmAnxIfos>("mniAnxIfos");
+			NpcRow(lFrm, "npcIfos", "051BnkInt", "Os_Amt", "12000", "051NscAcc");
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			Assert.Equal(12000, FnlVal(lCly.Cust_Id, "FnlOrg_OS"));
+
+			lFrm = Menu<FrmAnxIfos>("mniAnxIfos");
+			Param(mCl.On(() => Ctl(lFrm, "npcIfos")), "051BnkInt");
+			Assert.Equal("12,000", CellText(lFrm, "dgvParam", mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvParam")).CurrentRow.Index), "P_Amount"));
+			Close(lFrm);
+		}
+
+		/// <summary>C2.13: a life insurance premium entered under 80C is saved, shown again and deducted.</summary>
+		[Fact]
+		public void C2_13_LifeInsurancePremium_IsSaved_AndDeductedUnder80C()
+		{
+			Mst_Cly_Off lCly = UseClient("D6A", "I");
+			FrmAnxDuc6A lFrm = Menu<FrmAnxDuc6A>("mniAnxDuc6A");
+			NpcRow(lFrm, "npc80C", "061_80cLIP", "Lic_Prem", "30000", "061_80cPPF");
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			Assert.Equal(30000, FnlVal(lCly.Cust_Id, "FnlOrg_D6A"));
+
+			lFrm = Menu<FrmAnxDuc6A>("mniAnxDuc6A");
+			Param(mCl.On(() => Ctl(lFrm, "npc80C")), "061_80cLIP");
+			Assert.Equal("30,000", CellText(lFrm, "dgvParam", mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvParam")).CurrentRow.Index), "P_Amount"));
+			Close(lFrm);
+		}
+
+		/// <summary>C2.23: for a company the menu is offered, and a dividend declared is saved with its additional tax
+		/// and shown again.</summary>
+		[Fact]
+		public void C2_23_CompanyDividend_IsSaved_AndShownAgain()
+		{
+			Mst_Cly_Off lCly = UseClient("COD", "L");
+			Form lFrm = Menu<FrmAnxCoDstrbtdProfit>("mniAnxMoCoDstrbtdProf");
+			NewRow(lFrm, "dgvDP");
+			Cell(lFrm, "dgvDP", 0, "Chq_Dt_Str", "15/07/2008");
+			Cell(lFrm, "dgvDP", 0, "Amt_Pd_Rcvd", "100000");
+			Cell(lFrm, "dgvDP", 0, "Rs_Tax", "15000");
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			Assert.Contains(mCl.All<Anx_Tax_Pd_Ast>(), r => r.Cust_Id == lCly.Cust_Id && r.Rs_Tax == 15000);
+
+			lFrm = Menu<FrmAnxCoDstrbtdProfit>("mniAnxMoCoDstrbtdProf");
+			Assert.Equal("100,000.00", CellText(lFrm, "dgvDP", 0, "Amt_Pd_Rcvd"));
+			Close(lFrm);
+		}
+
+		/// <summary>A finalised return blocks every change: the salary save is refused with the finalised message
+		/// and nothing reaches the server.</summary>
+		[Fact]
+		public void FinalisedReturn_RefusesTheSave()
+		{
+			Mst_Cly_Off lCly = UseClient("FIN", "I");
+			lCly.Ret_Fynlsd_YN = (int)YnT.Yes;
+			FrmAnxSalary lFrm = Menu<FrmAnxSalary>("mniAnxSalary");
+			NewRow(lFrm, "dgvSalMn");
+			Cell(lFrm, "dgvSalMn", 0, "Co_Name", "LOCKED LTD");
+			int lShown = mCl.Dialogs.Count;
+			mCl.Click(lFrm, "btnSave");
+			mCl.Answer = DialogResult.No;
+			try { Close(lFrm); } finally { mCl.Answer = DialogResult.OK; }
+			Assert.Contains(mCl.Dialogs.Skip(lShown), d => d.Contains("Return is Finalised"));
+			Assert.DoesNotContain(mCl.All<Anx_Sal_Mn>(), m => m.Cust_Id == lCly.Cust_Id);
+		}
+
+		/// <summary>The grid annexures, each with its own form, server call and table: the row typed in is saved for the
+		/// current client and shown again when the job is reopened. pCells: "Prop=Value|..."; the last cell is checked.
+		/// pRow -1 adds a row; otherwise the grid's fixed row pRow is filled in.</summary>
+		[Theory]
+		[InlineData("C2.6", "mniAnxBpPtnrBenf", "dgvPDetails", -1, "PName=RAM KUMAR|Prof_Pc=50", typeof(Anx_Ptnr_Benf_Mn))]
+		[InlineData("C2.10", "mniAnxCgDeemdIncm", "dgvDeemdIncm", -1, "Di_Desc=MACHINE|Di_SV_Amt=30000", typeof(Anx_CG_Deem))]
+		[InlineData("C2.18", "mniAnxTaxPd_TAS", "dgvAdvTax", -1, "Chln_Dt_Str=15/09/2008|Drawn_On=SBI|Rs_Tax=10000", typeof(Anx_Tax_Pd_Ast))]
+		[InlineData("C2.21", "mniAnxMoAdvTxCal", "dgvAdvTxCal", 0, "C_Q2Amt=1000", typeof(Anx_AdvTx_Cal))]
+		[InlineData("C2.24", "mniAnxUnAbsLoss", "dgvUnAbsLoss", 0, "Busns_L=25000", typeof(Anx_UAL_Mn))]
+		[InlineData("C2.25", "mniAnx_ItFa", "dgvFaBs", 0, "Fa_Amt=100000", typeof(Anx_ItFa))]
+		[InlineData("C7.1", "mniSrvcTxChallan", "dgvChallan", -1, "Chln_Dt_Str=05/10/2008|Drawn_On=SBI|Rs_Tax=7000", typeof(SrvcTax_Chlln))]
+		public void GridAnnexure_IsSaved_AndShownAgain(string pJob, string pMni, string pDgv, int pRow, string pCells, Type pTable)
+		{
+			Mst_Cly_Off lCly = UseClient("G" + pJob.Replace(".", ""), "I");
+			int lShown = mCl.Dialogs.Count;
+			Form lFrm = Menu<Form>(pMni);
+			int lRow = pRow < 0 ? NewRow(lFrm, pDgv) : pRow;
+			string[][] lCells = pCells.Split('|').Select(c => c.Split('=')).ToArray();
+			foreach (string[] lCell in lCells) Cell(lFrm, pDgv, lRow, lCell[0], lCell[1]);
+			// Mono's grid fails in ResetBindings while it shows its new-row line (Windows does not).
+			mCl.On(() => { DataGridView lDgv = (DataGridView)Ctl(lFrm, pDgv); lDgv.CurrentCell = null; lDgv.AllowUserToAddRows = false; });
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			string[] lLast = lCells.Last();
+			lLast[0] = lLast[0].TrimEnd('!');
+			System.Reflection.PropertyInfo lProp = pTable.GetProperty(lLast[0]), lCust = pTable.GetProperty("Cust_Id");
+			object[] lRows = mCl.ITax.RetrieveAllData(pTable).Cast<object>().Where(r => Convert.ToInt64(lCust.GetValue(r, null)) == lCly.Cust_Id).ToArray();
+			Assert.True(lRows.Any(r => Convert.ToString(lProp.GetValue(r, null)) == lLast[1]), pJob + ": nothing saved. " + string.Join(" | ", mCl.Dialogs.Skip(lShown)));
+
+			lFrm = Menu<Form>(pMni);
+			Assert.Equal(lLast[1], CellText(lFrm, pDgv, lRow, lLast[0]).Replace(",", "").Replace(".00", ""));
+			Close(lFrm);
+		}
+	}
+}

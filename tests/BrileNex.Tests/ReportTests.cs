@@ -1,0 +1,281 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+using BrileNex.Apps0809.Data;
+using BrileNex.Apps0809.Forms;
+using BrileNex.Apps0809.Library;
+using BrileNex.ITax0809.Data;
+
+namespace BrileNex.Tests
+{
+	/// <summary>Jobs C3.1-C3.19, C5.4, C5.5 (income-tax reports and returns) and C11.1-C11.3 (the report viewer).</summary>
+	[Collection("Client")]
+	public class ReportTests
+	{
+		readonly ClientFixture mCl;
+		public ReportTests(ClientFixture pCl) { mCl = pCl; }
+
+		Mst_Cly_Off UseClient(string pCode, string pStatus)
+		{
+			long lId = mCl.NewClient(mCl.Key, pCode);
+			Mst_Cly_Off lCly = mCl.ITax.ClientRetrieve(lId);
+			lCly.Status = pStatus;
+			mCl.On(() => mCl.Mdi.ITax.CurrentClient = lCly);
+			return lCly;
+		}
+
+		/// <summary>Runs pAction (a menu click) and gives the texts of the dialogs it showed (the viewer's text among them).</summary>
+		string Run(Action pAction)
+		{
+			int lN = mCl.Dialogs.Count;
+			pAction();
+			System.Threading.Thread.Sleep(300);
+			lock (mCl.Dialogs) return string.Join("\n", mCl.Dialogs.Skip(lN));
+		}
+
+		/// <summary>Drives the options dialogs as a user would: the SofI's "Report" button, or the return's format and "Ok".</summary>
+		Func<Form, bool> Choose(string pFormat)
+		{
+			return f =>
+			{
+				// a File # box checks its code when the dialog closes (and lists the clients when it finds none): the current client's
+				foreach (string lBox in new[] { "tbRFR_CustCd", "tbIRL_CustCd", "tbFRF_CustCd" })
+					foreach (Control lTb in f.Controls.Find(lBox, true)) lTb.Text = mCl.Mdi.ITax.CurrentClient.Cust_Cd;
+				string lBtn = f.Name == "FrmRepSofI" ? "btnReport" : f.GetType().Name.StartsWith("FrmRepOpts") ? "btnOk" : null;
+				if (lBtn == null) return false;
+				if (pFormat != null) ((RadioButton)f.Controls.Find("rbOutputFormat" + pFormat, true)[0]).Checked = true;
+				((Button)f.Controls.Find(lBtn, true)[0]).PerformClick();
+				return true;
+			};
+		}
+
+		string RunWith(string pFormat, Action pAction)
+		{
+			mCl.OnDialog = Choose(pFormat);
+			try { return Run(pAction); }
+			finally { mCl.OnDialog = null; }
+		}
+
+		/// <summary>A resident individual whose annexures (salary, other sources, VI-A, taxes paid) are saved as their entry forms save them,
+		/// each followed by the report the form runs to store its final values.</summary>
+		Mst_Cly_Off IndividualWithAnnexures(string pCode, double pSalary = 600000)
+		{
+			Mst_Cly_Off lCly = UseClient(pCode, "I");
+			lCly.Pan_No = "ABCPD1234E";
+			lCly.Email1 = "client@mail.example";
+			lCly.ClyReturn.A_DueDt = new DateTime(2008, 7, 31);
+			mCl.ITax.ClientUpdate(new ReqSsnObj<Mst_Cly_Off>(mCl.Key, lCly));
+			lCly = mCl.ITax.ClientRetrieve(lCly.Cust_Id);
+			mCl.On(() =>
+			{
+				mCl.Mdi.ITax.CurrentClient = lCly;
+				var lGui = mCl.Mdi.ITax;
+				SalaryInfo lSal = new SalaryInfo();
+				lSal.SalariesMn = new[] { new Anx_Sal_Mn { Co_Name = "EMPLOYER", Sal_Amt = pSalary, Prof_Tax = 2400 } };
+				lSal.SetNumbering(lCly.Cust_Id);
+				lGui.SalarySave(lSal);
+				mCl.Mdi.RepManager.Salary(false);
+				IfosInfo lOs = new IfosInfo();
+				lOs.IfosMn = new[] { new Anx_Ifos_Mn { P_Fix_Cd = "051Others", Os_Ctr = 1, Os_Desc = "INTEREST", Os_Amt = 20000 } };
+				lOs.SetCustId_Ctr(lCly.Cust_Id);
+				lGui.IfosSave(lOs);
+				mCl.Mdi.RepManager.Ifos(false);
+				D6aInfo lDed = new D6aInfo();
+				lDed.D80cMn = new[] { new Anx_D6a_Mn { P_Fix_Cd = "061_80cLIP", D_Ctr = 1, D_Desc1 = "LIC", D_Amt1 = 100000 } };
+				lDed.SetCustId_Ctr(lCly.Cust_Id);
+				lGui.D6aSave(lDed);
+				mCl.Mdi.RepManager.Duc6a(false);
+				AstPdInfo lPd = new AstPdInfo();
+				lPd.TxAdv = new[] { new Anx_Tax_Pd_Ast { Rs_Tax = 50000, Chq_Dt = new DateTime(2008, 3, 15), Chln_Dt = new DateTime(2008, 3, 15) } };
+				lPd.TxSec234_AB.Chq_Dt = lPd.TxSec234_AB.Chln_Dt = new DateTime(2008, 9, 30);	// 234A and 234B run to 30/09/2008
+				lPd.SetCustId_Ctr(lCly.Cust_Id);
+				lGui.AstPdSave(lPd);
+				mCl.Mdi.RepManager.Tds(false);
+			});
+			return lCly;
+		}
+
+		// Worked by hand (A.Y. 2008-09, resident man): salary 6,00,000 - prof.tax 2,400 = 5,97,600; + interest 20,000 = GTI 6,17,600;
+		// - 80C 1,00,000 = total income 5,17,600. Tax: 10% of 40,000 + 20% of 1,00,000 + 30% of 2,67,600 = 1,04,280 (no surcharge
+		// below 10 lakh); cess 2% 2,086 + 1% 1,043 = 1,07,409. Advance tax 50,000 paid 15/03/2008 leaves 57,409 (57,400 in hundreds):
+		// 234A 1% x 57,400 x 2 months (Aug, Sep) = 1,148; 234B 1% x 57,400 x 6 months (Apr-Sep) = 3,444;
+		// 234C 3% x 32,200 + 3% x 64,400 + 1% x 57,400 = 966 + 1,932 + 574 = 3,472.
+		// SA tax: 57,409 + 1,148 + 3,444 + 3,472 = 65,473, rounded to 65,470.
+		[Fact]
+		public void StatementOfIncome_FromTheMenu_ComputesHeadsTotalTaxCessAndInterestInTheViewer()
+		{
+			IndividualWithAnnexures("RSI");
+			string lShown = RunWith(null, () => mCl.Click(mCl.Shell, "mniRepSofI"));
+			foreach (string lFig in new[] { "5,97,600", "6,17,600", "1,00,000", "5,17,600", "1,04,280", "2,086", "1,043", "1,07,409",
+				"(1% x 57400 x 2)/100)", "1,148", "3,444", "966", "1,932", "574", "3,472", "65,470" })
+				Assert.Contains(lFig, lShown);
+			Anx_Fnl_Vals[] lFnl = mCl.ITax.FnlValsRetrieve(mCl.Mdi.ITax.CurrentClient.Cust_Id);
+			Assert.Contains(lFnl, v => v.Kiy == "SI_LATEST");
+			Assert.Equal(1148, lFnl.First(v => v.Kiy == "SI_234A").Amt);
+		}
+
+		[Fact]
+		public void ReturnForm1_PrintsTheSofIFiguresAndItsXmlIsAWellFormedReturnOnTheServer()
+		{
+			Mst_Cly_Off lCly = IndividualWithAnnexures("RF1");
+			RunWith(null, () => mCl.Click(mCl.Shell, "mniRepSofI"));
+			string lPrinted = RunWith("TX", () => mCl.Click(mCl.Shell, "mniForm1Xml"));
+			foreach (string lFig in new[] { "CLIENT RF1", "6,17,600", "1,07,409", "65,470" })
+				Assert.Contains(lFig, lPrinted);
+			Assert.DoesNotContain("<<", lPrinted);
+
+			string lXml = Path.Combine(ConstantsPath.PathXml, "RF1-Form1.xml");
+			if (File.Exists(lXml)) File.Delete(lXml);
+			string lShown = RunWith("Xml", () => mCl.Click(mCl.Shell, "mniForm1Xml"));
+			Assert.True(File.Exists(lXml), lShown);
+			System.Xml.XmlDocument lDoc = new System.Xml.XmlDocument();
+			lDoc.Load(lXml);
+			System.Xml.XmlNamespaceManager lNs = new System.Xml.XmlNamespaceManager(lDoc.NameTable);
+			lNs.AddNamespace("f", "http://incometaxindiaefiling.gov.in/master");
+			Assert.Equal("ABCPD1234E", lDoc.SelectSingleNode("//f:PAN", lNs).InnerText);
+			Assert.Equal("617600", lDoc.SelectSingleNode("//f:GrossTotIncome", lNs).InnerText);
+		}
+
+		// Above 10 lakh a surcharge of 10% of the tax is added before the cess: salary 15,00,000 - 2,400 + 20,000 - 80C 1,00,000
+		// = 14,17,600; tax 24,000 + 30% of 11,67,600 = 3,74,280; surcharge 37,428; cess 2% of 4,11,708 = 8,234 + 1% = 4,117.
+		[Fact]
+		public void StatementOfIncome_AboveTenLakh_AddsTheSurchargeBeforeTheCess()
+		{
+			IndividualWithAnnexures("RSS", 1500000);
+			string lShown = RunWith(null, () => mCl.Click(mCl.Shell, "mniRepSofI"));
+			foreach (string lFig in new[] { "14,17,600", "3,74,280", "37,428", "8,234", "4,117" })
+				Assert.Contains(lFig, lShown);
+		}
+
+		/// <summary>Jobs C3.3-C3.9, C5.5: every return form (as a document) and the annexure to the ITR forms open in the viewer.</summary>
+		[Fact]
+		public void ReturnForms2To7_FbtReturnAndAnnexure_OpenInTheViewer()
+		{
+			IndividualWithAnnexures("RFX");
+			RunWith(null, () => mCl.Click(mCl.Shell, "mniRepSofI"));
+			foreach (string lMni in new[] { "mniRepRetFe2", "mniRepRetFe3", "mniRepRetFe4", "mniRepRetFe5", "mniRepRetFe6", "mniRepRetFe7", "mniFbtReturn", "mniRepRetF_Anx" })
+			{
+				string lShown = RunWith("TX", () => mCl.Click(mCl.Shell, lMni));
+				Assert.True(lShown.Contains("R e p o r t     V i e w") && !lShown.Contains("Exception"), lMni + ": " + lShown.Substring(0, Math.Min(3000, lShown.Length)));
+			}
+		}
+
+		/// <summary>Jobs C3.11-C3.17 (Reports -> Client's Informations, pre-defined reports): each lists the database's clients;
+		/// the File Index in Excel (Csv) writes the same rows to its file.</summary>
+		[Fact]
+		public void ClientInformationReports_ListTheClientsOfTheDatabase()
+		{
+			IndividualWithAnnexures("RCI");
+			mCl.Click(mCl.Shell, "mniRepClyInfos");
+			var lFrm = mCl.Open<BrileNex.ITax0809.Reports.FrmRepClyInfo>();
+			try
+			{
+				foreach (string lRb in new[] { "rbFileIndx", "rbTelDir", "rbBdayList", "rbRetFylgRep", "rbRefundLst", "rbCatgryList", "rbChllnReg" })
+				{
+					string lShown = RunWith(null, () => mCl.On(() =>
+					{
+						var lTab = (TabControl)lFrm.Controls.Find("tabControl", true)[0];
+						lTab.SelectedTab = lTab.TabPages.Cast<TabPage>().First(t => t.Name == "tpPreDefRep");
+						((RadioButton)lFrm.Controls.Find(lRb, true)[0]).Checked = true;
+						((Button)lFrm.Controls.Find("btnRepoPreDefined", true)[0]).PerformClick();
+					}));
+					Assert.True(lShown.Contains("R e p o r t     V i e w") && !lShown.Contains("Exception"), lRb + ": " + lShown);
+					if (lRb == "rbFileIndx" || lRb == "rbTelDir") Assert.Contains("CLIENT RCI", lShown);
+				}
+				string lCsv = RunWith("Excel_Csv", () => mCl.On(() =>
+				{
+					((RadioButton)lFrm.Controls.Find("rbFileIndx", true)[0]).Checked = true;
+					((Button)lFrm.Controls.Find("btnRepoPreDefined", true)[0]).PerformClick();
+				}));
+				string lFile = Directory.GetFiles(Path.GetTempPath(), "csRep_*.csv").OrderBy(f => File.GetLastWriteTime(f)).Last();
+				Assert.Contains(File.ReadAllLines(lFile), l => l.Contains("RCI") && l.Contains("CLIENT RCI"));
+			}
+			finally { mCl.On(() => mCl.Mdi.CloseForms()); }
+		}
+
+		/// <summary>Jobs C11.1-C11.3 and C4.4's list: "O/p Save" stores the shown report on the server and O/p File Maintenance lists it;
+		/// Print hands the text file to the printer dialog; eMail composes a mail to the client.</summary>
+		[Fact]
+		public void Viewer_SavesTheReportOnTheServer_PrintsAndMails()
+		{
+			Mst_Cly_Off lCly = IndividualWithAnnexures("RVW");
+			string lSaved = Path.Combine(ConstantsPath.PathReports, "RVW-viewer.txt");
+			if (File.Exists(lSaved)) File.Delete(lSaved);
+			// the viewer is left open (its buttons' own message boxes are closed as usual) until its buttons have been pressed
+			FrmRepoDisplay lView = null;
+			bool lDone = false;
+			mCl.OnDialog = f =>
+			{
+				if (f.Name == "FrmRepSofI") { ((Button)f.Controls.Find("btnReport", true)[0]).PerformClick(); return true; }
+				if (f is FrmRepoDisplay) { lView = (FrmRepoDisplay)f; return !lDone; }
+				return false;
+			};
+			int lN = mCl.Dialogs.Count;
+			string lShown;
+			try
+			{
+				System.Threading.Tasks.Task lMenu = System.Threading.Tasks.Task.Run(() => mCl.Click(mCl.Shell, "mniRepSofI"));
+				for (int i = 0; i < 300 && lView == null; i++) System.Threading.Thread.Sleep(100);
+				Assert.NotNull(lView);
+				mCl.On(() => lView.Controls.Find("tbFilename", true)[0].Text = "RVW-viewer.txt");
+				foreach (string lBtn in new[] { "btnSave", "btnPrint", "btnEMail" })
+					mCl.Click(lView, lBtn);
+				lDone = true;
+				lMenu.Wait();
+			}
+			finally { mCl.OnDialog = null; }
+			lock (mCl.Dialogs) lShown = string.Join("\n", mCl.Dialogs.Skip(lN));
+			Assert.True(File.Exists(lSaved), lShown);
+			Assert.Contains("5,17,600", File.ReadAllText(lSaved));
+			Assert.Contains("File Saved", lShown);
+			mCl.Click(mCl.Shell, "mniUtOpFileM");
+			var lMnt = mCl.Open<BrileNex.ITax0809.Forms.FrmUtlOpMntnc>();
+			try
+			{
+				var lList = mCl.On(() => ((ListView)lMnt.Controls.Find("lvFiles", true)[0]).Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+				Assert.Contains("RVW-viewer.txt", lList);
+			}
+			finally { mCl.On(() => mCl.Mdi.CloseForms()); }
+		}
+
+		/// <summary>Jobs C5.4, C5.5 and C3.10: for a client with FBT entries (and its return filed) the FBT return opens as a document,
+		/// the FBT return-filed register lists the client with its receipt, and an "Other Form" opens as a document.</summary>
+		[Fact]
+		public void FbtReturnAndRegister_ForAClientWithFbtEntries_AndOtherForms()
+		{
+			Mst_Cly_Off lCly = UseClient("RFB", "F");
+			mCl.On(() =>
+			{
+				FbtInfo lFbt = mCl.Mdi.ITax.FbtRetrieve(1);
+				lFbt.FbtMn = new[] { new Fbt_Anex { P_Fix_Cd = "FbtEntrtnmt", F_Ctr = 3, F_Desc = "ENTERTAINMENT", F_GrossQ1 = 100000 } };
+				lFbt.FbtReturnDtls.FRet_Rcpt_No = "RCPT-77";
+				lFbt.FbtReturnDtls.FRet_Rcpt_Dt = new DateTime(2008, 10, 31);
+				lFbt.SetDefaults(lCly.Cust_Id);
+				mCl.Mdi.ITax.FbtSave(lFbt);
+				mCl.Mdi.RepManager.FBTax(false, 1);
+			});
+			string lRet = RunWith("TX", () => mCl.Click(mCl.Shell, "mniFbtReturn"));
+			Assert.True(lRet.Contains("R e p o r t     V i e w") && !lRet.Contains("Exception"), lRet);
+			string lReg = RunWith(null, () => mCl.Click(mCl.Shell, "mniFbtRetFiledReg"));
+			Assert.Contains(lReg.Split('\n'), l => l.Contains("RFB") && l.Contains("RCPT-77"));
+
+			mCl.Click(mCl.Shell, "mniRepOtherForms");
+			var lFrm = mCl.Open<BrileNex.ITax0809.Reports.FrmRepOtherForm>();
+			try
+			{
+				string lShown = RunWith("TX", () => mCl.On(() =>
+				{
+					ListView lList = (ListView)lFrm.Controls.Find("lvOForms", true)[0];
+					lList.Items[0].Selected = true;
+					((Button)lFrm.Controls.Find("btnReport", true)[0]).PerformClick();
+				}));
+				Assert.True(lShown.Contains("R e p o r t     V i e w") && !lShown.Contains("Exception"), lShown);
+			}
+			finally { mCl.On(() => mCl.Mdi.CloseForms()); }
+		}
+	}
+}
