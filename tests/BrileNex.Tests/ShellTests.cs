@@ -220,7 +220,7 @@ namespace BrileNex.Tests
 			Assert.StartsWith("Server is Initialising", mCl.Dialogs[0]);
 			Assert.StartsWith("MODULE IN USE !!", mCl.Dialogs[1]);
 			Assert.StartsWith("Maximum Client Sessions Active !!", mCl.Dialogs[2]);
-			Assert.StartsWith("CompuTax Error", mCl.Dialogs[3]);
+			Assert.Contains("Return is Finalised", mCl.Dialogs[3]);
 		}
 	}
 }
