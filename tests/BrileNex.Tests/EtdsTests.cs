@@ -410,6 +410,47 @@ namespace BrileNex.Tests
 			Assert.Contains("Form_No             : 27EQ", l27A);
 			string lRet = Report(() => mCl.Click(mCl.Shell, "mni_eTds27EQ_FormRet"));
 			Assert.True(lRet.Contains("SCRAP TRADERS LTD") && lRet.Contains("RAVI TIMBERS"), lRet);
+			// C9.24: Form 27D of the timber buyer (1000 + 30 cess)
+			FrmTds_F16a l27D = Menu<FrmTds_F16a>("mni_eTds27EQ_Form27D");
+			DataGridView l27Dg = Grid(l27D, "dgv16a");
+			mCl.On(() => { Pick(l27D, "cmbSelctdMnth", 6); Pick(l27D, "cmbSelctdSectn", "206Cb"); });
+			Type(l27Dg, 0, "dgvcCrtfct_No", "2701");
+			Type(l27Dg, 0, "dgvcCrtfct_FrnshgDt_Str", "15/07/2008");
+			string l27DText = Report(() => mCl.Click(l27D, "btnGenerate16a"));
+			Close(l27D);
+			Assert.True(l27DText.Contains("One Thousand Thirty"), l27DText);
+			Assert.Equal(new long[] { 0, 2701 }, Entries(5).Select(n => n.Crtfct_No));
+		}
+
+		/// <summary>C9.5 / C9.7 / C9.25: one challan of quarter 1 typed in the challan form of the menu item.</summary>
+		void ChallanRow(string pMenu, string pSectn, string pSrl, string pDate, string pTax, string pCess)
+		{
+			FrmTds_ChllnAdv lFrm = Menu<FrmTds_ChllnAdv>(pMenu);
+			DataGridView lCg = Grid(lFrm, "dgvTdsChallan");
+			int lRow = NewRow(lCg);
+			if (pSectn != null) Type(lCg, lRow, "dgvcTds_Sectn", pSectn);
+			Type(lCg, lRow, "dgvcBnk_BSR_Cd", "0510308");
+			Type(lCg, lRow, "dgvcChln_SrlNo", pSrl);
+			Type(lCg, lRow, "dgvcTaxPd_toCG_Dt_Str", pDate);
+			Type(lCg, lRow, "dgvcChln_Dt_Str", pDate);
+			Type(lCg, lRow, "dgvcAmt_Tax", pTax);
+			Type(lCg, lRow, "dgvcAmt_ECss", pCess);
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+		}
+
+		[Fact]
+		public void C9_5_7_ChallanAdvanceAndRaw_StoreTheChallansEachInItsModule()
+		{
+			Masters("TDSADV");
+			Bank("0510308");
+			ChallanRow("mni_eTds26Q_ChllnPayAdv", "194C1", "40001", "07/05/2008", "3000", "90");
+			ChallanRow("mni_eTds26Q_RawChlln", "194J1", "40002", "07/06/2008", "1000", "30");
+			Tds_Challan[] lChllns = mCl.All<Tds_Challan>().Where(c => c.Cust_Id == Cust).OrderBy(c => c.Chln_SrlNo).ToArray();
+			Assert.Equal(new[] { "194C1", "194J1" }, lChllns.Select(c => c.Tds_SectnCd));
+			Assert.Equal(new[] { 3090.0, 1030.0 }, lChllns.Select(c => c.Tot_TaxDepostd));
+			Assert.Equal(new[] { 1, 3 }, lChllns.Select(c => c.Chln_Module));
+			Assert.All(lChllns, c => Assert.Equal(1, c.Quartr));
 		}
 
 		[Fact]
@@ -427,6 +468,171 @@ namespace BrileNex.Tests
 			string l16aReg = Report(() => mCl.Click(mCl.Shell, "mni_eTdsRep16aReg"));
 			Assert.True(l16aReg.Contains("1601") && l16aReg.Contains("5,150"), l16aReg);
 			Report(() => mCl.Click(mCl.Shell, "mni_eTdsRepDisall40aReg"));
+		}
+
+		/// <summary>Sets a property of the object bound to a grid row, as a pick in the master's list does.</summary>
+		void Bound(DataGridView pDgv, int pRow, string pProp, object pValue)
+		{
+			mCl.On(() =>
+			{
+				object lItem = pDgv.Rows[pRow].DataBoundItem;
+				lItem.GetType().GetProperty(pProp).SetValue(lItem, pValue);
+				pDgv.InvalidateRow(pRow);
+			});
+		}
+
+		[Fact]
+		public void C9_25_to_30_33_Salary24Q_ChallanEmployeeSalaryTxtAndForm16()
+		{
+			Masters("TDS24");
+			// C9.33: the employee master
+			FrmTds_MstEmplyee lEmp = Menu<FrmTds_MstEmplyee>("mni_eTdsMstEmplyee");
+			DataGridView lMst = Grid(lEmp, "dgvMst");
+			int lERow = NewRow(lMst);
+			Type(lMst, lERow, "dgvcDdee_Cd", "EMP01");
+			Type(lMst, lERow, "dgvcDe_Name", "SUNIL SHARMA");
+			Type(lMst, lERow, "dgvcDe_PAN", "ABCPS5555G");
+			Type(lMst, lERow, "dgvcDe_Type", 3);
+			mCl.Click(lEmp, "btnSave");
+			Close(lEmp);
+			Tds_MstDdctee lEmployee = mCl.All<Tds_MstDdctee>().Single(d => d.Cust_Id == Cust && d.Ddee_Cd == "EMP01");
+			Assert.Equal(2, lEmployee.Ddee_Of);
+
+			// C9.25: the challan of quarter 1 (tax 1500 + cess 45)
+			Bank("0510308");
+			ChallanRow("mni_eTds24Q_ChllnPayRaw", null, "30001", "07/07/2008", "1500", "45");
+			Tds_Challan lChallan = mCl.All<Tds_Challan>().Single(c => c.Cust_Id == Cust);
+			Assert.Equal(new object[] { "30001", 1545.0, 1 }, new object[] { lChallan.Chln_SrlNo, lChallan.Tot_TaxDepostd, lChallan.Quartr });
+
+			// C9.26: the salary of the year and the June deduction, against that challan
+			FrmTds_SalChllnRaw lSal = Menu<FrmTds_SalChllnRaw>("mni_eTds24Q_RawDdctees");
+			SelectChallan(lSal);
+			DataGridView lDd = Grid(lSal, "dgvDdctee");
+			Assert.False(mCl.On(() => lDd.ReadOnly), "no challan: " + string.Join("\n", mCl.Dialogs));
+			int lDRow = NewRow(lDd);
+			Bound(lDd, lDRow, "Ddee_Id", lEmployee.Ddee_Id);
+			Bound(lDd, lDRow, "Ddee_Cd", "EMP01");
+			Type(lDd, lDRow, "dgvcCr_Pay_Date_Str", "30/06/2008");
+			Type(lDd, lDRow, "dgvcDdctn_Date_Str", "30/06/2008");
+			Type(lDd, lDRow, "dgvcCr_Pay_Amt", "25000");
+			// the tax cells are set on the row: the form's CellValueChanged commits the edit again, which
+			// under Mono raises CellValueChanged once more without end
+			Bound(lDd, lDRow, "Amt_Tds", 1500.0);
+			Bound(lDd, lDRow, "Amt_ECss", 45.0);
+			DataGridView lSg = Grid(lSal, "dgvSal");
+			int lSRow = NewRow(lSg);
+			Bound(lSg, lSRow, "Ddee_Id", lEmployee.Ddee_Id);
+			Bound(lSg, lSRow, "Ddee_Cd", "EMP01");
+			Type(lSg, lSRow, "dgvcSSal_Amt", "300000");
+			Type(lSg, lSRow, "dgvcSAmt_TaxOnTI", "15000");
+			Type(lSg, lSRow, "dgvcSAmt_ECss", "450");
+			Type(lSg, lSRow, "dgvcSAmt_Tds", "15450");
+			mCl.Click(lSal, "btnSave");
+			Close(lSal);
+			Assert.True(Entries(12).Length == 1, string.Join("\n", mCl.Dialogs));
+			Tds_DataNtry lNtry = Entries(12)[0];
+			Assert.Equal(new object[] { lEmployee.Ddee_Id, 25000.0, 1500.0, 45.0, lChallan.Ctr }, new object[] { lNtry.Ddee_Id, lNtry.Cr_Pay_Amt, lNtry.Amt_Tds, lNtry.Amt_ECss, lNtry.Chlln_Link });
+			Tds_Sal_Mn lSalMn = mCl.All<Tds_Sal_Mn>().Single(m => m.Cust_Id == Cust);
+			Assert.Equal(new[] { 300000.0, 15450.0 }, new[] { lSalMn.Sal_Amt, lSalMn.Amt_Tds });
+
+			// C9.27: the quarter's text file; C9.28 / C9.29: Form 27A and the statement
+			string lTxt = TxtFvu("mni_eTds24Q_TxtFvu", BrileNex.Apps0809.Library.ConstantsPath.PathTds24Q);
+			Assert.True(lTxt.Contains("^24Q^") && lTxt.Contains("^ABCPS5555G^") && lTxt.Contains("1500.00^0.00^45.00^1545.00^"), lTxt);
+			string l27A = Report(() => mCl.Click(mCl.Shell, "mni_eTds24Q_Form27A"));
+			Assert.Contains("24Q", l27A);
+			string lRet = Report(() => mCl.Click(mCl.Shell, "mni_eTds24Q_FormRet"));
+			Assert.True(lRet.Contains("SUNIL SHARMA") && lRet.Contains("30001"), lRet);
+
+			// C9.30: Form 16 of the employee, with the same figures
+			FrmTds_F16 lF16 = Menu<FrmTds_F16>("mni_eTds24QForm16");
+			mCl.On(() => ((ListView)lF16.Controls.Find("lvEmplyees", true)[0]).Items[0].Checked = true);
+			string l16 = Report(() => mCl.Click(lF16, "btnGenerate16"));
+			Close(lF16);
+			// the deductor, the challan and the tax deducted in words (1500 + 45)
+			Assert.True(l16.Contains("DEDUCTOR TDS24") && l16.Contains("30001") && l16.Contains("One Thousand Five Hundred Forty Five Only"), l16);
+		}
+
+		[Fact]
+		public void C9_6_BillAdjustment_LinksABillToAnAdvanceChallan()
+		{
+			Masters("TDSADJ", "CONTR|BUILDERS LTD|AAACB6666H|1|1");
+			Bills("mni_eTds26Q_DeBylsPys", "15/05/2008|CONTR|194C1|100000");
+			Bank("0510308");
+			ChallanRow("mni_eTds26Q_ChllnPayAdv", "194C1", "50001", "07/06/2008", "2000", "60");
+			Tds_Challan lChallan = mCl.All<Tds_Challan>().Single(c => c.Cust_Id == Cust);
+			Assert.Equal(0, Entries(1).Single().Chlln_Link);
+			FrmTds_BpChllnAdj lFrm = Menu<FrmTds_BpChllnAdj>("mni_eTds26Q_BpAdj");
+			Type(Grid(lFrm, "dgvNtrys"), 0, "dgvcChlln_Link", lChallan.Ctr);
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			Assert.Equal(lChallan.Ctr, Entries(1).Single().Chlln_Link);
+		}
+
+		/// <summary>"Select Challan" of a raw data form: the first challan of the list is double-clicked.</summary>
+		void SelectChallan(Form pFrm)
+		{
+			mCl.OnDialog = f =>
+			{
+				if (!(f is FrmTds_ListChlln)) return false;
+				DataGridView lList = Grid(f, "dgvSelctChlln");
+				lList.CurrentCell = lList.Rows[0].Cells[0];
+				typeof(FrmTds_ListChlln).GetMethod("SelectChlln", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+				return true;
+			};
+			try { mCl.Click(pFrm, "btnSelctChlln"); }
+			finally { mCl.OnDialog = null; }
+		}
+
+		[Fact]
+		public void C9_8_DeducteesRawData_StoresTheEntryUnderTheSelectedChallan()
+		{
+			Masters("TDSRAW", "CONRW|RAW CONTRACTS LTD|AAACR7777J|1|1");
+			Bank("0510308");
+			ChallanRow("mni_eTds26Q_RawChlln", "194C1", "60001", "07/06/2008", "2000", "60");
+			Tds_Challan lChallan = mCl.All<Tds_Challan>().Single(c => c.Cust_Id == Cust);
+			Tds_MstDdctee lDdctee = mCl.All<Tds_MstDdctee>().Single(d => d.Cust_Id == Cust);
+			FrmTds_BpChllnRaw lFrm = Menu<FrmTds_BpChllnRaw>("mni_eTds26Q_RawDdctees");
+			SelectChallan(lFrm);
+			DataGridView lDgv = Grid(lFrm, "dgvBpChllnRaw");
+			int lRow = NewRow(lDgv);
+			Bound(lDgv, lRow, "Ddee_Id", lDdctee.Ddee_Id);
+			Bound(lDgv, lRow, "Ddee_Cd", "CONRW");
+			Type(lDgv, lRow, "dgvcCr_Pay_Date_Str", "20/05/2008");
+			Type(lDgv, lRow, "dgvcDdctn_Date_Str", "20/05/2008");
+			Type(lDgv, lRow, "dgvcCr_Pay_Amt", "100000");
+			Bound(lDgv, lRow, "Amt_Tds", 2000.0);
+			Bound(lDgv, lRow, "Amt_ECss", 60.0);
+			Bound(lDgv, lRow, "Pc_TotTds", 2.06);
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			Assert.True(Entries(2).Length == 1, string.Join("\n", mCl.Dialogs));
+			Tds_DataNtry lNtry = Entries(2)[0];
+			Assert.Equal(new object[] { lDdctee.Ddee_Id, 100000.0, 2000.0, 60.0, lChallan.Ctr }, new object[] { lNtry.Ddee_Id, lNtry.Cr_Pay_Amt, lNtry.Amt_Tds, lNtry.Amt_ECss, lNtry.Chlln_Link });
+		}
+
+		[Fact]
+		public void C9_4_InterestEntries_AreStoredForTheDeductor()
+		{
+			Masters("TDSINT", "CONIN|LATE PAYERS LTD|AAACL8888K|1|1");
+			Tds_MstDdctee lDdctee = mCl.All<Tds_MstDdctee>().Single(d => d.Cust_Id == Cust);
+			FrmTds_IntCalcu lFrm = Menu<FrmTds_IntCalcu>("mni_eTds26Q_IntCalcu");
+			DataGridView lDgv = Grid(lFrm, "dgvIntNtry");
+			foreach (string lDef in new[] { "10/06/2008|1|10000", "20/06/2008|2|10000" })
+			{
+				string[] lF = lDef.Split('|');
+				int lRow = NewRow(lDgv);
+				Bound(lDgv, lRow, "Ddee_Id", lDdctee.Ddee_Id);
+				Bound(lDgv, lRow, "Ddee_Cd", "CONIN");
+				Type(lDgv, lRow, "dgvcCr_Pay_Date_Str", lF[0]);
+				Type(lDgv, lRow, "dgvcNtry_Type", int.Parse(lF[1]));
+				Type(lDgv, lRow, "dgvcCr_Pay_Amt", lF[2]);
+			}
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			Tds_Data_Int[] lInts = mCl.All<Tds_Data_Int>().Where(i => i.Cust_Id == Cust).OrderBy(i => i.Cr_Pay_Date).ToArray();
+			Assert.True(lInts.Length == 2, string.Join("\n", mCl.Dialogs));
+			Assert.Equal(new[] { 1, 2 }, lInts.Select(i => i.Ntry_Type));
+			Assert.All(lInts, i => Assert.Equal(10000.0, i.Cr_Pay_Amt));
 		}
 
 		// ---------- the rules the jobs rest on, worked out by hand ----------

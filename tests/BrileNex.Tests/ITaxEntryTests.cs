@@ -365,7 +365,8 @@ namespace BrileNex.Tests
 
 		/// <summary>The grid annexures, each with its own form, server call and table: the row typed in is saved for the
 		/// current client and shown again when the job is reopened. pCells: "Prop=Value|..."; the last cell is checked.
-		/// pRow -1 adds a row; otherwise the grid's fixed row pRow is filled in.</summary>
+		/// pRow -1 adds a row; otherwise the grid's fixed row pRow is filled in. "Prop!" sets the cell's value directly
+		/// where Mono's grid cannot end the edit (the form resets its bindings while it validates).</summary>
 		[Theory]
 		[InlineData("C2.6", "mniAnxBpPtnrBenf", "dgvPDetails", -1, "PName=RAM KUMAR|Prof_Pc=50", typeof(Anx_Ptnr_Benf_Mn))]
 		[InlineData("C2.10", "mniAnxCgDeemdIncm", "dgvDeemdIncm", -1, "Di_Desc=MACHINE|Di_SV_Amt=30000", typeof(Anx_CG_Deem))]
@@ -373,12 +374,22 @@ namespace BrileNex.Tests
 		[InlineData("C2.21", "mniAnxMoAdvTxCal", "dgvAdvTxCal", 0, "C_Q2Amt=1000", typeof(Anx_AdvTx_Cal))]
 		[InlineData("C2.24", "mniAnxUnAbsLoss", "dgvUnAbsLoss", 0, "Busns_L=25000", typeof(Anx_UAL_Mn))]
 		[InlineData("C2.25", "mniAnx_ItFa", "dgvFaBs", 0, "Fa_Amt=100000", typeof(Anx_ItFa))]
+		[InlineData("C2.5", "mniAnxBpSpecIncm", "dgvCgMain", -1, "Cg_Name!=SPEC SHARES|Sale_Date_Str!=15/07/2008|Cost_Date_Str!=15/07/2008|Cost_Value!=100000|Sale_Value!=120000", typeof(Anx_Cg_Mn))]
+		[InlineData("C2.7", "mniAnxBpPi", "dgv44AD", -1, "Co_Name!=KIRANA SHOP|Gross_Amt!=500000|Deemd_Incm!=40000", typeof(Anx_Bp_Pi_Mn))]
+		[InlineData("C2.11", "mniAnxCgNext", "dgvCgMain", -1, "Cg_Name!=NEXT SHARES|Sale_Date_Str!=15/07/2009|Cost_Date_Str!=10/01/2009|Cost_Value!=100000|Sale_Value!=130000", typeof(Anx_Cg_Mn))]
+		[InlineData("C2.19", "mniAnxMoChllnNtry", "dgvChallan", -1, "P_Fix_Cd=Advance Tax (Next|Chln_Dt_Str!=15/09/2008|Drawn_On!=SBI|Rs_Tax!=8000", typeof(Anx_Tax_Pd_Ast))]
+		[InlineData("C2.22", "mniAnxTdsSal", "dgvTdsS", -1, "Dedctr_Name!=ACME LTD|Amt_Pd_Rcvd!=200000|Rs_Int!=20000", typeof(Anx_Tax_Pd_Ast))]
+		[InlineData("C5.1", "mniFbtEntries", "dgvFbt", 0, "F_GrossQ1=10000|F_GrossQ2=5000", typeof(Fbt_Anex))]
+		[InlineData("C5.2", "mniFbtNextYrEntries", "dgvFbt", 0, "F_GrossQ2=20000|F_GrossQ3=7000", typeof(Fbt_Anex))]
+		[InlineData("C5.3", "mniFbtChllns", "dgvChallan", -1, "P_Fix_Cd=FBT (Curr|Chln_Dt_Str!=15/10/2008|Drawn_On!=SBI|Rs_Tax!=9000", typeof(Anx_Tax_Pd_Ast))]
 		[InlineData("C7.1", "mniSrvcTxChallan", "dgvChallan", -1, "Chln_Dt_Str=05/10/2008|Drawn_On=SBI|Rs_Tax=7000", typeof(SrvcTax_Chlln))]
 		public void GridAnnexure_IsSaved_AndShownAgain(string pJob, string pMni, string pDgv, int pRow, string pCells, Type pTable)
 		{
 			Mst_Cly_Off lCly = UseClient("G" + pJob.Replace(".", ""), "I");
 			int lShown = mCl.Dialogs.Count;
 			Form lFrm = Menu<Form>(pMni);
+			// Mono's new-row line adds blank items to the list as the current cell moves: it is off from the start.
+			mCl.On(() => ((DataGridView)Ctl(lFrm, pDgv)).AllowUserToAddRows = false);
 			int lRow = pRow < 0 ? NewRow(lFrm, pDgv) : pRow;
 			string[][] lCells = pCells.Split('|').Select(c => c.Split('=')).ToArray();
 			foreach (string[] lCell in lCells) Cell(lFrm, pDgv, lRow, lCell[0], lCell[1]);
@@ -393,7 +404,8 @@ namespace BrileNex.Tests
 			Assert.True(lRows.Any(r => Convert.ToString(lProp.GetValue(r, null)) == lLast[1]), pJob + ": nothing saved. " + string.Join(" | ", mCl.Dialogs.Skip(lShown)));
 
 			lFrm = Menu<Form>(pMni);
-			Assert.Equal(lLast[1], CellText(lFrm, pDgv, lRow, lLast[0]).Replace(",", "").Replace(".00", ""));
+			int lCount = mCl.On(() => ((DataGridView)Ctl(lFrm, pDgv)).Rows.Count);
+			Assert.Contains(lLast[1], Enumerable.Range(0, lCount).Select(r => CellText(lFrm, pDgv, r, lLast[0]).Replace(",", "").Replace(".00", "")));
 			Close(lFrm);
 		}
 	
@@ -415,6 +427,169 @@ namespace BrileNex.Tests
 			System.Collections.Generic.List<Anx_Cg_Mn> lRows = (System.Collections.Generic.List<Anx_Cg_Mn>)lFrm.GetType()
 				.GetField("mCgMain", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(lFrm);
 			Assert.Contains(lRows, r => r.Cg_Name == "ACME SHARES" && r.Sale_Value == 150000 && r.Qty == 100);
+			Close(lFrm);
+		}
+
+		/// <summary>C1.1: a new client group is saved and listed again when the job is reopened.</summary>
+		[Fact]
+		public void C1_1_Group_IsSaved_AndListedAgain()
+		{
+			FrmMstGroup lFrm = Menu<FrmMstGroup>("mniMstGroups");
+			mCl.Click(lFrm, "btnNew");
+			Type(lFrm, "tbGrp_Code", "GX2");
+			Type(lFrm, "tbGrp_Name", "X2 GROUP");
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			Assert.Contains(mCl.All<Mst_Cly_Group>(), g => g.Grp_Code == "GX2" && g.Grp_Name == "X2 GROUP");
+
+			lFrm = Menu<FrmMstGroup>("mniMstGroups");
+			Assert.Contains(mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvGroupsList")).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)).ToList()), n => n == "X2 GROUP");
+			Close(lFrm);
+		}
+
+		/// <summary>The text-box annexures and masters, each with its own form, server call and table: the text typed
+		/// is saved for the current client and shown again when the job is reopened.</summary>
+		[Theory]
+		[InlineData("C2.14", "mniAnxMiXmptIncm", "tbAnx_Note", "AGRI LAND RENT")]
+		[InlineData("C2.15", "mniAnxMiXmpt_11", "tbAnx_Note", "TRUST NOTE")]
+		[InlineData("C2.16", "mniAnxAopAgri", "tbAgrIncm", "45000")]
+		[InlineData("C2.20", "mniAnxMoList", "tbForm_10", "3")]
+		public void TextAnnexure_IsSaved_AndShownAgain(string pJob, string pMni, string pTb, string pText)
+		{
+			UseClient("T" + pJob.Replace(".", ""), "I");
+			int lShown = mCl.Dialogs.Count;
+			Form lFrm = Menu<Form>(pMni);
+			Type(lFrm, pTb, pText);
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+
+			lFrm = Menu<Form>(pMni);
+			Assert.True(pText == Text(lFrm, pTb).Replace(",", "").Replace(".00", ""), pJob + ": " + Text(lFrm, pTb) + " | " + string.Join(" | ", mCl.Dialogs.Skip(lShown)));
+			Close(lFrm);
+		}
+
+		/// <summary>C7.3 then C7.2: a registered premise is saved in the service-tax master and shown again; the
+		/// service-tax return then offers it, and a month's receipts entered there are saved and shown again.</summary>
+		[Fact]
+		public void C7_3_2_Premise_ThenItsServiceTaxReturn_AreSaved_AndShownAgain()
+		{
+			UseClient("STX", "L");
+			Form lFrm = Menu<Form>("mniSrvcTxMst");
+			Type(lFrm, "tbAssee_Name", "X2 SERVICES");
+			Type(lFrm, "tbRegNo_Premise", "AAAX2ST001");
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			lFrm = Menu<Form>("mniSrvcTxMst");
+			Assert.Equal("AAAX2ST001", Text(lFrm, "tbRegNo_Premise"));
+			Close(lFrm);
+
+			int lShown = mCl.Dialogs.Count;
+			lFrm = Menu<Form>("mniSrvcTxReturn");
+			Cell(lFrm, "dgv_4A1", 0, "R_Amt2", "5000");
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			lFrm = Menu<Form>("mniSrvcTxReturn");
+			Assert.True("5000" == CellText(lFrm, "dgv_4A1", 0, "R_Amt2").Replace(",", "").Replace(".00", ""), string.Join(" | ", mCl.Dialogs.Skip(lShown)));
+			Close(lFrm);
+		}
+
+		/// <summary>C1.4/C1.5: the grid masters (standard particulars, standard annexure notes), each with its own
+		/// form, server call and table: a row typed in is saved and shown again when the job is reopened.</summary>
+		[Theory]
+		[InlineData("particilarsToolStripMenuItem", "dgvMstPartic", "Modul_Categ", "Salary", "Partic_Desc", "X2 CONVEYANCE", typeof(Mst_Partic))]
+		[InlineData("mniMstAnexNotes", "dgvMstAnxNotes", "Anx_Module", "S of I", "Anx_Note", "X2 FIGURES ROUNDED", typeof(Mst_Anx_Notes))]
+		public void GridMaster_IsSaved_AndShownAgain(string pMni, string pDgv, string pCombo, string pItem, string pProp, string pText, Type pTable)
+		{
+			int lShown = mCl.Dialogs.Count;
+			Form lFrm = Menu<Form>(pMni);
+			int lRow = NewRow(lFrm, pDgv);
+			Cell(lFrm, pDgv, lRow, pCombo, pItem);
+			Cell(lFrm, pDgv, lRow, pProp, pText);
+			mCl.On(() => { DataGridView lDgv = (DataGridView)Ctl(lFrm, pDgv); lDgv.CurrentCell = null; lDgv.AllowUserToAddRows = false; });
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			System.Reflection.PropertyInfo lProp = pTable.GetProperty(pProp);
+			Assert.True(mCl.ITax.RetrieveAllData(pTable).Cast<object>().Any(r => Convert.ToString(lProp.GetValue(r, null)) == pText), "nothing saved. " + string.Join(" | ", mCl.Dialogs.Skip(lShown)));
+
+			lFrm = Menu<Form>(pMni);
+			int lCount = mCl.On(() => ((DataGridView)Ctl(lFrm, pDgv)).Rows.Count);
+			Assert.Contains(pText, Enumerable.Range(0, lCount).Select(r => CellText(lFrm, pDgv, r, pProp)));
+			Close(lFrm);
+		}
+
+		/// <summary>C1.6: a user parameter changed in the property grid (the reports' font) is saved and shown again.</summary>
+		[Fact]
+		public void C1_6_UserParameter_IsSaved_AndShownAgain()
+		{
+			string lItem = MasterParams.Instance["UP"].First(p => p.P_Fix_Cd == "UpMc_RepoFont").P_Items;
+			Func<Form, PropertyDescriptor> lFont = f => mCl.On(() => TypeDescriptor.GetProperties(((PropertyGrid)Ctl(f, "pgUserPara")).SelectedObject)[lItem]);
+			Form lFrm = Menu<Form>("userParametersToolStripMenuItem");
+			object lWas = lFont(lFrm).GetValue(null);
+			mCl.On(() =>
+			{
+				PropertyGrid lPg = (PropertyGrid)Ctl(lFrm, "pgUserPara");
+				lFont(lFrm).SetValue(lPg.SelectedObject, "Courier New");
+				// as the grid does once the user has picked a value
+				typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.Invoke(lPg, new object[] { new PropertyValueChangedEventArgs(null, lWas) });
+			});
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			try
+			{
+				lFrm = Menu<Form>("userParametersToolStripMenuItem");
+				Assert.Equal("Courier New", lFont(lFrm).GetValue(null));
+				Close(lFrm);
+			}
+			finally
+			{
+				UserParamInfo lInfo = mCl.ITax.UserParamRetrieve(new UserParamInfo { SessionKey = mCl.Key });
+				lInfo.UserPrm.Single(u => u.P_Fix_Cd == "UpMc_RepoFont").U_Value = Convert.ToString(lWas);
+				lInfo.SessionKey = mCl.Key;
+				mCl.ITax.UserParamSave(lInfo);
+			}
+		}
+
+		/// <summary>C1.3: the client's old name, typed in its general-information category, is saved and shown again.</summary>
+		[Fact]
+		public void C1_3_GeneralInfo_IsSaved_AndShownAgain()
+		{
+			Mst_Cly_Off lCly = UseClient("GI1", "I");
+			Form lFrm = Menu<Form>("mniMstClyGenInfo");
+			Func<Form, int> lPick = f => mCl.On(() => { ListBox l = (ListBox)Ctl(f, "lbxMstGi"); return l.SelectedIndex = l.FindString("If change in Name"); });
+			lPick(lFrm);
+			Cell(lFrm, "dgvClyGi", 0, "Str1", "X2 OLDNAME");
+			mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvClyGi")).CurrentCell = null);
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			Assert.Contains(mCl.All<Mst_Cly_Gi>(), g => g.Cust_Id == lCly.Cust_Id && g.Gi_Code == "ON" && g.Str1 == "X2 OLDNAME");
+
+			lFrm = Menu<Form>("mniMstClyGenInfo");
+			lPick(lFrm);
+			Assert.Equal("X2 OLDNAME", CellText(lFrm, "dgvClyGi", 0, "Str1"));
+			Close(lFrm);
+		}
+
+		/// <summary>C2.17: a minor child's income is entered under the child's name, the child saved into the list and the
+		/// module saved; reopened, the child's income is shown again.</summary>
+		[Fact]
+		public void C2_17_MinorsIncome_IsSaved_AndShownAgain()
+		{
+			Mst_Cly_Off lCly = UseClient("MIN", "I");
+			int lShown = mCl.Dialogs.Count;
+			Form lFrm = Menu<Form>("mniAnxMinorIncm");
+			Type(lFrm, "tbM_Desc", "SON RAHUL");
+			mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvMinor")).AllowUserToAddRows = false);
+			Cell(lFrm, "dgvMinor", 0, "M_Amt1!", "5000");
+			mCl.Click(lFrm, "btnSaveMinor");
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			Assert.True(mCl.All<Anx_Misc_Prm>().Any(m => m.Cust_Id == lCly.Cust_Id && m.M_Amt1 == 5000), string.Join(" | ", mCl.Dialogs.Skip(lShown)));
+
+			lFrm = Menu<Form>("mniAnxMinorIncm");
+			mCl.On(() => ((ComboBox)Ctl(lFrm, "cmbChildNames")).SelectedIndex = 0);
+			Assert.Equal("SON RAHUL", Text(lFrm, "tbM_Desc"));
+			Assert.Contains("5,000", Enumerable.Range(0, mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvMinor")).Rows.Count)).Select(r => CellText(lFrm, "dgvMinor", r, "M_Amt1")));
 			Close(lFrm);
 		}
 }

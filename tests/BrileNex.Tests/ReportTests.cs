@@ -119,12 +119,17 @@ namespace BrileNex.Tests
 		}
 
 		[Fact]
-		public void ReturnForm1_PrintsTheSofIFiguresAndItsXmlIsAWellFormedReturnOnTheServer()
+		public void ReturnForm1_PrintsThePanAndTheSofIFiguresAndItsXmlIsAWellFormedReturnOnTheServer()
 		{
 			Mst_Cly_Off lCly = IndividualWithAnnexures("RF1");
 			RunWith(null, () => mCl.Click(mCl.Shell, "mniRepSofI"));
-			string lPrinted = RunWith("TX", () => mCl.Click(mCl.Shell, "mniForm1Xml"));
-			foreach (string lFig in new[] { "CLIENT RF1", "6,17,600", "1,07,409", "65,470" })
+			// page 1 ticked too: it carries the assessee's particulars (PAN, name, address)
+			Func<Form, bool> lTx = Choose("TX");
+			mCl.OnDialog = f => { foreach (Control lCbx in f.Controls.Find("cbxRe1_PgNo1", true)) ((CheckBox)lCbx).Checked = true; return lTx(f); };
+			string lPrinted;
+			try { lPrinted = Run(() => mCl.Click(mCl.Shell, "mniForm1Xml")); }
+			finally { mCl.OnDialog = null; }
+			foreach (string lFig in new[] { "CLIENT RF1", "Mst_Cly_Off.Pan_No", "ABCPD1234E", "6,17,600", "1,07,409", "65,470" })
 				Assert.Contains(lFig, lPrinted);
 			Assert.DoesNotContain("<<", lPrinted);
 
@@ -138,6 +143,25 @@ namespace BrileNex.Tests
 			lNs.AddNamespace("f", "http://incometaxindiaefiling.gov.in/master");
 			Assert.Equal("ABCPD1234E", lDoc.SelectSingleNode("//f:PAN", lNs).InnerText);
 			Assert.Equal("617600", lDoc.SelectSingleNode("//f:GrossTotIncome", lNs).InnerText);
+		}
+
+		/// <summary>Job C3.3's XML: ITR-2's return is written, checked and uploaded to the server as the File #'s Form2.xml.</summary>
+		[Fact]
+		public void ReturnForm2_XmlIsAWellFormedReturnOnTheServer()
+		{
+			IndividualWithAnnexures("RF2");
+			RunWith(null, () => mCl.Click(mCl.Shell, "mniRepSofI"));
+			string lXml = Path.Combine(ConstantsPath.PathXml, "RF2-Form2.xml");
+			if (File.Exists(lXml)) File.Delete(lXml);
+			string lShown = RunWith("Xml", () => mCl.Click(mCl.Shell, "mniRepRetFe2"));
+			Assert.True(File.Exists(lXml), lShown);
+			System.Xml.XmlDocument lDoc = new System.Xml.XmlDocument();
+			lDoc.Load(lXml);
+			System.Xml.XmlNamespaceManager lNs = new System.Xml.XmlNamespaceManager(lDoc.NameTable);
+			lNs.AddNamespace("f", "http://incometaxindiaefiling.gov.in/master");
+			Assert.Equal("ABCPD1234E", lDoc.SelectSingleNode("//f:PAN", lNs).InnerText);
+			Assert.Equal("617600", lDoc.SelectSingleNode("//f:GrossTotalIncome", lNs).InnerText);
+			Assert.Equal("517600", lDoc.SelectSingleNode("//f:TotalIncome", lNs).InnerText);
 		}
 
 		// Above 10 lakh a surcharge of 10% of the tax is added before the cess: salary 15,00,000 - 2,400 + 20,000 - 80C 1,00,000
@@ -274,6 +298,57 @@ namespace BrileNex.Tests
 					((Button)lFrm.Controls.Find("btnReport", true)[0]).PerformClick();
 				}));
 				Assert.True(lShown.Contains("R e p o r t     V i e w") && !lShown.Contains("Exception"), lShown);
+			}
+			finally { mCl.On(() => mCl.Mdi.CloseForms()); }
+		}
+		/// <summary>Job C3.18 (MIS): the client-master columns ticked on "Client Informations" are listed for the database's clients.</summary>
+		[Fact]
+		public void MisReport_ListsTheTickedColumnsOfTheClients()
+		{
+			UseClient("RMI", "I");
+			mCl.Click(mCl.Shell, "mniRepClyInfos");
+			var lFrm = mCl.Open<BrileNex.ITax0809.Reports.FrmRepClyInfo>();
+			try
+			{
+				string lShown = RunWith(null, () => mCl.On(() =>
+				{
+					var lTab = (TabControl)lFrm.Controls.Find("tabControl", true)[0];
+					lTab.SelectedTab = lTab.TabPages.Cast<TabPage>().First(t => t.Name == "tpClyInfo");
+					TreeView lTree = (TreeView)lFrm.Controls.Find("trvSelects", true)[0];
+					TreeNode lOff = lTree.Nodes.Cast<TreeNode>().First(n => n.Text == "Office");
+					foreach (TreeNode lCol in lOff.Nodes.Cast<TreeNode>().Where(n => n.Text == "File #" || n.Text == "Client Name"))
+						lCol.Checked = true;
+					foreach (ListViewItem lItem in ((ListView)lFrm.Controls.Find("lvOrders", true)[0]).Items) lItem.Checked = true;
+					((Button)lFrm.Controls.Find("btnRepoClyInfo", true)[0]).PerformClick();
+				}));
+				Assert.True(lShown.Contains("R e p o r t     V i e w") && !lShown.Contains("Exception"), lShown);
+				Assert.Contains("CLIENT RMI", lShown);
+			}
+			finally { mCl.On(() => mCl.Mdi.CloseForms()); }
+		}
+
+		/// <summary>Job C3.19: the Total Income Summary lists the chosen final values of the clients' statements of income.</summary>
+		[Fact]
+		public void TotalIncomeSummary_ListsTheChosenFinalValuesOfTheClients()
+		{
+			IndividualWithAnnexures("RTI");
+			RunWith(null, () => mCl.Click(mCl.Shell, "mniRepSofI"));
+			mCl.Click(mCl.Shell, "mniRepClyInfos");
+			var lFrm = mCl.Open<BrileNex.ITax0809.Reports.FrmRepClyInfo>();
+			try
+			{
+				string lShown = RunWith(null, () => mCl.On(() =>
+				{
+					var lTab = (TabControl)lFrm.Controls.Find("tabControl", true)[0];
+					lTab.SelectedTab = lTab.TabPages.Cast<TabPage>().First(t => t.Name == "tpTotIncm");
+					TreeView lTree = (TreeView)lFrm.Controls.Find("trvIncItems", true)[0];
+					foreach (TreeNode lGrp in lTree.Nodes) lGrp.Checked = true;
+					((Button)lFrm.Controls.Find("btnRepoTotIncm", true)[0]).PerformClick();
+				}));
+				Assert.True(lShown.Contains("R e p o r t     V i e w") && !lShown.Contains("Exception"), lShown);
+				string lRow = lShown.Split('\n').First(l => l.Contains("CLIENT RTI"));
+				foreach (string lFig in new[] { "617,600", "517,600", "107,409", "65,470" })
+					Assert.Contains(lFig, lRow);
 			}
 			finally { mCl.On(() => mCl.Mdi.CloseForms()); }
 		}

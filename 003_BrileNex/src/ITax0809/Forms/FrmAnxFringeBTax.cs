@@ -357,7 +357,8 @@ namespace BrileNex.ITax0809.Forms {
           // other edited column recalculates the row, e.g. 80,000 at 30% gives 24,000.
           if(lDgvCol != dgvcF_Desc && lDgvCol != dgvcF_TaxblAmt) {
             lFbt.F_TaxblAmt = lFbt.F_TotGross * lFbt.F_PerCent / 100;
-            mblFbtData.ResetBindings();
+            // Only this row changed: resetting the whole list made Mono's grid validate the cell again, without end.
+            mblFbtData.ResetItem(e.RowIndex);
           }
         }
       }

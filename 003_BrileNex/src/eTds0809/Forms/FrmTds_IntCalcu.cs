@@ -716,7 +716,7 @@ namespace BrileNex.eTds0809.Forms
 
     private void CllVldtgDgvBp(object sender, DataGridViewCellValidatingEventArgs e)
       {
-      string lform_val                   = (string) e.FormattedValue;
+      string lform_val                   = e.FormattedValue as string;
       
       DataGridViewRow lDgvr              = dgvIntNtry.Rows[e.RowIndex];
       DataGridViewColumn lDgvc           = dgvIntNtry.Columns[e.ColumnIndex];

@@ -65,10 +65,10 @@ namespace BrileNex.eTds0809.Forms
                     // cChln is read before Clear because clearing the bound list drops CurrentRow.
                     mblChllns.Clear();
                     mblChllns.Add(cChln);
-                    // Set before Dispose so the caller can read it after the dialog closes. It
+                    // Set before Close so the caller can read it after the dialog closes. It
                     // stays false if the dialog is closed without a double-click.
                     ChallanSelectd = true;
-                    this.Dispose(true);
+                    this.Close();
                 }
             }
         }

@@ -600,7 +600,7 @@ namespace BrileNex.eTds0809.Forms
 
         private void CllVldtg_Dgv(Object sender, DataGridViewCellValidatingEventArgs e)
         {
-            string strFormattedValue = (string)e.FormattedValue;
+            string strFormattedValue = e.FormattedValue as string;
 
             DataGridView dgvFA = (DataGridView)sender;
             DataGridViewRow dgvFARow = dgvFA.Rows[e.RowIndex];

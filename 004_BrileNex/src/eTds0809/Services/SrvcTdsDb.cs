@@ -933,10 +933,8 @@ namespace BrileNex.eTds0809.Services
                 // now get the entries
                 iTable dde = exe.TableMgr.Table<Tds_DataNtry>();
                 iSelect ntrySele = GetFindByCustIdSelector<Tds_DataNtry>(exe, pInfo.CustId);
-                // Entries are read for every module of the customer; this selector carries only
-                // the customer filter.
+                ntrySele.Where.Add(new Condition(dde.TableColumns["DE_Module"], Compare.Equal, new Literal(deModu)));
                 rslt.Ntrys = exe.RowMgr.Select<Tds_DataNtry>(ntrySele);
-                sele.Where.Add(new Condition(mddd.TableColumns["DE_Module"], Compare.Equal, new Literal(deModu)));
             }
 
             rslt.TdsChlnsAll4Modu = chlns;
