@@ -550,6 +550,8 @@ namespace BrileNex.Tests
 			Close(lF16);
 			// the deductor, the challan and the tax deducted in words (1500 + 45)
 			Assert.True(l16.Contains("DEDUCTOR TDS24") && l16.Contains("30001") && l16.Contains("One Thousand Five Hundred Forty Five Only"), l16);
+			// the employee, by name and PAN
+			Assert.True(l16.Contains("SUNIL SHARMA") && l16.Contains("ABCPS5555G"), l16);
 		}
 
 		[Fact]

@@ -409,6 +409,30 @@ namespace BrileNex.Tests
 			Close(lFrm);
 		}
 	
+		/// <summary>C2.8: a share-of-profit row is saved for the current client under the form's module and shown again
+		/// when the job is reopened (the form, the gateway and the server read and write one module name).</summary>
+		[Fact]
+		public void C2_8_ShareOfProfitFromFirms_IsSaved_AndShownAgain()
+		{
+			Mst_Cly_Off lCly = UseClient("GC28", "I");
+			Form lFrm = Menu<Form>("mniAnxBpSpf");
+			// Mono's grids fail in ResetBindings while they show their new-row lines: both are off from the start.
+			mCl.On(() => { ((DataGridView)Ctl(lFrm, "dgvSpf")).AllowUserToAddRows = false; ((DataGridView)Ctl(lFrm, "dgvSpfDed")).AllowUserToAddRows = false; });
+			int lRow = NewRow(lFrm, "dgvSpf");
+			Cell(lFrm, "dgvSpf", lRow, "Descrptn!", "RAM AND CO");
+			Cell(lFrm, "dgvSpf", lRow, "Prof_Amt!", "45000");
+			mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvSpf")).CurrentCell = null);
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			Assert.Contains(mCl.All<Anx_Spf_Urf_Mn>(), m => m.Cust_Id == lCly.Cust_Id && m.Descrptn == "RAM AND CO" && m.Module == eModules.BpSPF.ToString());
+
+			lFrm = Menu<Form>("mniAnxBpSpf");
+			int lCount = mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvSpf")).Rows.Count);
+			Assert.Contains("RAM AND CO", Enumerable.Range(0, lCount).Select(r => CellText(lFrm, "dgvSpf", r, "Descrptn")));
+			mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvSpfDed")).AllowUserToAddRows = false);
+			Close(lFrm);
+		}
+
 		[Fact]
 		public void C2_9_CapitalGains_CsvImport_ReadsTheFileIntoRows()
 		{

@@ -113,7 +113,7 @@ namespace BrileNex.Tests
 		static readonly Dictionary<string, string> sCodes = new Dictionary<string, string> {
 			{ "Anx_Ifos_Mn.P_Fix_Cd", "051BnkInt" }, { "Anx_Sal_Othr.P_Fix_Cd", "01_MnOthers" }, { "Anx_BP_Othr.P_Fix_Cd", "0301_44AD" },
 			{ "Fbt_Anex.P_Fix_Cd", "FbtM_Emplyee" }, { "Anx_ItFa.P_Fix_Cd", "ItBsCptl" }, { "Anx_Misc_Prm.Module", eModules.LXmtI.ToString() },
-			{ "Anx_Notes.Module", eModules.SAL.ToString() }, { "SrvcTax_Ret_Othr.R_Module", "3O" }, { "Anx_Spf_Urf_Mn.Module", "SpecIncm" }, { "Anx_Spf_Urf_Othr.Module", "SpecIncm" } };
+			{ "Anx_Notes.Module", eModules.SAL.ToString() }, { "SrvcTax_Ret_Othr.R_Module", "3O" }, { "Anx_Spf_Urf_Mn.Module", eModules.BpSPF.ToString() }, { "Anx_Spf_Urf_Othr.Module", eModules.BpSPF.ToString() } };
 
 		/// <summary>Numbered keys and the columns that reference them: unique to each seeded client.</summary>
 		static readonly string[] sIds = { "Ddee_Id", "Fa_Grp_Id", "Acc_Code", "Smry_Code" };

@@ -126,7 +126,7 @@ namespace BrileNex.ITax0809.Forms
 			{
 				mFNoList = new FrmFileNoList( mClientInterface, false );
 
-        SpfInfo lSpfInfo = mDataMngr.SpfRetrieve( new SpfInfo( ((int)eModules.BalSh_Pnl).ToString() ) );
+        SpfInfo lSpfInfo = mDataMngr.SpfRetrieve( new SpfInfo( eModules.BpSPF.ToString() ) );
 
         mParticList.AddRange( Mst_Partic.GetStringArray( lSpfInfo.MasterParticNotes ) );
 				mSpfData.AddRange( lSpfInfo.SpfMn );
@@ -252,7 +252,7 @@ namespace BrileNex.ITax0809.Forms
 
 					mAnxNotes.Anx_Note = tbAnx_Note.Text;
 
-					SpfInfo lSpfInfo = new SpfInfo( ((int)eModules.BalSh_Pnl).ToString() );
+					SpfInfo lSpfInfo = new SpfInfo( eModules.BpSPF.ToString() );
 					lSpfInfo.CustId = mDataMngr.CurrentClient.Cust_Id;
 
 					lSpfInfo.AnxNotes = mAnxNotes;

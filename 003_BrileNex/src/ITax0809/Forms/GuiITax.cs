@@ -454,9 +454,9 @@ namespace BrileNex.ITax0809.Forms
 
         public SpfInfo SpfRetrieve(SpfInfo pInfo)
         {
-            // The request is always built for the SP module. Its session key and client are set
+            // The request is always built for the BpSPF module. Its session key and client are set
             // below.
-            pInfo = new SpfInfo(eModules.SP.ToString());
+            pInfo = new SpfInfo(eModules.BpSPF.ToString());
             pInfo.SessionKey = mServices.AccessMgmt.Info.SessionKey;
             pInfo.CustId = mCurrentClient.Cust_Id;
             return mITax.SpfRetrieve(pInfo);

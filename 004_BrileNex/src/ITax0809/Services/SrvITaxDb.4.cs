@@ -152,22 +152,22 @@ namespace BrileNex.ITax0809.Services
 
         protected internal SpfInfo SpfRetrieve(iExecutor exe, SpfInfo pInfo)
         {
-            SpfInfo spf = new SpfInfo(eModules.SpecIncm.ToString());
+            SpfInfo spf = new SpfInfo(eModules.BpSPF.ToString());
             var tblSpfMn = exe.TableMgr.Table(typeof(Anx_Spf_Urf_Mn));
             var selStmt = GetFindByCustIdSelector<Anx_Spf_Urf_Mn>(exe, pInfo.CustId);
             // Anx_Spf_Urf_Mn and Anx_Spf_Urf_Othr hold rows for more than one module, so both
-            // reads filter on Module to return only SpecIncm rows.
-            selStmt.Where.Add(new Condition(tblSpfMn.TableColumns["Module"], Compare.Equal, new Literal(eModules.SpecIncm.ToString())));
+            // reads filter on Module to return only BpSPF rows.
+            selStmt.Where.Add(new Condition(tblSpfMn.TableColumns["Module"], Compare.Equal, new Literal(eModules.BpSPF.ToString())));
             spf.SpfMn = exe.RowMgr.Select<Anx_Spf_Urf_Mn>(selStmt);
             sLogger.Debug("retrieved Spf : " + spf.SpfMn.Length);
 
             var tblSpfDedn = exe.TableMgr.Table(typeof(Anx_Spf_Urf_Othr));
             var selStmtDedns = GetFindByCustIdSelector<Anx_Spf_Urf_Othr>(exe, pInfo.CustId);
-            selStmtDedns.Where.Add(new Condition(tblSpfDedn.TableColumns["Module"], Compare.Equal, new Literal(eModules.SpecIncm.ToString())));
+            selStmtDedns.Where.Add(new Condition(tblSpfDedn.TableColumns["Module"], Compare.Equal, new Literal(eModules.BpSPF.ToString())));
             spf.AddSpfOthr(exe.RowMgr.Select<Anx_Spf_Urf_Othr>(selStmtDedns));
             sLogger.Debug("retrieved Spf othr: " + spf.SpfDedn.Length);
 
-            spf.AnxNotes = GetAnxNotes(exe, pInfo.CustId, eModules.SpecIncm.ToString());
+            spf.AnxNotes = GetAnxNotes(exe, pInfo.CustId, eModules.BpSPF.ToString());
 
             // Business, specified business and presumptive income all load master notes with the
             // same arguments, 4 and 1.
@@ -188,7 +188,7 @@ namespace BrileNex.ITax0809.Services
             var delStmt = GetDeleteByCustIdDeletor<Anx_Spf_Urf_Mn>(exe, pInfo.CustId);
             // Only this module's main rows are deleted; rows of other modules in the same table
             // are kept.
-            delStmt.Where.Add(new Condition(tblAnxs.TableColumns["Module"], Compare.Equal, eModules.SpecIncm.ToString()));
+            delStmt.Where.Add(new Condition(tblAnxs.TableColumns["Module"], Compare.Equal, eModules.BpSPF.ToString()));
             exe.ExecuteNonQuery(delStmt);
 
             iTupleManager mgr = exe.RowMgr;
