@@ -7,6 +7,7 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using tattva2.logging;
 
 namespace tattva2.sql
@@ -262,7 +263,25 @@ namespace tattva2.sql
 		}
 
 		public DataTable SelectColumns(iSelect pSelect) { return ToTable(new SqlBuilder().Expr(pSelect)); }
-		public DataTable SelectColumns(string pSql) { return ToTable(new SqlBuilder().Add(pSql)); }
+		public DataTable SelectColumns(string pSql) { return ToTable(new SqlBuilder().Add(ForSqlite(pSql))); }
+
+		/// <summary>
+		/// SQL Server text sent as is (the server's Query call), put in SQLite's terms before it runs: SQLite has no
+		/// convert(), so convert(numeric(p, s), x) becomes round(x, s), which rounds x to s decimals as the conversion does.
+		/// </summary>
+		private static string ForSqlite(string pSql)
+		{
+			Regex lConvert = new Regex(@"convert\s*\(\s*numeric\s*\(\s*\d+\s*,\s*(\d+)\s*\)\s*,", RegexOptions.IgnoreCase);
+			for (Match lMatch = lConvert.Match(pSql); lMatch.Success; lMatch = lConvert.Match(pSql))
+			{
+				// x runs to the parenthesis that closes convert(.
+				int lStart = lMatch.Index + lMatch.Length, lEnd = lStart, lDepth = 1;
+				for (; lEnd < pSql.Length && lDepth > 0; ++lEnd) lDepth += pSql[lEnd] == '(' ? 1 : pSql[lEnd] == ')' ? -1 : 0;
+				if (lDepth > 0) break;
+				pSql = pSql.Substring(0, lMatch.Index) + "round(" + pSql.Substring(lStart, lEnd - 1 - lStart) + ", " + lMatch.Groups[1].Value + ")" + pSql.Substring(lEnd);
+			}
+			return pSql;
+		}
 
 		private DataTable ToTable(SqlBuilder pSql)
 		{

@@ -140,11 +140,19 @@ namespace BrileNex.Tests
 			if (sBill != null) return;
 			MakeItems();
 			sCly = mCl.ITax.ClientRetrieve(mCl.NewClient(mCl.Key, "W5BYL"));
+			SaveBill(sCly, "15/06/2008");
+			sBill = mCl.All<Bill_Mn>().Single(b => b.Cust_Id == sCly.Cust_Id);
+			BillInfo.SetBylItems(new[] { sBill }, mCl.All<Bill_Othr>());
+		}
+
+		/// <summary>Saves such a bill of the client on the date through the Billing form.</summary>
+		void SaveBill(Mst_Cly_Off pCly, string pDate)
+		{
 			FrmBillg lFrm = Opened<FrmBillg>("mniBillg");
 			mCl.On(() =>
 			{
-				Ctl(lFrm, "tbCust_Cd").Text = sCly.Cust_Cd;
-				Ctl(lFrm, "tbBl_Dt_Str").Text = "15/06/2008";
+				Ctl(lFrm, "tbCust_Cd").Text = pCly.Cust_Cd;
+				Ctl(lFrm, "tbBl_Dt_Str").Text = pDate;
 				((Button)Ctl(lFrm, "btnMaxBillNo")).PerformClick();
 				DataGridView lDgv = (DataGridView)Ctl(lFrm, "dgvBillItems");
 				EditCell(lDgv, RowOf(lDgv, o => ((Bill_Othr)o).Bl_Desc == cItemTaxed), "dgvcBl_Amt", "10000");
@@ -152,8 +160,22 @@ namespace BrileNex.Tests
 			});
 			mCl.Click(lFrm, "btnSave");
 			Close(lFrm);
-			sBill = mCl.All<Bill_Mn>().Single(b => b.Cust_Id == sCly.Cust_Id);
-			BillInfo.SetBylItems(new[] { sBill }, mCl.All<Bill_Othr>());
+		}
+
+		/// <summary>Ticks the bill in the Billing form's list and prints it; returns the texts shown.</summary>
+		string PrintBill(Bill_Mn pBill)
+		{
+			FrmBillg lFrm = Opened<FrmBillg>("mniBillg");
+			try
+			{
+				return Report(() => mCl.On(() =>
+				{
+					DataGridView lDgv = (DataGridView)Ctl(lFrm, "dgvBillMains");
+					lDgv.Rows[RowOf(lDgv, o => ((Bill_Mn)o).Bl_No == pBill.Bl_No && ((Bill_Mn)o).Cust_Id == pBill.Cust_Id)].Cells["dgvcPrintItem"].Value = true;
+					((Button)Ctl(lFrm, "btnPrint")).PerformClick();
+				}));
+			}
+			finally { Close(lFrm); }
 		}
 
 		/// <summary>C6.2: a receipt of 8,000 from the bill's client.</summary>
@@ -259,22 +281,23 @@ namespace BrileNex.Tests
 			Assert.Equal(sBill.ServiceTax, sBill.Tot_EduCs);		// the cess is charged on the service tax
 			Assert.Equal(2, sBill.OtherItems.Length);
 
-			FrmBillg lFrm = Opened<FrmBillg>("mniBillg");
-			string lShown;
-			try
-			{
-				lShown = Report(() => mCl.On(() =>
-				{
-					DataGridView lDgv = (DataGridView)Ctl(lFrm, "dgvBillMains");
-					lDgv.Rows[RowOf(lDgv, o => ((Bill_Mn)o).Bl_No == sBill.Bl_No && ((Bill_Mn)o).Cust_Id == sCly.Cust_Id)].Cells["dgvcPrintItem"].Value = true;
-					((Button)Ctl(lFrm, "btnPrint")).PerformClick();
-				}));
-			}
-			finally { Close(lFrm); }
+			string lShown = PrintBill(sBill);
 			Assert.Contains(sCly.Cust_Nm, lShown);
 			Assert.Contains("Service Tax @ " + sBill.STx_Pc + "%", lShown);
 			Assert.Contains(sBill.ServiceTax.ToString("N0"), lShown);
 			Assert.Contains(sBill.Tot_Net.ToString("N0"), lShown);
+		}
+
+		[Fact]
+		public void Billg_PrintsTheDuesOfTheClientsEarlierUnpaidBill()
+		{
+			MakeBill();		// the shared bill takes the first number
+			Mst_Cly_Off lCly = mCl.ITax.ClientRetrieve(mCl.NewClient(mCl.Key, "W5DUE"));
+			SaveBill(lCly, "15/06/2008");
+			SaveBill(lCly, "01/08/2008");
+			string lShown = PrintBill(mCl.All<Bill_Mn>().Single(b => b.Cust_Id == lCly.Cust_Id && b.Bl_Dt.Month == 8));
+			// The June bill: 10,500 + 12% service tax on 10,000 (1,200) + 2% cess on that tax (24); the query counts no 1% higher cess.
+			Assert.Contains("**  DUES AS ON 01/08/2008 : Rs.11,724", lShown);
 		}
 
 		[Fact]
