@@ -13,7 +13,7 @@ using BrileNex.Apps0809.Library;
 
 namespace BrileNex.Tests
 {
-	/// <summary>Jobs M5 (server addresses and the client properties file) and M6 (desktop shortcut) of the server manager.</summary>
+	/// <summary>Jobs M1/M4 (what install and uninstall hand InstallUtil), M5 (server addresses and the client properties file) and M6 (desktop shortcut) of the server manager.</summary>
 	[Collection("Client")]
 	public class ManagerTests : IDisposable
 	{
@@ -60,6 +60,18 @@ namespace BrileNex.Tests
 					Assert.True(lMdi.Connection.ServerIsConnected);
 				}
 			});
+		}
+
+		[Fact]
+		public void InstallService_HandsInstallUtilOfNet4TheServiceProgramBesideTheManager_AndReadsItsLog()
+		{
+			Func<string, string> lConst = n => (string)typeof(FrmEntSrvrMgr).GetField(n, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+			// As the install step builds it: the manager's own folder and the service program's name.
+			string lService = Path.Combine(Path.GetDirectoryName(typeof(FrmEntSrvrMgr).Assembly.Location), lConst("cEnterpriseServiceExeName"));
+			Assert.True(File.Exists(lService), lService);
+			// InstallUtil writes its log beside the program, under the program's name.
+			Assert.Equal(Path.ChangeExtension(lService, ".InstallLog"), Path.Combine(Path.GetDirectoryName(lService), lConst("cEnterpriseServiceInstLog")));
+			Assert.Contains("\\v4.0.30319\\InstallUtil.exe", lConst("cInstallUtilRelativePath"));
 		}
 
 		[Fact]

@@ -20,18 +20,19 @@ namespace BrileNex.Apps0809.EnterpriseServiceMgr {
 
         /// <summary>
         /// Fixed framework folder below the Windows directory. With System = C:\Windows\System32
-        /// this resolves to C:\Windows\Microsoft.NET\Framework\v2.0.50727\InstallUtil.exe.
+        /// this resolves to C:\Windows\Microsoft.NET\Framework\v4.0.30319\InstallUtil.exe, the
+        /// InstallUtil of .NET 4, which the service is built for.
         /// </summary>
         private const string cInstallUtilRelativePath =
-            "Microsoft.NET\\Framework\\v2.0.50727\\InstallUtil.exe";
+            "Microsoft.NET\\Framework\\v4.0.30319\\InstallUtil.exe";
         /// <summary>
-        /// Service exe, install log and shortcut name all carry YearShort, so a new year changes
-        /// them together.
+        /// The build names the service exe after the service's namespace; InstallUtil writes its
+        /// log beside it under the same name.
         /// </summary>
         private static readonly string cEnterpriseServiceExeName =
-            "CompuTax.Service." + ConstantsYears.YearShort + ".exe";
+            typeof(Service).Namespace + ".exe";
         private static readonly string cEnterpriseServiceInstLog =
-            "CompuTax.Service." + ConstantsYears.YearShort + ".InstallLog";
+            typeof(Service).Namespace + ".InstallLog";
         /// <summary>
         /// Searched for word for word in the install log, so it must match the sentence InstallUtil
         /// writes for Service.sServiceName.
