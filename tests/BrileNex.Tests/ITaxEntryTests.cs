@@ -241,6 +241,24 @@ namespace BrileNex.Tests
 			Close(lFrm);
 		}
 
+		/// <summary>C2.1: a conveyance allowance without its months is refused by the row check, and the save stops
+		/// there: the salary rows on the server stay as they were.</summary>
+		[Fact]
+		public void C2_1_RefusedConveyanceRow_IsNotSaved()
+		{
+			Mst_Cly_Off lCly = UseClient("SCV", "I");
+			FrmAnxSalary lFrm = Menu<FrmAnxSalary>("mniAnxSalary");
+			NewRow(lFrm, "dgvSalMn");
+			Cell(lFrm, "dgvSalMn", 0, "Co_Name", "HALF LTD");
+			ParamControl lPrm = mCl.On(() => (ParamControl)Ctl(lFrm, "prmSal"));
+			Param(lPrm, "01_Mn_ConvncAllwc");
+			mCl.On(() => lPrm.TbParamAmount.Text = "9600");
+			mCl.Click(lFrm, "btnSave");
+			mCl.Answer = DialogResult.No;
+			try { Close(lFrm); } finally { mCl.Answer = DialogResult.OK; }
+			Assert.DoesNotContain(mCl.All<Anx_Sal_Mn>(), m => m.Cust_Id == lCly.Cust_Id);
+		}
+
 		/// <summary>C2.2/C2.3: a house entered in House Property is saved and shown again; a self-occupied one has a nil
 		/// annual value, a let-out one is taxed on its rent less municipal tax less the 30% repairs deduction.</summary>
 		[Theory]

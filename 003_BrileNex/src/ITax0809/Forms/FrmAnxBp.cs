@@ -229,9 +229,9 @@ namespace BrileNex.ITax0809.Forms
 				{
 					mDataMngr.CheckReturnFinalised(true);
 					dgvBpMn.EndEdit();
-					if (mCurrMn != null && prmBp.CurrentData != null)
+					if (mCurrMn != null && prmBp.CurrentData != null && !prmBp.OnParamRowChanging())
 					{
-						prmBp.OnParamRowChanging();
+						return false;
 					}
 					BpInfo info = new BpInfo();
 					((ReqSsnKey)info).CustId = mDataMngr.CurrentClient.Cust_Id;

@@ -183,9 +183,9 @@ namespace BrileNex.ITax0809.Forms
 				{
 					mDataMngr.CheckReturnFinalised(true);
 					dgvHpMn.EndEdit();
-					if (mCurrMn != null && prmHp.CurrentData != null)
+					if (mCurrMn != null && prmHp.CurrentData != null && !prmHp.OnParamRowChanging())
 					{
-						prmHp.OnParamRowChanging();
+						return false;
 					}
 					HpInfo info = new HpInfo(mSop ? 1 : 2);
 					((ReqSsnKey)info).CustId = mDataMngr.CurrentClient.Cust_Id;

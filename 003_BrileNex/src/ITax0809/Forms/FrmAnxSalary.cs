@@ -185,9 +185,9 @@ namespace BrileNex.ITax0809.Forms
 				{
 					mDataMngr.CheckReturnFinalised(true);
 					dgvSalMn.EndEdit();
-					if (mCurrMn != null && prmSal.CurrentData != null)
+					if (mCurrMn != null && prmSal.CurrentData != null && !prmSal.OnParamRowChanging())
 					{
-						prmSal.OnParamRowChanging();
+						return false;
 					}
 					SalaryInfo info = new SalaryInfo();
 					((ReqSsnKey)info).CustId = mDataMngr.CurrentClient.Cust_Id;
