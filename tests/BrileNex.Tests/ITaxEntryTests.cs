@@ -259,6 +259,27 @@ namespace BrileNex.Tests
 			Assert.DoesNotContain(mCl.All<Anx_Sal_Mn>(), m => m.Cust_Id == lCly.Cust_Id);
 		}
 
+		/// <summary>C2.1-C2.4: the salary, house property and business forms, opened on a saved row, one of their
+		/// parameters looked at and closed untouched, ask nothing.</summary>
+		[Theory]
+		[InlineData("mniAnxSalary", "dgvSalMn", "Co_Name", "prmSal")]
+		[InlineData("mniAnxHpSop", "dgvHpMn", "Hp_Name", "prmHp")]
+		[InlineData("mniAnxBp", "dgvBpMn", "Co_Name", "prmBp")]
+		public void ParamForm_OpenedAndClosedUntouched_AsksNothing(string pMni, string pDgv, string pName, string pPrm)
+		{
+			UseClient("U" + pPrm.Substring(3), "I");
+			Form lFrm = Menu<Form>(pMni);
+			NewRow(lFrm, pDgv);
+			Cell(lFrm, pDgv, 0, pName, "UNTOUCHED");
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			lFrm = Menu<Form>(pMni);
+			int lShown = mCl.Dialogs.Count;
+			Param(mCl.On(() => Ctl(lFrm, pPrm)), mCl.On(() => ((Parameter)((DataGridView)Ctl(lFrm, "dgvParam")).Rows[1].DataBoundItem).P_Fix_Cd));
+			Close(lFrm);
+			Assert.Empty(mCl.Dialogs.Skip(lShown));
+		}
+
 		/// <summary>C2.2/C2.3: a house entered in House Property is saved and shown again; a self-occupied one has a nil
 		/// annual value, a let-out one is taxed on its rent less municipal tax less the 30% repairs deduction.</summary>
 		[Theory]

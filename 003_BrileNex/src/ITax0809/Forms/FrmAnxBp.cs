@@ -71,6 +71,7 @@ namespace BrileNex.ITax0809.Forms
 			mHelper = new ParamControlHelper<Anx_BP_Othr>(prmBp);
 			prmBp.ParamRowChanged += new ParamRowChangedEventHandler(PrmRowChangedBp);
 			prmBp.ParamRowChanging += new ParamRowChangedEventHandler(PrmRowChangingBp);
+			prmBp.ParamControlChanged += new EventHandler(ControlsChangedHandler);
 
 			Utils_Gui.SetFormProperties(this, BrileNex.Apps0809.Forms.ConstantsGui.KlrForm, null, null);
 			Utils_Gui.SetButtonProperties(btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
@@ -156,7 +157,6 @@ namespace BrileNex.ITax0809.Forms
 		private void PrmRowChangingBp(object sender, ParamRowChangedEventArgs e)
 		{
 			mHelper.SaveData(mCurrOthr, e);
-			ControlsChanged = true;
 		}
 
 		private void RowEnterDgvSalMn(object sender, DataGridViewCellEventArgs e)

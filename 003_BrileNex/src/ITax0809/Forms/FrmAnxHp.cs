@@ -59,6 +59,7 @@ namespace BrileNex.ITax0809.Forms
 			mHelper = new ParamControlHelper<Anx_Hp_Othr>(prmHp);
 			prmHp.ParamRowChanged += new ParamRowChangedEventHandler(PrmRowChangedHp);
 			prmHp.ParamRowChanging += new ParamRowChangedEventHandler(PrmRowChangingHp);
+			prmHp.ParamControlChanged += new EventHandler(ControlsChangedHandler);
 
 			Utils_Gui.SetFormProperties(this, BrileNex.Apps0809.Forms.ConstantsGui.KlrForm, null, null);
 			Utils_Gui.SetButtonProperties(btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
@@ -130,7 +131,6 @@ namespace BrileNex.ITax0809.Forms
 		private void PrmRowChangingHp(object sender, ParamRowChangedEventArgs e)
 		{
 			mHelper.SaveData(mCurrOthr, e);
-			ControlsChanged = true;
 		}
 
 		private void RowEnterDgvSalMn(object sender, DataGridViewCellEventArgs e)

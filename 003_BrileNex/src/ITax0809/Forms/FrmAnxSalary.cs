@@ -56,6 +56,7 @@ namespace BrileNex.ITax0809.Forms
 			mHelper = new ParamControlHelperSalary(prmSal);
 			prmSal.ParamRowChanged += new ParamRowChangedEventHandler(PrmRowChangedSal);
 			prmSal.ParamRowChanging += new ParamRowChangedEventHandler(PrmRowChangingSal);
+			prmSal.ParamControlChanged += new EventHandler(ControlsChangedHandler);
 
 			Utils_Gui.SetFormProperties(this, BrileNex.Apps0809.Forms.ConstantsGui.KlrForm, null, null);
 			Utils_Gui.SetButtonProperties(btnSave, Messages.Gui_ToolTip_BtnSave, false, ConstBttn.KlrSave, "btnSave", Cursors.Hand);
@@ -132,7 +133,6 @@ namespace BrileNex.ITax0809.Forms
 		private void PrmRowChangingSal(object sender, ParamRowChangedEventArgs e)
 		{
 			mHelper.SaveData(mCurrOthr, e);
-			ControlsChanged = true;
 		}
 
 		private void RowEnterDgvSalMn(object sender, DataGridViewCellEventArgs e)

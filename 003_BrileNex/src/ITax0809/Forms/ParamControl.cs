@@ -47,10 +47,11 @@ namespace BrileNex.ITax0809.Forms
 
         /// <summary>
         /// Edits in the amount box, the data grid and the property grid are passed on as one event.
+        /// The amount box counts only while it has the focus: the control itself fills it for each item shown.
         /// </summary>
         private void ParamControlChangedHandler(object pSender, EventArgs pEvent)
         {
-            if (ParamControlChanged != null)
+            if (ParamControlChanged != null && (pSender != tbParamAmount || tbParamAmount.Focused))
             {
                 ParamControlChanged(this, pEvent);
             }
