@@ -29,18 +29,23 @@ namespace BrileNex.Tests
 
 		// ---------- helpers: the deductor client and data entry through the forms ----------
 
-		/// <summary>A new client with TAN, PAN and e-mail (the client master form is C1.2), made current.</summary>
+		/// <summary>A new client with TAN, PAN and e-mail typed into the client master (C1.2), made current.</summary>
 		Mst_Cly_Off NewDeductor(string pCd)
 		{
-			Mst_Cly_Off lCly = new Mst_Cly_Off();
-			lCly.Cust_Cd = pCd;
-			lCly.Cust_Nm = "DEDUCTOR " + pCd;
-			lCly.Grp_Id = 1;
-			lCly.Tds_No = "BLRA12345B";
-			lCly.Pan_No = "AAACA1234B";
-			lCly.Email1 = "tds@example.in";
-			long lId = mCl.ITax.ClientSave(new ReqSsnObj<Mst_Cly_Off>(mCl.Key, lCly));
-			mCl.On(() => mCl.Mdi.ITax.CurrentClient = mCl.Mdi.ITax.ClientRetrieve(lId));
+			BrileNex.ITax0809.Forms.FrmMstCly lFrm = Menu<BrileNex.ITax0809.Forms.FrmMstCly>("mniMstClients");
+			mCl.Click(lFrm, "btnNew");
+			foreach (string lBox in new[] { "tbCust_Cd|" + pCd, "tbCust_Nm|DEDUCTOR " + pCd, "cmbStatus|13-", "tbTds_No|BLRA12345B", "tbPan_No|AAACA1234B", "tbEmail1|tds@example.in" })
+				mCl.On(() =>
+				{	// typed into the box, which is then left
+					Control lCtl = lFrm.Controls.Find(lBox.Split('|')[0], true)[0];
+					lCtl.Focus();
+					if (lCtl is ComboBox) ((ComboBox)lCtl).SelectedIndex = ((ComboBox)lCtl).FindString(lBox.Split('|')[1]);
+					else lCtl.Text = lBox.Split('|')[1];
+					lFrm.SelectNextControl(lCtl, true, true, true, true);
+				});
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			mCl.On(() => mCl.Mdi.ITax.CurrentClient = mCl.Mdi.ITax.ClientRetrieve(pCd));
 			return mCl.Mdi.ITax.CurrentClient;
 		}
 

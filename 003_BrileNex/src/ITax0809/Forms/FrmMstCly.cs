@@ -267,7 +267,7 @@ namespace BrileNex.ITax0809.Forms
 		private TextBox tbCust_Cd, tbCust_Nm, tbCust_Nm1st, tbCust_NmMddl, tbRespact;
 		private ComboBox cmbStatus, cmbGrp_Id, cmbOff_State, cmbRes_Status;
 		private TextBox tbOff_Addrs, tbOff_Area, tbOff_City, tbOff_Pin, tbOff_StdCd, tbOff_Tel1;
-		private TextBox tbPan_No, tbWard_No, tbGir_No, tbDt_Brth_Inco_Str, tbEmail1;
+		private TextBox tbPan_No, tbTds_No, tbWard_No, tbGir_No, tbDt_Brth_Inco_Str, tbEmail1;
 		private TextBox tbArea_Cd, tbAO_Type, tbRange_Cd, tbAo_No, tbDesgntn_AO;
 		private TextBox tbFather_Nm, tbRes_Addrs, tbRes_Area, tbRes_City, tbRes_Pin, tbRes_StdCd, tbRes_Tel1, tbMobile;
 		private ComboBox cmbSex, cmbRes_State, cmbCorr_Addrs;
@@ -329,6 +329,7 @@ namespace BrileNex.ITax0809.Forms
 			cmbRes_Status = AddCombo("cmbRes_Status", "Residential Status");
 			tbDt_Brth_Inco_Str = AddText("tbDt_Brth_Inco_Str", "Date of Birth / Incorporation");
 			tbPan_No = AddText("tbPan_No", "PAN");
+			tbTds_No = AddText("tbTds_No", "TAN");
 			tbGir_No = AddText("tbGir_No", "GIR No.");
 			tbWard_No = AddText("tbWard_No", "Ward No.");
 			tbOff_Addrs = AddText("tbOff_Addrs", "Office Address");
