@@ -392,6 +392,8 @@ namespace BrileNex.Tests
 			Assert.True(l26Q.Contains("CONTRACTORS PVT LTD") && l26Q.Contains("PROF ASHA RAO"), l26Q);
 			Assert.True(l26Q.Contains("2,060") || l26Q.Contains("2060"), l26Q);
 			Assert.True(s16A.Contains("Five Thousand One Hundred Fifty") && s16A.Contains("Professional Fees"), s16A);
+			// the amount paid and the challan of the bill (BSR code, date and serial)
+			Assert.True(s16A.Contains(": 50,000") && s16A.Contains(": 0510308") && s16A.Contains(": 07/07/2008") && s16A.Contains(": 10002"), s16A);
 			Assert.Equal(new long[] { 0, 1601 }, Entries(1).Select(n => n.Crtfct_No));
 		}
 
@@ -424,6 +426,7 @@ namespace BrileNex.Tests
 			string l27DText = Report(() => mCl.Click(l27D, "btnGenerate16a"));
 			Close(l27D);
 			Assert.True(l27DText.Contains("One Thousand Thirty"), l27DText);
+			Assert.True(l27DText.Contains(": 40,000") && l27DText.Contains(": 1,000") && l27DText.Contains(": 20002"), l27DText);
 			Assert.Equal(new long[] { 0, 2701 }, Entries(5).Select(n => n.Crtfct_No));
 		}
 
