@@ -572,7 +572,9 @@ namespace BrileNex.Tests
 			Tds_Challan lChallan = mCl.All<Tds_Challan>().Single(c => c.Cust_Id == Cust);
 			Assert.Equal(0, Entries(1).Single().Chlln_Link);
 			FrmTds_BpChllnAdj lFrm = Menu<FrmTds_BpChllnAdj>("mni_eTds26Q_BpAdj");
-			Type(Grid(lFrm, "dgvNtrys"), 0, "dgvcChlln_Link", lChallan.Ctr);
+			DataGridView lDgv = Grid(lFrm, "dgvNtrys");
+			Assert.Equal(new object[] { "CONTR", "BUILDERS LTD" }, mCl.On(() => new[] { lDgv.Rows[0].Cells["dgvcDdee_Cd"].Value, lDgv.Rows[0].Cells["dgvcDe_Name"].Value }));
+			Type(lDgv, 0, "dgvcChlln_Link", lChallan.Ctr);
 			mCl.Click(lFrm, "btnSave");
 			Close(lFrm);
 			Assert.Equal(lChallan.Ctr, Entries(1).Single().Chlln_Link);

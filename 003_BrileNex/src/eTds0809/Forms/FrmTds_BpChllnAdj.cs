@@ -104,11 +104,17 @@ namespace BrileNex.eTds0809.Forms
                 {
                     lLinks.Add(new ListControlItem(lChln.Ctr + "  " + lChln.Tds_SectnCd + "  " + lChln.Chln_SrlNo, lChln.Ctr));
                 }
+                Tds_MstDdcteesInfo lDdInfo = new Tds_MstDdcteesInfo();
+                lDdInfo.CustId = lInfo.CustId;
+                Tds_MstDdctee[] lDdctees = mTdsDataMngr.TdsMstDdcteesRetrieve(lDdInfo);
                 mLstNtrys.Clear();
                 foreach (Tds_DataNtry lNtry in mChllnInfo.Ntrys)
                 {
                     if (lNtry.DE_Module == mDeMode)
                     {
+                        // The code and name of the entry's deductee, from the deductee master.
+                        Tds_MstDdctee lDdctee = Tds_MstDdctee.GetDedctee(lDdctees, lNtry.Ddee_Id);
+                        if (lDdctee != null) { lNtry.Ddee_Cd = lDdctee.Ddee_Cd; lNtry.De_Name = lDdctee.De_Name; }
                         // An entry linked to a challan of another module shows as unlinked.
                         if (!ChllnExists(lNtry.Chlln_Link)) { lNtry.Chlln_Link = 0; }
                         mLstNtrys.Add(lNtry);
