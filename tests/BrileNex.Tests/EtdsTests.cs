@@ -580,6 +580,17 @@ namespace BrileNex.Tests
 			Assert.Equal(lChallan.Ctr, Entries(1).Single().Chlln_Link);
 		}
 
+		[Fact]
+		public void C9_32_DeducteeMaster_BeforeTheDeductorMaster_AsksForTheDeductorFirst()
+		{
+			NewDeductor("TDSNOD");
+			int lShown = mCl.Dialogs.Count;
+			mCl.Click(mCl.Shell, "mni_eTdsMstDdctee");
+			for (int i = 0; i < 50 && mCl.Open<FrmTds_MstDdctee>() != null; i++) System.Threading.Thread.Sleep(100);
+			Assert.True(mCl.Open<FrmTds_MstDdctee>() == null, "the master stayed open");
+			Assert.Contains(mCl.Dialogs.Skip(lShown), d => d.StartsWith("Empty DEDUCTOR Master"));
+		}
+
 		/// <summary>"Select Challan" of a raw data form: the first challan of the list is double-clicked.</summary>
 		void SelectChallan(Form pFrm)
 		{

@@ -117,6 +117,14 @@ namespace BrileNex.eTds0809.Forms
         {
             try
             {
+                // A blank deductor (no Cust_Id) comes back while the deductor master is empty.
+                if (mTdsDataMngr.TdsMstDdctrRetrieve(new Tds_MstDdctrInfo()).MstDedctr.Cust_Id != CustId)
+                {
+                    MessageBox.Show("DEDUCTOR Master is Empty  !!\n\nFillup DEDUCTOR MASTER & come Back  . . .",
+                        "Empty DEDUCTOR Master !!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    mCloseThisForm = true;
+                    return;
+                }
                 mItems.Clear();
                 mDeletedItems.Clear();
                 if (mMaster)
