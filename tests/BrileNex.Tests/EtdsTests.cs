@@ -29,18 +29,23 @@ namespace BrileNex.Tests
 
 		// ---------- helpers: the deductor client and data entry through the forms ----------
 
-		/// <summary>A new client with TAN, PAN and e-mail (the client master form is C1.2), made current.</summary>
+		/// <summary>A new client with TAN, PAN and e-mail typed into the client master (C1.2), made current.</summary>
 		Mst_Cly_Off NewDeductor(string pCd)
 		{
-			Mst_Cly_Off lCly = new Mst_Cly_Off();
-			lCly.Cust_Cd = pCd;
-			lCly.Cust_Nm = "DEDUCTOR " + pCd;
-			lCly.Grp_Id = 1;
-			lCly.Tds_No = "BLRA12345B";
-			lCly.Pan_No = "AAACA1234B";
-			lCly.Email1 = "tds@example.in";
-			long lId = mCl.ITax.ClientSave(new ReqSsnObj<Mst_Cly_Off>(mCl.Key, lCly));
-			mCl.On(() => mCl.Mdi.ITax.CurrentClient = mCl.Mdi.ITax.ClientRetrieve(lId));
+			BrileNex.ITax0809.Forms.FrmMstCly lFrm = Menu<BrileNex.ITax0809.Forms.FrmMstCly>("mniMstClients");
+			mCl.Click(lFrm, "btnNew");
+			foreach (string lBox in new[] { "tbCust_Cd|" + pCd, "tbCust_Nm|DEDUCTOR " + pCd, "cmbStatus|13-", "tbTds_No|BLRA12345B", "tbPan_No|AAACA1234B", "tbEmail1|tds@example.in" })
+				mCl.On(() =>
+				{	// typed into the box, which is then left
+					Control lCtl = lFrm.Controls.Find(lBox.Split('|')[0], true)[0];
+					lCtl.Focus();
+					if (lCtl is ComboBox) ((ComboBox)lCtl).SelectedIndex = ((ComboBox)lCtl).FindString(lBox.Split('|')[1]);
+					else lCtl.Text = lBox.Split('|')[1];
+					lFrm.SelectNextControl(lCtl, true, true, true, true);
+				});
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+			mCl.On(() => mCl.Mdi.ITax.CurrentClient = mCl.Mdi.ITax.ClientRetrieve(pCd));
 			return mCl.Mdi.ITax.CurrentClient;
 		}
 
@@ -387,6 +392,8 @@ namespace BrileNex.Tests
 			Assert.True(l26Q.Contains("CONTRACTORS PVT LTD") && l26Q.Contains("PROF ASHA RAO"), l26Q);
 			Assert.True(l26Q.Contains("2,060") || l26Q.Contains("2060"), l26Q);
 			Assert.True(s16A.Contains("Five Thousand One Hundred Fifty") && s16A.Contains("Professional Fees"), s16A);
+			// the amount paid and the challan of the bill (BSR code, date and serial)
+			Assert.True(s16A.Contains(": 50,000") && s16A.Contains(": 0510308") && s16A.Contains(": 07/07/2008") && s16A.Contains(": 10002"), s16A);
 			Assert.Equal(new long[] { 0, 1601 }, Entries(1).Select(n => n.Crtfct_No));
 		}
 
@@ -419,6 +426,7 @@ namespace BrileNex.Tests
 			string l27DText = Report(() => mCl.Click(l27D, "btnGenerate16a"));
 			Close(l27D);
 			Assert.True(l27DText.Contains("One Thousand Thirty"), l27DText);
+			Assert.True(l27DText.Contains(": 40,000") && l27DText.Contains(": 1,000") && l27DText.Contains(": 20002"), l27DText);
 			Assert.Equal(new long[] { 0, 2701 }, Entries(5).Select(n => n.Crtfct_No));
 		}
 
@@ -564,10 +572,23 @@ namespace BrileNex.Tests
 			Tds_Challan lChallan = mCl.All<Tds_Challan>().Single(c => c.Cust_Id == Cust);
 			Assert.Equal(0, Entries(1).Single().Chlln_Link);
 			FrmTds_BpChllnAdj lFrm = Menu<FrmTds_BpChllnAdj>("mni_eTds26Q_BpAdj");
-			Type(Grid(lFrm, "dgvNtrys"), 0, "dgvcChlln_Link", lChallan.Ctr);
+			DataGridView lDgv = Grid(lFrm, "dgvNtrys");
+			Assert.Equal(new object[] { "CONTR", "BUILDERS LTD" }, mCl.On(() => new[] { lDgv.Rows[0].Cells["dgvcDdee_Cd"].Value, lDgv.Rows[0].Cells["dgvcDe_Name"].Value }));
+			Type(lDgv, 0, "dgvcChlln_Link", lChallan.Ctr);
 			mCl.Click(lFrm, "btnSave");
 			Close(lFrm);
 			Assert.Equal(lChallan.Ctr, Entries(1).Single().Chlln_Link);
+		}
+
+		[Fact]
+		public void C9_32_DeducteeMaster_BeforeTheDeductorMaster_AsksForTheDeductorFirst()
+		{
+			NewDeductor("TDSNOD");
+			int lShown = mCl.Dialogs.Count;
+			mCl.Click(mCl.Shell, "mni_eTdsMstDdctee");
+			for (int i = 0; i < 50 && mCl.Open<FrmTds_MstDdctee>() != null; i++) System.Threading.Thread.Sleep(100);
+			Assert.True(mCl.Open<FrmTds_MstDdctee>() == null, "the master stayed open");
+			Assert.Contains(mCl.Dialogs.Skip(lShown), d => d.StartsWith("Empty DEDUCTOR Master"));
 		}
 
 		/// <summary>"Select Challan" of a raw data form: the first challan of the list is double-clicked.</summary>
