@@ -368,7 +368,7 @@ namespace BrileNex.ITax0809.Reports
             cIndvDed_Lt = new CgIndvDedColl(pMnItm.Deduction_LT, dSaleVal, dIndxGn, cIndvExp.dCollTot, dBukGn, mCgMode, mDicParamSlabs);
 			cIndvDed_St = new CgIndvDedColl(pMnItm.Deduction_ST, dSaleVal, dIndxGn, cIndvExp.dCollTot, dBukGn, mCgMode, mDicParamSlabs);
 
-            if (mCgMode == eModules.ComputationLT)
+            if (mCgMode == eModules.CgLT)
 				CgItemWrkg112();
 			else CgItemWrkg_ST();
             
@@ -381,7 +381,7 @@ namespace BrileNex.ITax0809.Reports
 			// A stripped dividend cuts the loss but never turns it into a gain. Example: loss -500
 			// with dividend 200 gives -300, ignoring 200. Loss -100 with dividend 200 gives 0,
 			// ignoring 100.
-			if ( (mCgMode == eModules.ComputationST || mCgMode == eModules.Computation111) && dBukGn < 0 && dDivStrip > 0)
+			if ( (mCgMode == eModules.CgST || mCgMode == eModules.CgSTN) && dBukGn < 0 && dDivStrip > 0)
 			{
 				dTmp = dBukGn + dDivStrip;
 				dLoss2Ignr = Math.Min(Math.Abs(dBukGn), dDivStrip);
@@ -395,12 +395,12 @@ namespace BrileNex.ITax0809.Reports
             sCostDt = odTCostDt.Equals(UtilsDate.DateBad) ? sTemp : ((DateTime)odTCostDt).ToString("dd/MM/yyyy");
 			sSaleDt = odTSaleDt.Equals(UtilsDate.DateBad) ? ConstantsYears.PYr + "-" + 2008 : ((DateTime)odTSaleDt).ToString("dd/MM/yyyy");
 
-			if(mCgMode == eModules.ComputationLT || mCgMode == eModules.Computation1)
+			if(mCgMode == eModules.CgLT || mCgMode == eModules.CgLTN)
 			{
 				CostOfIndx();
 			}
 
-			dAmt4IExp = mCgMode == eModules.ComputationLT || mCgMode == eModules.Computation1 ? dIndxGn : dBukGn;
+			dAmt4IExp = mCgMode == eModules.CgLT || mCgMode == eModules.CgLTN ? dIndxGn : dBukGn;
 
 		}
 
@@ -475,9 +475,9 @@ namespace BrileNex.ITax0809.Reports
             int iStFmlYr = iCostYr == 0 || iCostYr > 2008 ? 
                            1981 : iCostYr;
 
-            if (mCgMode == eModules.ComputationLT || mCgMode == eModules.ComputationST || mCgMode == eModules.Computation112)
-                iWrkYr =  mCgMode == eModules.ComputationLT ? ConstantsYears.PYr : 2008;
-			else iWrkYr =  mCgMode == eModules.Computation1 ? 2008 : ConstantsYears.EYr;
+            if (mCgMode == eModules.CgLT || mCgMode == eModules.CgST || mCgMode == eModules.Computation112)
+                iWrkYr =  mCgMode == eModules.CgLT ? ConstantsYears.PYr : 2008;
+			else iWrkYr =  mCgMode == eModules.CgLTN ? 2008 : ConstantsYears.EYr;
 
             double[] daIndexes = new double[2];
 			DateTime odFrmDt = new DateTime(1981, 4, 1);
@@ -505,8 +505,8 @@ namespace BrileNex.ITax0809.Reports
 					else sKey = "CG_NdxC" + (iT1 - 1).ToString();
                     daIndexes[iC] = this.mDicParamSlabs[sKey].DblValue;
 
-					// In Computation1 the sale-side index comes from LtCofI instead.
-					if ( (mCgMode == eModules.Computation1) && iC == 0 )
+					// In CgLTN (the next year) the sale-side index comes from LtCofI instead.
+					if ( (mCgMode == eModules.CgLTN) && iC == 0 )
 						daIndexes[iC] = LtCofI ;
 				}
 				dIndx1 = daIndexes[0];
@@ -605,9 +605,9 @@ namespace BrileNex.ITax0809.Reports
             mDicParamSlabs = pDicParamSlabs;
 
             // Other modes run no working, so dWrkdAmt stays 0.
-            if (pModule == eModules.ComputationLT || pModule == eModules.Computation1)
+            if (pModule == eModules.CgLT || pModule == eModules.CgLTN)
                 Cg_NdvlDednWrkg_LT(dSaleVal, pIndxGn, IndvlExp);
-            else if (pModule == eModules.ComputationST || pModule == eModules.Computation111)
+            else if (pModule == eModules.CgST || pModule == eModules.CgSTN)
                 Cg_NdvlDednWrkg_ST(dSaleVal, pBukGn, IndvlExp);
 		}
 

@@ -183,8 +183,8 @@ namespace BrileNex.ITax0809.Reports
             {
                 BrileNex.ITax0809.Data.SpecInfo lInfo = mDataMgr.SpecIncmRetrieve(pYearCN);
                 BrileNex.ITax0809.Data.MinorInfo lMinor = mDataMgr.MinorRetrieve();
-                RoSpecI lOptions = new RoSpecI(mClientInterface.ITax.CurrentClient, pDisplayReport, Apps0809.Data.eModules.SPEC_INCM, lInfo, lMinor, pYearCN);
-                FrmRepOptsMis<RoSpecI> lOptsFrm = new FrmRepOptsMis<RoSpecI>(Apps0809.Data.eModules.SPEC_INCM, lOptions, mClientInterface);
+                RoSpecI lOptions = new RoSpecI(mClientInterface.ITax.CurrentClient, pDisplayReport, Apps0809.Data.eModules.BpSI, lInfo, lMinor, pYearCN);
+                FrmRepOptsMis<RoSpecI> lOptsFrm = new FrmRepOptsMis<RoSpecI>(Apps0809.Data.eModules.BpSI, lOptions, mClientInterface);
                 if (!pDisplayReport || lOptsFrm.ShowDialog() == DialogResult.OK)
                 {
                     iTaxRLogic lRptLogic = new RepSpecI(lOptions);
@@ -199,7 +199,7 @@ namespace BrileNex.ITax0809.Reports
 
         /// <summary>
         /// Runs up to three reports in a fixed order (ST, LT, XI) from one CgInfo, behind a single
-        /// options dialog. pYearCN == 1 picks the *_PY modules and any other value the *_AY ones.
+        /// options dialog. pYearCN == 1 picks CgST, CgLT and CgXI and any other value CgSTN, CgLTN and CgXIN.
         /// With pDisplayReport false all three always run.
         /// </summary>
         public void Cg(bool pDisplayReport, int pYearCN)
@@ -223,7 +223,7 @@ namespace BrileNex.ITax0809.Reports
                 if (!pDisplayReport || ibasicOptsFrm.ShowDialog() == DialogResult.OK)
                 {
                     #region ST
-                    RoCGain lOptions = new RoCGain(mClientInterface.ITax.CurrentClient, pDisplayReport, pYearCN == 1 ? Apps0809.Data.eModules.CGAIN_ST_PY : Apps0809.Data.eModules.CGAIN_ST_AY, lInfo, lMnr, pYearCN);
+                    RoCGain lOptions = new RoCGain(mClientInterface.ITax.CurrentClient, pDisplayReport, pYearCN == 1 ? Apps0809.Data.eModules.CgST : Apps0809.Data.eModules.CgSTN, lInfo, lMnr, pYearCN);
                     // When displaying, ST runs if it has data or DmdGainST is non-empty; when not
                     // displaying it always runs. DmdGainST must not be null, or the
                     // NullReferenceException lands in the outer catch and LT and XI are skipped
@@ -245,7 +245,7 @@ namespace BrileNex.ITax0809.Reports
                     #region LT
                     // A fresh RoCGain per report, so the module and settings of the previous step
                     // are not carried into the next.
-                    lOptions = new RoCGain(mClientInterface.ITax.CurrentClient, pDisplayReport, pYearCN == 1 ? Apps0809.Data.eModules.CGAIN_LT_PY : Apps0809.Data.eModules.CGAIN_LT_AY, lInfo, lMnr, pYearCN);
+                    lOptions = new RoCGain(mClientInterface.ITax.CurrentClient, pDisplayReport, pYearCN == 1 ? Apps0809.Data.eModules.CgLT : Apps0809.Data.eModules.CgLTN, lInfo, lMnr, pYearCN);
                     if (!pDisplayReport || lOptions.HasData || lInfo.DmdGainLT.Length > 0)
                     {
                         // && binds tighter than ||, so this reads lDisplayed || (pDisplayReport &&
@@ -260,7 +260,7 @@ namespace BrileNex.ITax0809.Reports
                     }
                     #endregion // LT
                     #region XI
-                    lOptions = new RoCGain(mClientInterface.ITax.CurrentClient, pDisplayReport, pYearCN == 1 ? Apps0809.Data.eModules.CGAIN_XI_PY : Apps0809.Data.eModules.CGAIN_XI_AY, lInfo, lMnr, pYearCN);
+                    lOptions = new RoCGain(mClientInterface.ITax.CurrentClient, pDisplayReport, pYearCN == 1 ? Apps0809.Data.eModules.CgXI : Apps0809.Data.eModules.CgXIN, lInfo, lMnr, pYearCN);
                     // When displaying, XI runs if it has data or if neither ST nor LT was shown
                     // with data, so at least one report appears. Example: ST had data, LT had none
                     // and an empty DmdGainLT, XI has none; only ST is shown. If ST and LT both
@@ -763,11 +763,11 @@ namespace BrileNex.ITax0809.Reports
             {
                 // Return data is loaded before the dialog, so it is already on the options object
                 // while the form is open.
-                RoSrvcTxRet lOptions = new RoSrvcTxRet(mDataMgr.CurrentClient, true, Apps0809.Data.eModules.STAX_RET);
+                RoSrvcTxRet lOptions = new RoSrvcTxRet(mDataMgr.CurrentClient, true, Apps0809.Data.eModules.ServiceTaxReturn);
                 lOptions.STaxRetInfo = mDataMgr.STaxRetRetrieve(new BrileNex.ITax0809.Data.SrvcTaxRetInfo());
 
 
-                FrmRepOptsReturn<RoSrvcTxRet> lOptsFrm = new FrmRepOptsReturn<RoSrvcTxRet>(Apps0809.Data.eModules.STAX_RET, lOptions);
+                FrmRepOptsReturn<RoSrvcTxRet> lOptsFrm = new FrmRepOptsReturn<RoSrvcTxRet>(Apps0809.Data.eModules.ServiceTaxReturn, lOptions);
                 lOptsFrm.DisableText();
 
                 if (lOptsFrm.ShowDialog() == DialogResult.OK)
@@ -794,7 +794,7 @@ namespace BrileNex.ITax0809.Reports
 
                     // The first report covers entry 0, so the extras start at 1. Example: three
                     // entries give the main report plus two more with counters 1 and 2. Each extra
-                    // also saves final values for STAX_RET again through RunReport.
+                    // also saves final values for ServiceTaxReturn again through RunReport.
                     if (lCurPrmse != null && lCurPrmse.STxRetMn.Length > 1)
                     {
                         for (int _lCtr = 1; _lCtr < lCurPrmse.STxRetMn.Length; _lCtr++)
@@ -802,7 +802,7 @@ namespace BrileNex.ITax0809.Reports
                             // Each extra gets its own options object that shares the data already
                             // loaded on lOptions. UserParams is copied into a new list, and the
                             // output format is forced to TEXT_CONTROL whatever the user chose.
-                            RoSrvcTxRet _lRo = new RoSrvcTxRet(mDataMgr.CurrentClient, true, Apps0809.Data.eModules.STAX_RET);
+                            RoSrvcTxRet _lRo = new RoSrvcTxRet(mDataMgr.CurrentClient, true, Apps0809.Data.eModules.ServiceTaxReturn);
                             _lRo.SelectedPremise = lCurPrmse.Premise_Ctr;
                             _lRo.UserParams.AddRange(lOptions.UserParams);
                             _lRo.STaxRetInfo = lOptions.STaxRetInfo;
