@@ -36,7 +36,7 @@ namespace BrileNex.eTds0809.Reports
         private Mst_Cly_Off mClyAllData = null;
 
         public RoTds16aReg(iClientInterface pClientInterface, Mst_Cly_Off pClientInfo, bool pDisplayReport)
-            : base(pClientInfo, eModules.RpF26A, pDisplayReport)
+            : base(pClientInfo, eModules.R16a_Report, pDisplayReport)
         {
             mClientInterface = pClientInterface;
         }

@@ -38,7 +38,7 @@ namespace BrileNex.eTds0809.Reports
         Mst_Cly_Off mClyAllData = null;        
 
         public RoTdsCalRep(iClientInterface pClientInterface, Mst_Cly_Off pClientInfo, bool pDisplayReport)
-            : base(pClientInfo, eModules.Tds_CalRep, pDisplayReport)
+            : base(pClientInfo, eModules.TdsCalN_Report, pDisplayReport)
         {
             mClientInterface = pClientInterface;
         }
@@ -529,7 +529,7 @@ namespace BrileNex.eTds0809.Reports
         Mst_Cly_Off mClyAllData = null;        
 
         public RoTdsCalSmry(iClientInterface pClientInterface, Mst_Cly_Off pClientInfo, bool pDisplayReport)
-            : base(pClientInfo, eModules.Tds_CalSmry, pDisplayReport)
+            : base(pClientInfo, eModules.TdsCalS_Report, pDisplayReport)
         {
             mClientInterface = pClientInterface;
         }

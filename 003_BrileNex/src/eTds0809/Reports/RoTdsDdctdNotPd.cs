@@ -35,7 +35,7 @@ namespace BrileNex.eTds0809.Reports {
 		/// <summary>
 		/// pClientInfo goes only to the base class; ClyAllData stays null until it is assigned.
 		/// </summary>
-		public RoTdsDdctdNotPd(iClientInterface pClientInterface, Mst_Cly_Off pClientInfo, Boolean pDisplayReport):base(pClientInfo, eModules.TdsDedtd, pDisplayReport){
+		public RoTdsDdctdNotPd(iClientInterface pClientInterface, Mst_Cly_Off pClientInfo, Boolean pDisplayReport):base(pClientInfo, eModules.TdsDDP_Report, pDisplayReport){
 			mClientInterface = pClientInterface;
 		}
 		

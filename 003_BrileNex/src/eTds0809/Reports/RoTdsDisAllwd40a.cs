@@ -40,7 +40,7 @@ namespace BrileNex.eTds0809.Reports
 
         Mst_Cly_Off mClyAllData = null;
         public RoTdsDisAllwd40a(iClientInterface pClientInterface, Mst_Cly_Off pClientInfo, Boolean pDisplayReport)
-            : base(pClientInfo, eModules.Reports_Adjust_40a3, pDisplayReport)
+            : base(pClientInfo, eModules.DisAllw40a_Report, pDisplayReport)
         {
             mClientInterface = pClientInterface;
         }

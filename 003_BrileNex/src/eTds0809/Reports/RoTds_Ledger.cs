@@ -31,7 +31,7 @@ namespace BrileNex.eTds0809.Reports
 		/// <summary>
 		/// Parameterised constructor of TDS Ledger
 		/// </summary>
-		public RoTds_Ledger(iClientInterface pClientInterface, Mst_Cly_Off pClientInfo, bool pDisplayReport) : base(pClientInfo, eModules.Tds_Ledger, pDisplayReport)
+		public RoTds_Ledger(iClientInterface pClientInterface, Mst_Cly_Off pClientInfo, bool pDisplayReport) : base(pClientInfo, eModules.Ledger_Report, pDisplayReport)
 		{
 			mClientInterface = pClientInterface;
 		}

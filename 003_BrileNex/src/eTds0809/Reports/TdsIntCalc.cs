@@ -35,7 +35,7 @@ namespace BrileNex.eTds0809.Reports
 		Mst_Cly_Off mClyAllData = null;
 
 		public RoTdsIntCalRep(iClientInterface pClientInterface, Mst_Cly_Off pClientInfo, bool pDisplayReport)
-			: base(pClientInfo, eModules.Client_eTds, pDisplayReport)
+			: base(pClientInfo, eModules.IntCalu_Report, pDisplayReport)
 		{
 			mClientInterface = pClientInterface;
 		}

@@ -60,7 +60,7 @@ namespace BrileNex.eTds0809.Reports
                 {
                     // Only these text-file modules are saved to the server. Every other report
                     // goes straight to the optional preview.
-                    if (pOptions.ReportModule == eModules.TDS_Txt || pOptions.ReportModule == eModules.TDS_TxtRvsd || pOptions.ReportModule == eModules.TDS_Txt24Q || pOptions.ReportModule == eModules.TDS_TxtRvsd24Q || pOptions.ReportModule == eModules.TDS_Txt24Q_Sal)
+                    if (pOptions.ReportModule == eModules.TDS_Txt || pOptions.ReportModule == eModules.TDS_TxtRvsd || pOptions.ReportModule == eModules.Tds_Form2627 || pOptions.ReportModule == eModules.TDS_TxtRvsd24Q || pOptions.ReportModule == eModules.Tds_Form24)
                     {
                         string rptFileName = pOptions.GenerateLogicalFileName(mDataMngrIt.CurrentClient.Cust_Cd, mClientInterface.AccessMgmt.Info.LockedModules);
                         try
@@ -130,7 +130,7 @@ namespace BrileNex.eTds0809.Reports
             {
                 RoTds_Ledger pRptOpts = new RoTds_Ledger(this.mClientInterface, mDataMngrIt.CurrentClient, true);
 
-                FrmRepOptsTds<RoTds_Ledger> repOptsForm = new FrmRepOptsTds<RoTds_Ledger>(eModules.TDS_Ledger, pRptOpts, mClientInterface, 1);
+                FrmRepOptsTds<RoTds_Ledger> repOptsForm = new FrmRepOptsTds<RoTds_Ledger>(eModules.Ledger_Report, pRptOpts, mClientInterface, 1);
 
                 if (repOptsForm.ShowDialog() == DialogResult.OK)
                 {
@@ -168,7 +168,7 @@ namespace BrileNex.eTds0809.Reports
             {
                 RoTdsCalRep pRptOpts = new RoTdsCalRep(this.mClientInterface, mDataMngrIt.CurrentClient, true);
 
-                FrmRepOptsTds<RoTdsCalRep> repOptsForm = new FrmRepOptsTds<RoTdsCalRep>(eModules.TDS_Tds_Calculation, pRptOpts, mClientInterface, 1);
+                FrmRepOptsTds<RoTdsCalRep> repOptsForm = new FrmRepOptsTds<RoTdsCalRep>(eModules.TdsCalN_Report, pRptOpts, mClientInterface, 1);
 
                 if (repOptsForm.ShowDialog() == DialogResult.OK)
                 {
@@ -199,7 +199,7 @@ namespace BrileNex.eTds0809.Reports
             {
                 RoTdsIntCalRep pRptOpts = new RoTdsIntCalRep(this.mClientInterface, mDataMngrIt.CurrentClient, true);
 
-                FrmRepOptsTds<RoTdsIntCalRep> repOptsForm = new FrmRepOptsTds<RoTdsIntCalRep>(eModules.TDS_Int_Calculation, pRptOpts, mClientInterface, 1);
+                FrmRepOptsTds<RoTdsIntCalRep> repOptsForm = new FrmRepOptsTds<RoTdsIntCalRep>(eModules.IntCalu_Report, pRptOpts, mClientInterface, 1);
 
                 if (repOptsForm.ShowDialog() == DialogResult.OK)
                 {
@@ -230,7 +230,7 @@ namespace BrileNex.eTds0809.Reports
             {
                 RoTdsCalSmry pRptOpts = new RoTdsCalSmry(this.mClientInterface, mDataMngrIt.CurrentClient, true);
 
-                FrmRepOptsTds<RoTdsCalSmry> repOptsForm = new FrmRepOptsTds<RoTdsCalSmry>(eModules.TDS_Tds_Calculation_Summary, pRptOpts, mClientInterface, 1);
+                FrmRepOptsTds<RoTdsCalSmry> repOptsForm = new FrmRepOptsTds<RoTdsCalSmry>(eModules.TdsCalS_Report, pRptOpts, mClientInterface, 1);
 
                 if (repOptsForm.ShowDialog() == DialogResult.OK)
                 {
@@ -264,14 +264,14 @@ namespace BrileNex.eTds0809.Reports
 
             try
             {
-                // The module is chosen by form number. 8 selects the 24Q text module, 6 the salary
+                // The module is chosen by form number. 8 selects the 27EQ text module, 6 the salary
                 // 26Q module, and any other value keeps the plain TDS text module. The two checks
                 // test distinct values, so at most one overrides the default.
                 eModules mNoDsgtn = eModules.TDS_Txt;
 
                 if (pInfo.FormNo == 8)
                 {
-                  mNoDsgtn = eModules.TDS_Txt24Q;
+                  mNoDsgtn = eModules.Tds_Form2627;
                 }
 
                 if (pInfo.FormNo == 6)
@@ -415,7 +415,7 @@ namespace BrileNex.eTds0809.Reports
             {
                 RoTdsChllnReg pRptOpts = new RoTdsChllnReg(this.mClientInterface, mDataMngrIt.CurrentClient, true);
 
-                FrmRepOptsTds<RoTdsChllnReg> repOptsForm = new FrmRepOptsTds<RoTdsChllnReg>(eModules.TDS_Tds_Challan_Register, pRptOpts, mClientInterface, 1);
+                FrmRepOptsTds<RoTdsChllnReg> repOptsForm = new FrmRepOptsTds<RoTdsChllnReg>(eModules.Chln_Report, pRptOpts, mClientInterface, 1);
 
                 if (repOptsForm.ShowDialog() == DialogResult.OK)
                 {
@@ -448,7 +448,7 @@ namespace BrileNex.eTds0809.Reports
             {
                 RoTds_ChllnBpDetls pRptOpts = new RoTds_ChllnBpDetls(this.mClientInterface, mDataMngrIt.CurrentClient, true);
 
-                FrmRepOptsTds<RoTds_ChllnBpDetls> repOptsForm = new FrmRepOptsTds<RoTds_ChllnBpDetls>(eModules.TDS_Tds_Challan_Deductee_Register, pRptOpts, mClientInterface, 1);
+                FrmRepOptsTds<RoTds_ChllnBpDetls> repOptsForm = new FrmRepOptsTds<RoTds_ChllnBpDetls>(eModules.ChlnBp_Report, pRptOpts, mClientInterface, 1);
 
                 if (repOptsForm.ShowDialog() == DialogResult.OK)
                 {
@@ -481,7 +481,7 @@ namespace BrileNex.eTds0809.Reports
             {
                 RoTdsDdctdNotPd pRptOpts = new RoTdsDdctdNotPd(this.mClientInterface, mDataMngrIt.CurrentClient, true);
 
-                FrmRepOptsTds<RoTdsDdctdNotPd> repOptsForm = new FrmRepOptsTds<RoTdsDdctdNotPd>(eModules.TDS_Ddctd_But_Not_Pd, pRptOpts, mClientInterface, 1);
+                FrmRepOptsTds<RoTdsDdctdNotPd> repOptsForm = new FrmRepOptsTds<RoTdsDdctdNotPd>(eModules.TdsDDP_Report, pRptOpts, mClientInterface, 1);
 
                 if (repOptsForm.ShowDialog() == DialogResult.OK)
                 {
@@ -645,7 +645,7 @@ namespace BrileNex.eTds0809.Reports
             {
                 RoTds16aReg pRptOpts = new RoTds16aReg(this.mClientInterface, mDataMngrIt.CurrentClient, true);
 
-                FrmRepOptsTds<RoTds16aReg> repOptsForm = new FrmRepOptsTds<RoTds16aReg>(eModules.TDS_Tds_F16a_Register, pRptOpts, mClientInterface, 1);
+                FrmRepOptsTds<RoTds16aReg> repOptsForm = new FrmRepOptsTds<RoTds16aReg>(eModules.R16a_Report, pRptOpts, mClientInterface, 1);
 
                 if (repOptsForm.ShowDialog() == DialogResult.OK)
                 {
@@ -680,7 +680,7 @@ namespace BrileNex.eTds0809.Reports
             {
                 RoTdsDisAllwd40a pRptOpts = new RoTdsDisAllwd40a(this.mClientInterface, mDataMngrIt.CurrentClient, true);
 
-                FrmRepOptsTds<RoTdsDisAllwd40a> repOptsForm = new FrmRepOptsTds<RoTdsDisAllwd40a>(eModules.TDS_Tds_Disallwd_40a_Register, pRptOpts, mClientInterface, 1);
+                FrmRepOptsTds<RoTdsDisAllwd40a> repOptsForm = new FrmRepOptsTds<RoTdsDisAllwd40a>(eModules.DisAllw40a_Report, pRptOpts, mClientInterface, 1);
 
                 if (repOptsForm.ShowDialog() == DialogResult.OK)
                 {
@@ -713,7 +713,7 @@ namespace BrileNex.eTds0809.Reports
             {
                 RoTdsCalRep pRptOpts = new RoTdsCalRep(this.mClientInterface, mDataMngrIt.CurrentClient, true);
 
-                FrmRepOptsTds<RoTdsCalRep> repOptsForm = new FrmRepOptsTds<RoTdsCalRep>(eModules.TCS_Calculation, pRptOpts, mClientInterface, 1);
+                FrmRepOptsTds<RoTdsCalRep> repOptsForm = new FrmRepOptsTds<RoTdsCalRep>(eModules.TcsCalN_Report, pRptOpts, mClientInterface, 1);
 
                 if (repOptsForm.ShowDialog() == DialogResult.OK)
                 {
@@ -831,7 +831,7 @@ namespace BrileNex.eTds0809.Reports
             try
             {
                 // Always uses the salary 24Q module, whatever pInfo.FormNo holds.
-                eModules mNoDsgtn = eModules.TDS_Txt24Q_Sal;
+                eModules mNoDsgtn = eModules.Tds_Form24;
 
                 RoTds_Txt24Q pRptOpts = new RoTds_Txt24Q(this.mClientInterface, mNoDsgtn, mDataMngrIt.CurrentClient, false);
 
