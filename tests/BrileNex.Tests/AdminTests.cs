@@ -371,10 +371,10 @@ namespace BrileNex.Tests
 			Mst_Cly_Off lCly = UseClient("ULK01");
 			FrmUtlLibrary lFrm = Menu<FrmUtlLibrary>("mniUtlLibrary");
 			LoginInfo lMine = mCl.Access.SessionRetrieve(new SessionInfo()).LoginInfos.Single(i => i.SessionKey == mCl.Key);
-			Assert.Equal(new[] { eModules.UTL_LIBRARY }, lMine.LockedModules);
+			Assert.Equal(new[] { eModules.LIB }, lMine.LockedModules);
 			Assert.Equal(lCly.Cust_Id, lMine.CustId);
 			mCl.Dialogs.Clear();
-			Assert.False(mCl.On(() => mCl.Mdi.AccessMgmt.LockModule(new[] { eModules.UTL_LIBRARY })));
+			Assert.False(mCl.On(() => mCl.Mdi.AccessMgmt.LockModule(new[] { eModules.LIB })));
 			Assert.Contains(mCl.Dialogs, d => d.StartsWith("MODULE IN USE !!"));
 			// The menu releases its lock before taking the next one.
 			Close(lFrm);

@@ -14,7 +14,7 @@ internal partial class FrmEntprsClient : Form
     {
         // Each handler checks rights before it constructs its screen, so a denied command never
         // builds the form. LoadAForm only receives screens whose check passed.
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_NOTES))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.MAnx))
         {
             Form ofrm;
             ofrm = new FrmMstAnxNotes(mServices);
@@ -26,7 +26,7 @@ internal partial class FrmEntprsClient : Form
     {
         // Admin parameters are gated by MENU_ADMIN, not by the income tax right used for the
         // schedules.
-        if(OpenForm(eAccessMngmnt.UserPara,true,eModules.ADMIN_PARA))
+        if(OpenForm(eAccessMngmnt.UserPara,true,eModules.UP))
         {
             Form ofrm;
             ofrm = new FrmMstUserPara(mServices);
@@ -36,7 +36,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxSalary(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_SALARY))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.SAL))
         {
             Form ofrm;
             ofrm = new FrmAnxSalary(mServices);
@@ -46,11 +46,11 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxSop(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_SOP))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.HpS))
         {
             Form ofrm;
             // One screen class serves both ANX_SOP and ANX_OHP. The module passed in selects
-            // which, and it is the same value checked just above.
+            // which; the lock above is taken under HpS, the module's own name.
             ofrm= new FrmAnxHp(mServices,eModules.ANX_SOP);
             mServices.LoadAForm(ofrm);
         }
@@ -58,11 +58,11 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxOhp(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_OHP))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.HpO))
         {
             Form ofrm;
-            // This is the same class as the ANX_SOP entry, given ANX_OHP, which matches this
-            // handler's access check.
+            // This is the same class as the ANX_SOP entry, given ANX_OHP; the lock above is
+            // taken under HpO.
             ofrm= new FrmAnxHp(mServices,eModules.ANX_OHP);
             mServices.LoadAForm(ofrm);
         }
@@ -70,7 +70,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxBp(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_BP))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.BP))
         {
             Form ofrm;
             ofrm = new FrmAnxBp(mServices);
@@ -80,7 +80,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxBpSpecIncm(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_BP_SPECINCM))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.BpSI))
         {
             Form ofrm;
             // FrmAnxBpSpecI is built with 1. This handler is its only caller in this class.
@@ -91,7 +91,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxBpPtnrBenf(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_BP_PTNR_BENF))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.BpPBD))
         {
             Form ofrm;
             ofrm = new FrmAnxBpPtnrBenf(mServices);
@@ -101,7 +101,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxBpSpf(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_BP_SPF))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.BpSPF))
         {
             Form ofrm;
             ofrm = new FrmAnxBpSpf(mServices);
@@ -111,7 +111,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxBpPi(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_BP_PRSM_INCM))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.BpPI))
         {
             Form ofrm;
             ofrm = new FrmAnxBpPi(mServices);
@@ -121,7 +121,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxCgCurr(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_CG_CURR))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.CgCur))
         {
             Form ofrm;
             // FrmAnxCg takes 1 here and 2 from the next-year menu. Each of those values is checked
@@ -133,7 +133,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxCgDmdIncm(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_CG_DMD_INCM))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.CgDI))
         {
             Form ofrm;
             ofrm = new FrmAnxCgDeemdI(mServices);
@@ -143,11 +143,11 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxCgNextYr(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_CG_NXT_YR))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.CgNxt))
         {
             Form ofrm;
             // This is the next-year counterpart of the current capital gains entry, which passes 1
-            // under ANX_CG_CURR.
+            // under CgCur.
             ofrm = new FrmAnxCg(mServices,2);
             mServices.LoadAForm(ofrm);
         }
@@ -155,7 +155,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxIfos(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_IFOS))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.IFOS))
         {
             Form ofrm;
             ofrm = new FrmAnxIfos(mServices);
@@ -165,7 +165,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxDuc6A(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_DUC_6A))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.D6A))
         {
             Form ofrm;
             ofrm = new FrmAnxDuc6A(mServices);
@@ -175,7 +175,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxUnAbsLoss(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_UNABS_LOSS))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.UAL))
         {
             Form ofrm;
             ofrm = new FrmAnxUnAbsLoss(mServices);
@@ -185,7 +185,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxTaxPd_AST(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_AST))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.TAX))
         {
             Form ofrm;
             ofrm = new FrmAnxTaxPd_AST(mServices);
@@ -195,7 +195,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxMinorIncm(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_MINORIN))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.MNR))
         {
             Form ofrm;
             ofrm = new FrmAnxMinor(mServices);
@@ -205,7 +205,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxXmptIncm(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_XMPT_INCM))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ICX))
         {
             Form ofrm;
             ofrm = new FrmAnxXmptIncm(mServices);
@@ -215,7 +215,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxXmpt_11(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_XMPT_11))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.XCT))
         {
             Form ofrm;
             ofrm = new FrmAnxXmpt_11(mServices);
@@ -225,7 +225,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxAopAgri(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_AOP_AGRI))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.AgrI))
         {
             Form ofrm;
             ofrm = new FrmAnxAopAgri(mServices);
@@ -235,7 +235,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxChllnNtry(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_CHLLN_NTRY))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.CHL))
         {
             Form ofrm;
             // FrmAnxChllnNtry is shared. It takes 2 here and 3 for fringe benefit tax challans,
@@ -247,7 +247,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxDocXmptList(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_DOC_XMPT_LIST))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.LDocA))
         {
             Form ofrm;
             ofrm = new FrmAnxDocsXmptList(mServices);
@@ -257,7 +257,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniAnxAdvTxCal(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_ADV_TX_CAL))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ATC))
         {
             Form ofrm;
             ofrm = new FrmAnxAdvTxCal(mServices);
@@ -298,9 +298,9 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniFbtEntries(object sender, System.EventArgs e) 
     {
-        // Both fringe benefit tax entry menus check ANX_FBT, so a right to one grants the other.
+        // Both fringe benefit tax entry menus check FBT, so a right to one grants the other.
         // Only the 1 or 2 passed to FrmAnxFringeBTax tells them apart.
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_FBT))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.FBT))
         {
             Form ofrm;
             ofrm = new FrmAnxFringeBTax(mServices,1);
@@ -327,7 +327,7 @@ internal partial class FrmEntprsClient : Form
         {
             Form ofrm;
             // This is the same challan screen as the income tax entry, which passes 2 under
-            // ANX_CHLLN_NTRY.
+            // CHL.
             ofrm = new FrmAnxChllnNtry(mServices,3);
             mServices.LoadAForm(ofrm);
         }
@@ -335,8 +335,8 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniFbtNxtYrEntries(object sender, System.EventArgs e) 
     {
-        // This shares the ANX_FBT check with the current entries and differs only in passing 2.
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.ANX_FBT))
+        // This shares the FBT check with the current entries and differs only in passing 2.
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.FBT))
         {
             Form ofrm;
             ofrm = new FrmAnxFringeBTax(mServices,2);
@@ -356,7 +356,7 @@ internal partial class FrmEntprsClient : Form
     private void ClickMniRepSofI(object sender, System.EventArgs e) 
     {
         // The statement of income also runs without closing open screens first.
-        if(OpenForm(eAccessMngmnt.AnnexReports,true,eModules.REP_SOFI))
+        if(OpenForm(eAccessMngmnt.AnnexReports,true,eModules.SofI))
         {	
             mServices.RepManager.StmntOfIncome();
         }
@@ -364,7 +364,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniRepOtherForms(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.AnnexReports,true,eModules.REP_OTHER_FORM))
+        if(OpenForm(eAccessMngmnt.AnnexReports,true,eModules.ReOF))
         {
             Form ofrm = new FrmRepOtherForm(mServices);
             mServices.LoadAForm(ofrm);
@@ -474,7 +474,7 @@ internal partial class FrmEntprsClient : Form
     {
         // Utility commands are gated by MENU_INCM_TAX, the same right as the schedules, not by a
         // separate menu right.
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.UTL_APPNTMT))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.Appt))
         {
             Form ofrm;
             ofrm = new FrmUtlAppntmt(mServices);
@@ -484,7 +484,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniUtlLibrry(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.UTL_LIBRARY))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.LIB))
         {
             Form ofrm;
             ofrm = new FrmUtlLibrary(mServices);
@@ -494,7 +494,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniUtlInOut(object sender, System.EventArgs e) 
     {
-        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.UTL_EXPORT_IMPORT))
+        if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.IO))
         {
             Form ofrm;
             ofrm = new FrmUtlInOut(mServices);
@@ -504,7 +504,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniUtlOpMntnc(object sender, System.EventArgs e) 
     {
-		if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.UTL_OP_MNTNC))
+		if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.OP))
 		{
 			Form ofrm;
 			ofrm = new FrmUtlOpMntnc(mServices);
@@ -525,7 +525,7 @@ internal partial class FrmEntprsClient : Form
 
     private void ClickMniUtlMailLbl(object sender, System.EventArgs e) 
     {
-		if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.UTL_MAIL_LBL))
+		if(OpenForm(eAccessMngmnt.BasicAnx,true,eModules.MLG))
         {
 		Form ofrm;
 			ofrm = new FrmMlLblEml(mServices);

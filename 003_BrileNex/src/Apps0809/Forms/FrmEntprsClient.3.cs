@@ -143,7 +143,7 @@ namespace BrileNex.Apps0809.Forms
         {
             // Billing screens share the CLNT_GR_LCKNG lock. Only the module value differs between
             // them.
-            if (OpenForm(eAccessMngmnt.Billing, true, eModules.BillIssue))
+            if (OpenForm(eAccessMngmnt.Billing, true, eModules.BlByl))
             {
                 Form _frmBillg = new FrmBillg(mServices);
                 this.mServices.LoadAForm(_frmBillg);
@@ -152,7 +152,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniReceipt(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Billing, true, eModules.Receipt))
+            if (OpenForm(eAccessMngmnt.Billing, true, eModules.BlRct))
             {
                 Form _frmRcpt = new FrmReceipt(mServices);
                 this.mServices.LoadAForm(_frmRcpt);
@@ -161,7 +161,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniBillRcptAdj(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Billing, true, eModules.BillAdjust))
+            if (OpenForm(eAccessMngmnt.Billing, true, eModules.BlAdj))
             {
                 Form _frmBillRcptAdj = new FrmBillRcptAdj(mServices);
                 this.mServices.LoadAForm(_frmBillRcptAdj);
@@ -170,7 +170,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniMstBylItems(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Billing, true, eModules.MstParticulars))
+            if (OpenForm(eAccessMngmnt.Billing, true, eModules.BlBPM))
             {
                 Form _frmMstParticulars = new FrmMstBylPartic(mServices);
                 this.mServices.LoadAForm(_frmMstParticulars);
@@ -179,7 +179,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniMstBylCtgry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Billing, true, eModules.MstCategory))
+            if (OpenForm(eAccessMngmnt.Billing, true, eModules.BlCM))
             {
                 Form _frmCatgry = new FrmMstBylCatgory(mServices);
                 this.mServices.LoadAForm(_frmCatgry);
@@ -188,7 +188,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniMstBylCo(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.Billing, true, eModules.MstBillCo))
+            if (OpenForm(eAccessMngmnt.Billing, true, eModules.BlCoM))
             {
                 Form _frmBylCo = new FrmMstBylCo(mServices);
                 this.mServices.LoadAForm(_frmBylCo);
@@ -202,7 +202,7 @@ namespace BrileNex.Apps0809.Forms
         {
             // Billing reports are gated by ACC_STMNTS rather than the billing lock, so report
             // access is granted separately from data entry.
-            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.RepBillRegister))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.BlBR))
             {
                 mServices.BylgRepManager.BillRegister();
             }
@@ -210,7 +210,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniBylRepPndgBylReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.RepPndgBillReg))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.BlPR))
             {
                 mServices.BylgRepManager.PndgBillReg();
             }
@@ -218,7 +218,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniBylRepRmndrLttr(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.RepRmndrLttr))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.BlFRL))
             {
                 mServices.BylgRepManager.PymntReminder();
             }
@@ -226,7 +226,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniBylRepClyNotByld(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.RepClyNotBilled))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.BlNBL))
             {
                 mServices.BylgRepManager.ClyNotBilled();
             }
@@ -242,7 +242,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniBylRepSrvcTaxChrgd(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.RepSrvcTaxChargdReg))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.BlSTB))
             {
                 mServices.BylgRepManager.SrvcTaxChargedReg();
             }
@@ -250,7 +250,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniBylRepRcptReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.RepRcptReg))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.BlRR))
             {
                 mServices.BylgRepManager.RcptRegister();
             }
@@ -258,7 +258,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniBylRepSrvcTaxCollctd(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.RepSrvcTaxCollctdReg))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.BlSTR))
             {
                 mServices.BylgRepManager.SrvcTaxCollctdReg();
             }
@@ -266,7 +266,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniBylRepAdjReg(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.BillAdjust))
+            if (OpenForm(eAccessMngmnt.BylRcptRepo, true, eModules.BlAdj))
             {
                 mServices.BylgRepManager.AdjRegister();
             }
@@ -282,7 +282,7 @@ namespace BrileNex.Apps0809.Forms
         {
             // Accounting entry and master screens all use FA_LCKING. The reports further down use
             // RPT_LCKING instead.
-            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaCly_Group))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaCG))
             {
                 Form _frmAdmMstGroup = new FrmFaClyGrp(mServices);
                 this.mServices.LoadAForm(_frmAdmMstGroup);
@@ -291,7 +291,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaClyAccs(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaCly_Account))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaCA))
             {
                 Form _frmAdmMstAcc = new FrmFaClyAcc(mServices);
                 this.mServices.LoadAForm(_frmAdmMstAcc);
@@ -300,7 +300,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaClyTrans(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaCly_Trans))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaVR))
             {
                 Form _frmClyTrans = new FrmFaClyTrans(mServices);
                 this.mServices.LoadAForm(_frmClyTrans);
@@ -318,7 +318,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaClyMisc(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaCly_Misc))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaCM))
             {
                 Form _frmClyMisc = new FrmFaClyMisc(mServices);
                 this.mServices.LoadAForm(_frmClyMisc);
@@ -327,14 +327,14 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaBankReco(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FA_BnkReco))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaBR))
             {
             }
         }
 
         private void ClickMniFaMstGroup(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaMstGroup))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaMG))
             {
                 Form _frmMstGroup = new FrmFaMstGrp(mServices);
                 this.mServices.LoadAForm(_frmMstGroup);
@@ -343,7 +343,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaMstAccs(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaMstAccs))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaMA))
             {
                 Form _frmMstAcc = new FrmFaMstAccs(mServices);
                 this.mServices.LoadAForm(_frmMstAcc);
@@ -352,7 +352,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaMstNrrtns(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaMstNrrtns))
+            if (OpenForm(eAccessMngmnt.FaDataNtry, true, eModules.FaMN))
             {
                 Form _frmMstNrrtns = new FrmFaMstNrrtn(mServices);
                 this.mServices.LoadAForm(_frmMstNrrtns);
@@ -366,7 +366,7 @@ namespace BrileNex.Apps0809.Forms
         {
             // Accounting reports run directly through the report manager. No form is loaded
             // through LoadAForm.
-            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.RepFaTrialBal))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.FaTB))
             {
                 mServices.FaRepManager.TrialBal();
             }
@@ -374,7 +374,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaRepProfitLoss(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.RepFaProfitLoss))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.FaPL))
             {
                 mServices.FaRepManager.ProfitLoss();
             }
@@ -382,7 +382,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaRepBalSheet(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.RepFaBalSheet))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.FaBS))
             {
                 mServices.FaRepManager.BalSheet();
             }
@@ -390,7 +390,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaRepGenLedger(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.RepFaGenLedger))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.FaGL))
             {
                 mServices.FaRepManager.GenLedger();
             }
@@ -398,7 +398,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaRepCostCntrSmmry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.RepFaACCSmmry))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.FaAS))
             {
                 mServices.FaRepManager.CostCntrSmmry();
             }
@@ -406,7 +406,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaRepAccSummry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.RepFaCCSmmry))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.FaCCS))
             {
                 mServices.FaRepManager.AccSummry();
             }
@@ -414,7 +414,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaRepStFrmgAcc(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.RepFaStFrmgAcc))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.FaSFA))
             {
                 mServices.FaRepManager.StFrmgAcc();
             }
@@ -429,7 +429,7 @@ namespace BrileNex.Apps0809.Forms
         private void ClickMniSrvcTxChallan(object sender, EventArgs e)
         {
             // The service-tax screens share SRVCTAX_LCKING.
-            if (OpenForm(eAccessMngmnt.SrvcTax, true, eModules.ServiceTax_Challan))
+            if (OpenForm(eAccessMngmnt.SrvcTax, true, eModules.STxC))
             {
                 Form _frmSrvcTxChlln = new FrmSrvcTxChlln(mServices);
                 this.mServices.LoadAForm(_frmSrvcTxChlln);
@@ -438,7 +438,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniSrvcTxMst(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.SrvcTax, true, eModules.ServiceTax_Mst))
+            if (OpenForm(eAccessMngmnt.SrvcTax, true, eModules.STxM))
             {
                 Form _frmSrvcTxMst = new FrmSrvcTxMst(mServices);
                 this.mServices.LoadAForm(_frmSrvcTxMst);
@@ -447,7 +447,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniSrvcTxReturn(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.SrvcTax, true, eModules.ServiceTax_Return))
+            if (OpenForm(eAccessMngmnt.SrvcTax, true, eModules.STxR))
             {
                 Form _frmSrvcTxRet = new FrmSrvcTxRet(mServices);
                 this.mServices.LoadAForm(_frmSrvcTxRet);

@@ -468,19 +468,19 @@ namespace BrileNex.Apps0809.Forms {
 		private void ClickMniMstGroups(object sender, System.EventArgs e) {
 			// OpenForm decides by access right and module whether the form may open. The masters
 			// below follow the same pattern.
-			if (this.OpenForm(eAccessMngmnt.Group, true, eModules.Master_Groups)) {
+			if (this.OpenForm(eAccessMngmnt.Group, true, eModules.MGrp)) {
 				Form frmToOpen = new FrmMstGroup(this.mServices);
 				mServices.LoadAForm(frmToOpen);
 			}
 		}
 		private void ClickMniMstClients(object sender, System.EventArgs e) {
-			if (this.OpenForm(eAccessMngmnt.Client, true, eModules.Master_Clients)) {
+			if (this.OpenForm(eAccessMngmnt.Client, true, eModules.MCly)) {
 				Form frmToOpen = new FrmMstCly(this.mServices);
 				mServices.LoadAForm(frmToOpen);
 			}
 		}
 		private void ClickMniMstClyGenInfo(object sender, System.EventArgs e) {
-			if (this.OpenForm(eAccessMngmnt.GenInfo, true, eModules.Master_ClyGenNfo)) {
+			if (this.OpenForm(eAccessMngmnt.GenInfo, true, eModules.MGi)) {
 				Form frmToOpen = new FrmMstClyGenInfo(mServices);
 				mServices.LoadAForm(frmToOpen);
 			}
@@ -493,7 +493,7 @@ namespace BrileNex.Apps0809.Forms {
 		/// AskAndSavePartic, so all three go through the same access check.
 		/// </summary>
 		private void OpenMstParticForm() {
-			if (this.OpenForm(eAccessMngmnt.Partic, true, eModules.Master_Partics)) {
+			if (this.OpenForm(eAccessMngmnt.Partic, true, eModules.MP)) {
 				Form frmToOpen = new FrmMstPartic(mServices);
 				mServices.LoadAForm(frmToOpen);
 			}
