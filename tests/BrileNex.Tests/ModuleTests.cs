@@ -268,6 +268,10 @@ namespace BrileNex.Tests
 			string[] lModules = mCl.On(() => ((DataGridView)lFrm.Controls.Find("dgvSessionHistory", true)[0]).Rows.Cast<DataGridViewRow>()
 				.Select(r => Convert.ToString(r.Cells["dgvcSsnModuleStr"].FormattedValue)).ToArray());
 			Assert.Contains("Mst Group", lModules);
+			// The live sessions: the module this session still holds.
+			string[] lLive = mCl.On(() => ((DataGridView)lFrm.Controls.Find("dgvActiveSessions", true)[0]).Rows.Cast<DataGridViewRow>()
+				.Select(r => Convert.ToString(r.Cells["dgvcModuleStr"].FormattedValue)).ToArray());
+			Assert.Contains("Mst Group", lLive);
 		}
 	}
 }

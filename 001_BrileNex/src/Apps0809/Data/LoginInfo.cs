@@ -78,6 +78,33 @@ namespace BrileNex.Apps0809.Data
             }
         } // end public string LockedModulesString
 
+        /// <summary>
+        /// The session start time as the session monitor shows it
+        /// </summary>
+        public string TymeStr
+        {
+            get { return mLoginTime.ToString("dd/MM/yyyy HH:mm"); }
+        } // end public string TymeStr
+
+        /// <summary>
+        /// The descriptions of the locked modules, as Session.ModuleStr gives them
+        /// </summary>
+        public string ModuleStr
+        {
+            get
+            {
+                StringBuilder lStrB = new StringBuilder();
+                foreach (eModules lModule in mLockedModules)
+                {
+                    if ((int)lModule < ModuleDesc.ModuDesc.Length && ModuleDesc.ModuDesc[(int)lModule] != null)
+                    {
+                        lStrB.Append((lStrB.Length > 0 ? "," : "") + ModuleDesc.ModuDesc[(int)lModule]);
+                    }
+                } // end foreach lModule
+                return lStrB.ToString();
+            }
+        } // end public string ModuleStr
+
         public LicensedClient License
         {
             get { return mLicense; }
