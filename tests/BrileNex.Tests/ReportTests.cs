@@ -188,11 +188,16 @@ namespace BrileNex.Tests
 			}
 		}
 
-		/// <summary>Jobs C3.11-C3.17 (Reports -> Client's Informations, pre-defined reports): each lists the database's clients;
-		/// the File Index in Excel (Csv) writes the same rows to its file.</summary>
+		/// <summary>Jobs C3.11-C3.17 (Reports -> Client's Informations, pre-defined reports): each lists the database's clients
+		/// (the challan register those of all groups); the File Index in Excel (Csv) writes the same rows to its file.</summary>
 		[Fact]
 		public void ClientInformationReports_ListTheClientsOfTheDatabase()
 		{
+			// a second client, in a group of its own, with its own advance-tax challan
+			Mst_Cly_Off lOther = IndividualWithAnnexures("RCJ");
+			mCl.On(() => mCl.Mdi.ITax.GroupSave(new ReqGroup { Groups = new[] { new Mst_Cly_Group { Grp_Code = "RGJ", Grp_Name = "RCJ GROUP" } } }));
+			lOther.Grp_Id = mCl.All<Mst_Cly_Group>().Single(g => g.Grp_Code == "RGJ").Grp_Id;
+			mCl.ITax.ClientUpdate(new ReqSsnObj<Mst_Cly_Off>(mCl.Key, lOther));
 			IndividualWithAnnexures("RCI");
 			mCl.Click(mCl.Shell, "mniRepClyInfos");
 			var lFrm = mCl.Open<BrileNex.ITax0809.Reports.FrmRepClyInfo>();
@@ -209,6 +214,8 @@ namespace BrileNex.Tests
 					}));
 					Assert.True(lShown.Contains("R e p o r t     V i e w") && !lShown.Contains("Exception"), lRb + ": " + lShown);
 					if (lRb == "rbFileIndx" || lRb == "rbTelDir") Assert.Contains("CLIENT RCI", lShown);
+					if (lRb == "rbChllnReg")
+						foreach (string lCd in new[] { "RCI", "RCJ" }) Assert.Contains(lShown.Split('\n'), l => l.Contains(lCd) && l.Contains("50,000"));
 				}
 				string lCsv = RunWith("Excel_Csv", () => mCl.On(() =>
 				{

@@ -149,10 +149,10 @@ namespace BrileNex.ITax0809.Reports
                         // ones never use up a serial number.
                         if (Chllns.Current.Rs_Tax > 0)
                         {
-                            // A ChallanGrp of 0 means all groups. Otherwise the client must have a
-                            // known group with that id, so clients without a group drop out.
-                            if ((mRepOptions.ChallanGrp == 0) ||
-                                ((mRepOptions.ChallanGrp != 0) && (tGroup != null) && (mRepOptions.ChallanGrp == tGroup.Grp_Id)))
+                            // A ChallanGrp of -1 ("All Groups" in the options) means all groups. Otherwise
+                            // the client must have a known group with that id, so clients without a group drop out.
+                            if ((mRepOptions.ChallanGrp == -1) ||
+                                ((mRepOptions.ChallanGrp != -1) && (tGroup != null) && (mRepOptions.ChallanGrp == tGroup.Grp_Id)))
                             {
                                 // The literal date mask stored for a blank date prints as an empty
                                 // cell.
