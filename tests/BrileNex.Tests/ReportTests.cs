@@ -118,8 +118,9 @@ namespace BrileNex.Tests
 			Assert.Equal(1148, lFnl.First(v => v.Kiy == "SI_234A").Amt);
 		}
 
+		/// <summary>Job C3.2: the printed return, and its XML on the server, where the salary's TDS is shown under salary only.</summary>
 		[Fact]
-		public void ReturnForm1_PrintsThePanAndTheSofIFiguresAndItsXmlIsAWellFormedReturnOnTheServer()
+		public void ReturnForm1_PrintsThePanAndTheSofIFiguresAndItsXmlHasTheSalaryTdsUnderSalaryOnly()
 		{
 			Mst_Cly_Off lCly = IndividualWithAnnexures("RF1");
 			RunWith(null, () => mCl.Click(mCl.Shell, "mniRepSofI"));
@@ -133,6 +134,21 @@ namespace BrileNex.Tests
 				Assert.Contains(lFig, lPrinted);
 			Assert.DoesNotContain("<<", lPrinted);
 
+			// TDS on salary: the employer's certificate (Tds on Salary) and the row "Reload Tds" adds to the taxes paid
+			mCl.On(() =>
+			{
+				TdsSalInfo lTdsS = new TdsSalInfo();
+				lTdsS.TxTdsS = new[] { new Anx_Tax_Pd_Ast { Tds_Acc_No = "BLRE12345F", Dedctr_Name = "EMPLOYER", Rs_Int = 597600, Amt_Pd_Rcvd = 30000 } };
+				lTdsS.SetCustId_Ctr(lCly.Cust_Id);
+				mCl.Mdi.ITax.TdsSal_Save(lTdsS);
+				AstPdInfo lPd = mCl.Mdi.ITax.AstPdRetrieve();
+				lPd.TxTds = new[] { new Anx_Tax_Pd_Ast { P_Fix_Cd = "081_Salary", Drawn_On = "Salary", Rs_Tax = 30000 } };
+				lPd.CustId = lCly.Cust_Id;
+				lPd.SetCustId_Ctr(lCly.Cust_Id);
+				mCl.Mdi.ITax.AstPdSave(lPd);
+				mCl.Mdi.RepManager.Tds(false);
+			});
+			RunWith(null, () => mCl.Click(mCl.Shell, "mniRepSofI"));
 			string lXml = Path.Combine(ConstantsPath.PathXml, "RF1-Form1.xml");
 			if (File.Exists(lXml)) File.Delete(lXml);
 			string lShown = RunWith("Xml", () => mCl.Click(mCl.Shell, "mniForm1Xml"));
@@ -143,6 +159,8 @@ namespace BrileNex.Tests
 			lNs.AddNamespace("f", "http://incometaxindiaefiling.gov.in/master");
 			Assert.Equal("ABCPD1234E", lDoc.SelectSingleNode("//f:PAN", lNs).InnerText);
 			Assert.Equal("617600", lDoc.SelectSingleNode("//f:GrossTotIncome", lNs).InnerText);
+			Assert.Equal("BLRE12345F", lDoc.SelectSingleNode("//f:TDSonSalary//f:TAN", lNs).InnerText);
+			Assert.Null(lDoc.SelectSingleNode("//f:TDSonOthThanSal", lNs));
 		}
 
 		/// <summary>Job C3.3's XML: ITR-2's return is written, checked and uploaded to the server as the File #'s Form2.xml.</summary>

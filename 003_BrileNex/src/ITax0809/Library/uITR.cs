@@ -390,7 +390,8 @@ namespace BrileNex.ITax0809.Library
 
 		public static void CreateReplForTds_Xml(Dictionary<string, string> pDic, AstPdInfo pAst, IfosInfo pIfos, eModules pModule, Dictionary<string, string> pDicErr)
 		{
-			Anx_Tax_Pd_Ast[] lRows = pAst == null ? new Anx_Tax_Pd_Ast[0] : pAst.TxTds;
+			// The salary TDS row ("081_Salary") belongs to the salary schedule (TdsS), not here.
+			Anx_Tax_Pd_Ast[] lRows = pAst == null ? new Anx_Tax_Pd_Ast[0] : Array.FindAll(pAst.TxTds, a => a.P_Fix_Cd != "081_Salary");
 			pDic["Tds_Int_Sz"] = PutDeductorRows(pDic, "Tds", lRows, "TDS (Other than Salary)", pDicErr).ToString();
 		}
 
