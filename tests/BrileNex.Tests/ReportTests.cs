@@ -292,11 +292,13 @@ namespace BrileNex.Tests
 		}
 
 		/// <summary>Jobs C5.4, C5.5 and C3.10: for a client with FBT entries (and its return filed) the FBT return opens as a document,
-		/// the FBT return-filed register lists the client with its receipt, and an "Other Form" opens as a document.</summary>
+		/// the FBT return-filed register lists the client with its receipt, and an "Other Form" (3CA) prints the client's name and PAN.</summary>
 		[Fact]
 		public void FbtReturnAndRegister_ForAClientWithFbtEntries_AndOtherForms()
 		{
 			Mst_Cly_Off lCly = UseClient("RFB", "F");
+			lCly.Pan_No = "AAAFR1234C";
+			mCl.ITax.ClientUpdate(new ReqSsnObj<Mst_Cly_Off>(mCl.Key, lCly));
 			mCl.On(() =>
 			{
 				FbtInfo lFbt = mCl.Mdi.ITax.FbtRetrieve(1);
@@ -323,6 +325,8 @@ namespace BrileNex.Tests
 					((Button)lFrm.Controls.Find("btnReport", true)[0]).PerformClick();
 				}));
 				Assert.True(lShown.Contains("R e p o r t     V i e w") && !lShown.Contains("Exception"), lShown);
+				Assert.Contains("CLIENT RFB", lShown);
+				Assert.Contains("AAAFR1234C", lShown);
 			}
 			finally { mCl.On(() => mCl.Mdi.CloseForms()); }
 		}
