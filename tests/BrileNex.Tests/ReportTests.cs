@@ -118,8 +118,9 @@ namespace BrileNex.Tests
 			Assert.Equal(1148, lFnl.First(v => v.Kiy == "SI_234A").Amt);
 		}
 
+		/// <summary>Job C3.2: the printed return, and its XML on the server, where the salary's TDS is shown under salary only.</summary>
 		[Fact]
-		public void ReturnForm1_PrintsThePanAndTheSofIFiguresAndItsXmlIsAWellFormedReturnOnTheServer()
+		public void ReturnForm1_PrintsThePanAndTheSofIFiguresAndItsXmlHasTheSalaryTdsUnderSalaryOnly()
 		{
 			Mst_Cly_Off lCly = IndividualWithAnnexures("RF1");
 			RunWith(null, () => mCl.Click(mCl.Shell, "mniRepSofI"));
@@ -133,6 +134,21 @@ namespace BrileNex.Tests
 				Assert.Contains(lFig, lPrinted);
 			Assert.DoesNotContain("<<", lPrinted);
 
+			// TDS on salary: the employer's certificate (Tds on Salary) and the row "Reload Tds" adds to the taxes paid
+			mCl.On(() =>
+			{
+				TdsSalInfo lTdsS = new TdsSalInfo();
+				lTdsS.TxTdsS = new[] { new Anx_Tax_Pd_Ast { Tds_Acc_No = "BLRE12345F", Dedctr_Name = "EMPLOYER", Rs_Int = 597600, Amt_Pd_Rcvd = 30000 } };
+				lTdsS.SetCustId_Ctr(lCly.Cust_Id);
+				mCl.Mdi.ITax.TdsSal_Save(lTdsS);
+				AstPdInfo lPd = mCl.Mdi.ITax.AstPdRetrieve();
+				lPd.TxTds = new[] { new Anx_Tax_Pd_Ast { P_Fix_Cd = "081_Salary", Drawn_On = "Salary", Rs_Tax = 30000 } };
+				lPd.CustId = lCly.Cust_Id;
+				lPd.SetCustId_Ctr(lCly.Cust_Id);
+				mCl.Mdi.ITax.AstPdSave(lPd);
+				mCl.Mdi.RepManager.Tds(false);
+			});
+			RunWith(null, () => mCl.Click(mCl.Shell, "mniRepSofI"));
 			string lXml = Path.Combine(ConstantsPath.PathXml, "RF1-Form1.xml");
 			if (File.Exists(lXml)) File.Delete(lXml);
 			string lShown = RunWith("Xml", () => mCl.Click(mCl.Shell, "mniForm1Xml"));
@@ -143,6 +159,8 @@ namespace BrileNex.Tests
 			lNs.AddNamespace("f", "http://incometaxindiaefiling.gov.in/master");
 			Assert.Equal("ABCPD1234E", lDoc.SelectSingleNode("//f:PAN", lNs).InnerText);
 			Assert.Equal("617600", lDoc.SelectSingleNode("//f:GrossTotIncome", lNs).InnerText);
+			Assert.Equal("BLRE12345F", lDoc.SelectSingleNode("//f:TDSonSalary//f:TAN", lNs).InnerText);
+			Assert.Null(lDoc.SelectSingleNode("//f:TDSonOthThanSal", lNs));
 		}
 
 		/// <summary>Job C3.3's XML: ITR-2's return is written, checked and uploaded to the server as the File #'s Form2.xml.</summary>
@@ -188,11 +206,16 @@ namespace BrileNex.Tests
 			}
 		}
 
-		/// <summary>Jobs C3.11-C3.17 (Reports -> Client's Informations, pre-defined reports): each lists the database's clients;
-		/// the File Index in Excel (Csv) writes the same rows to its file.</summary>
+		/// <summary>Jobs C3.11-C3.17 (Reports -> Client's Informations, pre-defined reports): each lists the database's clients
+		/// (the challan register those of all groups); the File Index in Excel (Csv) writes the same rows to its file.</summary>
 		[Fact]
 		public void ClientInformationReports_ListTheClientsOfTheDatabase()
 		{
+			// a second client, in a group of its own, with its own advance-tax challan
+			Mst_Cly_Off lOther = IndividualWithAnnexures("RCJ");
+			mCl.On(() => mCl.Mdi.ITax.GroupSave(new ReqGroup { Groups = new[] { new Mst_Cly_Group { Grp_Code = "RGJ", Grp_Name = "RCJ GROUP" } } }));
+			lOther.Grp_Id = mCl.All<Mst_Cly_Group>().Single(g => g.Grp_Code == "RGJ").Grp_Id;
+			mCl.ITax.ClientUpdate(new ReqSsnObj<Mst_Cly_Off>(mCl.Key, lOther));
 			IndividualWithAnnexures("RCI");
 			mCl.Click(mCl.Shell, "mniRepClyInfos");
 			var lFrm = mCl.Open<BrileNex.ITax0809.Reports.FrmRepClyInfo>();
@@ -209,6 +232,8 @@ namespace BrileNex.Tests
 					}));
 					Assert.True(lShown.Contains("R e p o r t     V i e w") && !lShown.Contains("Exception"), lRb + ": " + lShown);
 					if (lRb == "rbFileIndx" || lRb == "rbTelDir") Assert.Contains("CLIENT RCI", lShown);
+					if (lRb == "rbChllnReg")
+						foreach (string lCd in new[] { "RCI", "RCJ" }) Assert.Contains(lShown.Split('\n'), l => l.Contains(lCd) && l.Contains("50,000"));
 				}
 				string lCsv = RunWith("Excel_Csv", () => mCl.On(() =>
 				{
@@ -267,11 +292,13 @@ namespace BrileNex.Tests
 		}
 
 		/// <summary>Jobs C5.4, C5.5 and C3.10: for a client with FBT entries (and its return filed) the FBT return opens as a document,
-		/// the FBT return-filed register lists the client with its receipt, and an "Other Form" opens as a document.</summary>
+		/// the FBT return-filed register lists the client with its receipt, and an "Other Form" (3CA) prints the client's name and PAN.</summary>
 		[Fact]
 		public void FbtReturnAndRegister_ForAClientWithFbtEntries_AndOtherForms()
 		{
 			Mst_Cly_Off lCly = UseClient("RFB", "F");
+			lCly.Pan_No = "AAAFR1234C";
+			mCl.ITax.ClientUpdate(new ReqSsnObj<Mst_Cly_Off>(mCl.Key, lCly));
 			mCl.On(() =>
 			{
 				FbtInfo lFbt = mCl.Mdi.ITax.FbtRetrieve(1);
@@ -298,6 +325,8 @@ namespace BrileNex.Tests
 					((Button)lFrm.Controls.Find("btnReport", true)[0]).PerformClick();
 				}));
 				Assert.True(lShown.Contains("R e p o r t     V i e w") && !lShown.Contains("Exception"), lShown);
+				Assert.Contains("CLIENT RFB", lShown);
+				Assert.Contains("AAAFR1234C", lShown);
 			}
 			finally { mCl.On(() => mCl.Mdi.CloseForms()); }
 		}
