@@ -33,16 +33,6 @@ namespace BrileNex.Tests
 		}
 
 		#region helpers
-		/// <summary>Opens the job's form from its shell menu item and returns it once shown.</summary>
-		T Menu<T>(string pMni) where T : Form
-		{
-			mCl.Click(mCl.Shell, pMni);
-			mCl.On(() => Application.DoEvents());
-			T lFrm = mCl.Open<T>();
-			Assert.True(lFrm != null, pMni + " opened no " + typeof(T).Name + ": " + string.Join(" | ", mCl.Dialogs));
-			return lFrm;
-		}
-
 		static Control Ctl(Form pFrm, string pName) { return pFrm.Controls.Find(pName, true)[0]; }
 
 		/// <summary>Types pText into the named control as a user would: focus, text, then leave it.</summary>
@@ -128,7 +118,7 @@ namespace BrileNex.Tests
 		{
 			mCl.Dialogs.Clear();
 			Mst_Cly_Off lCly = UseClient("UIO01");
-			FrmUtlInOut lFrm = Menu<FrmUtlInOut>("mniUtlInOut");
+			FrmUtlInOut lFrm = mCl.Menu<FrmUtlInOut>("mniUtlInOut");
 			AddRow(lFrm, "dgvInw", "dgvcIRef_No", "R-17", "dgvcIDoc_Dt_Str", "12/06/2007", "dgvcIDoc_Source", "ITO WARD 2");
 			Press(lFrm, "btnSave");
 			Close(lFrm);
@@ -144,7 +134,7 @@ namespace BrileNex.Tests
 		{
 			mCl.Dialogs.Clear();
 			Mst_Cly_Off lCly = UseClient("UAP01");
-			FrmUtlAppntmt lFrm = Menu<FrmUtlAppntmt>("mniUtlAppntmt");
+			FrmUtlAppntmt lFrm = mCl.Menu<FrmUtlAppntmt>("mniUtlAppntmt");
 			int lNew = AddRow(lFrm, "dgvAppntmnt", "dgvcCust_Cd", "UAP01");
 			Cells(lFrm, "dgvAppntmnt", lNew, "dgvcStaff_Nm", 2L, "dgvcA_With", "MR SHAH", "dgvcA_Date_Str", "15/07/2007", "dgvcA_Purpose", "SCRUTINY");
 			Press(lFrm, "btnSave");
@@ -159,7 +149,7 @@ namespace BrileNex.Tests
 		[Fact]
 		public void C4_3_Library_SavesABookAndSkipsARowWithoutTitle()
 		{
-			FrmUtlLibrary lFrm = Menu<FrmUtlLibrary>("mniUtlLibrary");
+			FrmUtlLibrary lFrm = mCl.Menu<FrmUtlLibrary>("mniUtlLibrary");
 			AddRow(lFrm, "dgvLibrry", "dgvcBook_Cd", "B101", "dgvcBook_Title", "TAXMANN 2008", "dgvcAuthor", "SINGHANIA");
 			AddRow(lFrm, "dgvLibrry", "dgvcBook_Cd", "B102");
 			Press(lFrm, "btnSave");
@@ -228,7 +218,7 @@ namespace BrileNex.Tests
 		public void C4_4_OutputFiles_AreListedShownAndDeleted()
 		{
 			mCl.Service.SaveFileWithServer("w1-op.txt", System.Text.Encoding.ASCII.GetBytes("SAVED OUTPUT"), true);
-			FrmUtlOpMntnc lFrm = Menu<FrmUtlOpMntnc>("mniUtOpFileM");
+			FrmUtlOpMntnc lFrm = mCl.Menu<FrmUtlOpMntnc>("mniUtOpFileM");
 			ListView lLv = mCl.On(() => (ListView)Ctl(lFrm, "lvFiles"));
 			mCl.On(() => lLv.Items.Cast<ListViewItem>().Single(i => i.Text == "w1-op.txt").Selected = true);
 			mCl.Dialogs.Clear();
@@ -247,7 +237,7 @@ namespace BrileNex.Tests
 		public void C4_5_MailingLabellingEmail_RunForTheCheckedClients()
 		{
 			Mst_Cly_Off lCly = mCl.ITax.ClientRetrieve(mCl.NewClient(mCl.Key, "UML01"));
-			FrmMlLblEml lFrm = Menu<FrmMlLblEml>("mniUtlMailLabel");
+			FrmMlLblEml lFrm = mCl.Menu<FrmMlLblEml>("mniUtlMailLabel");
 			ListView lLv = mCl.On(() => (ListView)Ctl(lFrm, "lvClients"));
 			mCl.Dialogs.Clear();
 			Press(lFrm, "btnLabel");
@@ -300,13 +290,13 @@ namespace BrileNex.Tests
 			Mst_Cly_Off lCly = mCl.ITax.ClientRetrieve(mCl.NewClient(mCl.Key, "UFB01"));
 			SeedInOut(lCly.Cust_Id, "FB-1");
 			string lBk = Scratch("UFB01.bk");
-			FrmFileBackup lFrm = Menu<FrmFileBackup>("mniUtlSingleFileBackup");
+			FrmFileBackup lFrm = mCl.Menu<FrmFileBackup>("mniUtlSingleFileBackup");
 			Type(lFrm, "tbFileNo", "UFB01");
 			Typing(lBk, () => Press(lFrm, "btnBackup"));
 			Assert.True(File.Exists(lBk), string.Join(" | ", mCl.Dialogs));
 			Close(lFrm);
 
-			FrmFileRestore lRst = Menu<FrmFileRestore>("mniAdmin_SingleFileRestore");
+			FrmFileRestore lRst = mCl.Menu<FrmFileRestore>("mniAdmin_SingleFileRestore");
 			Typing(lBk, () => Press(lRst, "btnBrowse"));
 			Assert.Equal(lBk, mCl.On(() => Ctl(lRst, "tbBackupFile").Text));
 			Check(lRst, "cbxOverwrite", false);
@@ -322,7 +312,7 @@ namespace BrileNex.Tests
 		{
 			Mst_Cly_Off lCly = mCl.ITax.ClientRetrieve(mCl.NewClient(mCl.Key, "UCP01"));
 			SeedInOut(lCly.Cust_Id, "CP-1");
-			FrmUtlCopyFileNo lFrm = Menu<FrmUtlCopyFileNo>("mniUtlFileRevise");
+			FrmUtlCopyFileNo lFrm = mCl.Menu<FrmUtlCopyFileNo>("mniUtlFileRevise");
 			Type(lFrm, "tbCopyFileNoOld", "UCP01");
 			Assert.Equal("UCP01R", mCl.On(() => Ctl(lFrm, "tbFileNoNew").Text));
 			Check(lFrm, "cbxCopyData", true);
@@ -339,7 +329,7 @@ namespace BrileNex.Tests
 		[Fact]
 		public void C10_1_Users_ANewUserLogsInWithTheRightsGivenAndNoMore()
 		{
-			FrmMstStaff lFrm = Menu<FrmMstStaff>("mniAdmin_CsUsers");
+			FrmMstStaff lFrm = mCl.Menu<FrmMstStaff>("mniAdmin_CsUsers");
 			Press(lFrm, "btnNew");
 			Type(lFrm, "tbStaff_Cd", "CLK1");
 			Type(lFrm, "tbStaff_Nm", "CLERK ONE");
@@ -355,7 +345,7 @@ namespace BrileNex.Tests
 				Assert.Equal("User: CLERK ONE", mCl.On(() => ShellTests.Item(mCl, "ssiUser").Text));
 				Assert.True(Enabled("mniUtility") && Enabled("mniFileNo"));
 				Assert.False(Enabled("mniAdmin"));
-				Close(Menu<FrmUtlLibrary>("mniUtlLibrary"));
+				Close(mCl.Menu<FrmUtlLibrary>("mniUtlLibrary"));
 				mCl.Dialogs.Clear();
 				mCl.Click(mCl.Shell, "mniMstGroups");
 				Assert.Contains(mCl.Dialogs, d => d.StartsWith(" INADEQUATE RIGHTS"));
@@ -369,7 +359,7 @@ namespace BrileNex.Tests
 		public void OpenForm_LocksTheModuleOfTheFileNo_ASecondLockIsRefused()
 		{
 			Mst_Cly_Off lCly = UseClient("ULK01");
-			FrmUtlLibrary lFrm = Menu<FrmUtlLibrary>("mniUtlLibrary");
+			FrmUtlLibrary lFrm = mCl.Menu<FrmUtlLibrary>("mniUtlLibrary");
 			LoginInfo lMine = mCl.Access.SessionRetrieve(new SessionInfo()).LoginInfos.Single(i => i.SessionKey == mCl.Key);
 			Assert.Equal(new[] { eModules.LIB }, lMine.LockedModules);
 			Assert.Equal(lCly.Cust_Id, lMine.CustId);
@@ -378,7 +368,7 @@ namespace BrileNex.Tests
 			Assert.Contains(mCl.Dialogs, d => d.StartsWith("MODULE IN USE !!"));
 			// The menu releases its lock before taking the next one.
 			Close(lFrm);
-			Close(Menu<FrmUtlLibrary>("mniUtlLibrary"));
+			Close(mCl.Menu<FrmUtlLibrary>("mniUtlLibrary"));
 		}
 
 		// C10.2
@@ -386,7 +376,7 @@ namespace BrileNex.Tests
 		public void C10_2_ChangeFileNo_GivesTheClientItsNewNumber()
 		{
 			long lId = mCl.NewClient(mCl.Key, "ADC01");
-			FrmAdminUtils lFrm = Menu<FrmAdminUtils>("mniAdmin_Utils");
+			FrmAdminUtils lFrm = mCl.Menu<FrmAdminUtils>("mniAdmin_Utils");
 			Type(lFrm, "tbChangeFileNoOld", "ADC01");
 			Type(lFrm, "tbChangeFileNoNew", "ADC02");
 			mCl.Dialogs.Clear();
@@ -401,7 +391,7 @@ namespace BrileNex.Tests
 		public void C10_3_LockFileNo_SetsItsPassword_WhichFileNoThenAsksFor()
 		{
 			long lId = mCl.NewClient(mCl.Key, "ADL01");
-			FrmAdminUtils lFrm = Menu<FrmAdminUtils>("mniAdmin_Utils");
+			FrmAdminUtils lFrm = mCl.Menu<FrmAdminUtils>("mniAdmin_Utils");
 			mCl.On(() => ((TabControl)Ctl(lFrm, "tabControl")).SelectedTab = (TabPage)Ctl(lFrm, "tpLockFileNo"));
 			Type(lFrm, "tbLockFileNo", "ADL01");
 			Fill(lFrm, "tbLockFileNoPwd", "pw9");
@@ -414,13 +404,13 @@ namespace BrileNex.Tests
 
 			Mst_Cly_Off lWas = mCl.On(() => mCl.Mdi.ITax.CurrentClient);
 			ShellTests lShell = new ShellTests(mCl);
-			FrmFileNoList lList = Menu<FrmFileNoList>("mniFileNo");
+			FrmFileNoList lList = mCl.Menu<FrmFileNoList>("mniFileNo");
 			mCl.Dialogs.Clear();
 			Typing("bad", () => lShell.ChooseFileNo(mCl.On(() => (ListView)Ctl(lList, "listView")), "ADL01"));
 			Assert.Contains(mCl.Dialogs, d => d.StartsWith("Enter File Password"));
 			Assert.Same(lWas, mCl.On(() => mCl.Mdi.ITax.CurrentClient));
 
-			lList = Menu<FrmFileNoList>("mniFileNo");
+			lList = mCl.Menu<FrmFileNoList>("mniFileNo");
 			Typing("pw9", () => lShell.ChooseFileNo(mCl.On(() => (ListView)Ctl(lList, "listView")), "ADL01"));
 			Assert.Equal("ADL01", mCl.On(() => mCl.Mdi.ITax.CurrentClient.Cust_Cd));
 			// a finalised return takes no more changes
@@ -433,7 +423,7 @@ namespace BrileNex.Tests
 		{
 			long lId = mCl.NewClient(mCl.Key, "ADD01");
 			SeedInOut(lId, "DL-1");
-			FrmAdminUtils lFrm = Menu<FrmAdminUtils>("mniAdmin_Utils");
+			FrmAdminUtils lFrm = mCl.Menu<FrmAdminUtils>("mniAdmin_Utils");
 			Type(lFrm, "tbChangeFileNoOld", "ADD01");
 			mCl.Answer = DialogResult.Yes;
 			try { Press(lFrm, "btnDeleteFileNo"); }
@@ -455,7 +445,7 @@ namespace BrileNex.Tests
 				lReq.CustId = lId;
 				mCl.ITax.IfosRetrieve(lReq);
 			}
-			FrmAdminMonitor lFrm = Menu<FrmAdminMonitor>("mniAdmin_SessionMonitoring");
+			FrmAdminMonitor lFrm = mCl.Menu<FrmAdminMonitor>("mniAdmin_SessionMonitoring");
 			Assert.Equal(1, mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvActiveSessions")).Rows.Count));
 			mCl.On(() =>
 			{
@@ -483,7 +473,7 @@ namespace BrileNex.Tests
 		public void C10_10_ResetETdsEntries_AsksForTheChallanToDelink()
 		{
 			UseClient("ATD01");
-			FrmTds_Intlz lFrm = Menu<FrmTds_Intlz>("mniAdmin_eTds");
+			FrmTds_Intlz lFrm = mCl.Menu<FrmTds_Intlz>("mniAdmin_eTds");
 			mCl.On(() => ((TabControl)Ctl(lFrm, "tabControl")).SelectedTab = (TabPage)Ctl(lFrm, "tpChllns26Q"));
 			mCl.Dialogs.Clear();
 			Press(lFrm, "btnChllnIntlz26Q");
@@ -495,7 +485,7 @@ namespace BrileNex.Tests
 		[Fact]
 		public void C10_11_LicenceRequest_EndsWithoutTheMakersKey()
 		{
-			FrmLicenseReq lFrm = Menu<FrmLicenseReq>("mniAdmin_LicenseReq");
+			FrmLicenseReq lFrm = mCl.Menu<FrmLicenseReq>("mniAdmin_LicenseReq");
 			Type(lFrm, "tbFirmName", "SHAH AND CO");
 			mCl.Dialogs.Clear();
 			Press(lFrm, "btnRequest");

@@ -56,6 +56,16 @@ namespace BrileNex.Tests
 			Key = Mdi.AccessMgmt.Info.SessionKey;
 		}
 
+		/// <summary>Opens the job's form from its shell menu item and returns it once shown.</summary>
+		public T Menu<T>(string pMni) where T : Form
+		{
+			Click(Shell, pMni);
+			On(() => Application.DoEvents());
+			T lFrm = Open<T>();
+			Assert.True(lFrm != null, pMni + " opened no " + typeof(T).Name + ": " + string.Join(" | ", Dialogs));
+			return lFrm;
+		}
+
 		/// <summary>Runs pAction on the UI thread and waits for it.</summary>
 		public void On(Action pAction)
 		{

@@ -40,16 +40,6 @@ namespace BrileNex.Tests
 			return lCly;
 		}
 
-		/// <summary>Opens the job's form from its shell menu item and returns it once shown.</summary>
-		T Menu<T>(string pMni) where T : Form
-		{
-			mCl.Click(mCl.Shell, pMni);
-			mCl.On(() => Application.DoEvents());
-			T lFrm = mCl.Open<T>();
-			Assert.True(lFrm != null, pMni + " opened no " + typeof(T).Name + ": " + string.Join(" | ", mCl.Dialogs));
-			return lFrm;
-		}
-
 		Control Ctl(Form pFrm, string pName) { return pFrm.Controls.Find(pName, true)[0]; }
 
 		/// <summary>Types pText into the named control as a user would: focus, text, then leave it.</summary>
@@ -180,7 +170,7 @@ namespace BrileNex.Tests
 		[Fact]
 		public void C1_2_NewClient_IsSaved_AndListedInFileNo()
 		{
-			FrmMstCly lFrm = Menu<FrmMstCly>("mniMstClients");
+			FrmMstCly lFrm = mCl.Menu<FrmMstCly>("mniMstClients");
 			mCl.Click(lFrm, "btnNew");
 			Type(lFrm, "tbCust_Cd", "NEW12");
 			Type(lFrm, "tbCust_Nm", "SHARMA");
@@ -192,11 +182,11 @@ namespace BrileNex.Tests
 			Mst_Cly_Off lSaved = mCl.ITax.ClientsRetrieve().Single(c => c.Cust_Cd == "NEW12");
 			Assert.Equal("SHARMA", lSaved.Cust_Nm);
 
-			FrmFileNoList lList = Menu<FrmFileNoList>("mniFileNo");
+			FrmFileNoList lList = mCl.Menu<FrmFileNoList>("mniFileNo");
 			Assert.Contains(lList.Clients, c => c.Cust_Cd == "NEW12");
 			Close(lList);
 
-			lFrm = Menu<FrmMstCly>("mniMstClients");
+			lFrm = mCl.Menu<FrmMstCly>("mniMstClients");
 			mCl.On(() => ((ListBox)Ctl(lFrm, "lbxClients")).SelectedValue = lSaved.Cust_Id);
 			Assert.Equal("ABCDE1234F", Text(lFrm, "tbPan_No"));
 			Assert.Equal("PUNE", Text(lFrm, "tbRes_City"));
@@ -213,7 +203,7 @@ namespace BrileNex.Tests
 		public void C2_1_SalaryWithHra_IsSaved_AndTaxedAfterTheHraExemption()
 		{
 			Mst_Cly_Off lCly = UseClient("SAL1", "I");
-			FrmAnxSalary lFrm = Menu<FrmAnxSalary>("mniAnxSalary");
+			FrmAnxSalary lFrm = mCl.Menu<FrmAnxSalary>("mniAnxSalary");
 			NewRow(lFrm, "dgvSalMn");
 			Cell(lFrm, "dgvSalMn", 0, "Co_Name", "ACME LTD");
 			Cell(lFrm, "dgvSalMn", 0, "Sal_Amt", "240000");
@@ -234,7 +224,7 @@ namespace BrileNex.Tests
 			// least of (rent 60000 - 10% of 240000 = 36000, 50% of 240000) is exempt: 50000 - 36000 = 14000 taxable
 			Assert.Equal(254000, FnlVal(lCly.Cust_Id, "FnlOrg_Sal"));
 
-			lFrm = Menu<FrmAnxSalary>("mniAnxSalary");
+			lFrm = mCl.Menu<FrmAnxSalary>("mniAnxSalary");
 			Assert.Equal("ACME LTD", CellText(lFrm, "dgvSalMn", 0, "Co_Name"));
 			Param(mCl.On(() => Ctl(lFrm, "prmSal")), "01_Mn_HRA");
 			Assert.Equal("50000", mCl.On(() => ((ParamControl)Ctl(lFrm, "prmSal")).TbParamAmount.Text));
@@ -247,7 +237,7 @@ namespace BrileNex.Tests
 		public void C2_1_RefusedConveyanceRow_IsNotSaved()
 		{
 			Mst_Cly_Off lCly = UseClient("SCV", "I");
-			FrmAnxSalary lFrm = Menu<FrmAnxSalary>("mniAnxSalary");
+			FrmAnxSalary lFrm = mCl.Menu<FrmAnxSalary>("mniAnxSalary");
 			NewRow(lFrm, "dgvSalMn");
 			Cell(lFrm, "dgvSalMn", 0, "Co_Name", "HALF LTD");
 			ParamControl lPrm = mCl.On(() => (ParamControl)Ctl(lFrm, "prmSal"));
@@ -268,12 +258,12 @@ namespace BrileNex.Tests
 		public void ParamForm_OpenedAndClosedUntouched_AsksNothing(string pMni, string pDgv, string pName, string pPrm)
 		{
 			UseClient("U" + pPrm.Substring(3), "I");
-			Form lFrm = Menu<Form>(pMni);
+			Form lFrm = mCl.Menu<Form>(pMni);
 			NewRow(lFrm, pDgv);
 			Cell(lFrm, pDgv, 0, pName, "UNTOUCHED");
 			mCl.Click(lFrm, "btnSave");
 			Close(lFrm);
-			lFrm = Menu<Form>(pMni);
+			lFrm = mCl.Menu<Form>(pMni);
 			int lShown = mCl.Dialogs.Count;
 			Param(mCl.On(() => Ctl(lFrm, pPrm)), mCl.On(() => ((Parameter)((DataGridView)Ctl(lFrm, "dgvParam")).Rows[1].DataBoundItem).P_Fix_Cd));
 			Close(lFrm);
@@ -288,7 +278,7 @@ namespace BrileNex.Tests
 		public void C2_2_3_HouseProperty_IsSaved_AndTaxedAfterThe30PcDeduction(string pMni, string pCode, string pKiy, double pTaxable)
 		{
 			Mst_Cly_Off lCly = UseClient(pCode, "I");
-			FrmAnxHp lFrm = Menu<FrmAnxHp>(pMni);
+			FrmAnxHp lFrm = mCl.Menu<FrmAnxHp>(pMni);
 			NewRow(lFrm, "dgvHpMn");
 			Cell(lFrm, "dgvHpMn", 0, "Hp_Name", "FLAT 7");
 			Cell(lFrm, "dgvHpMn", 0, "Hp_NRV", "120000");
@@ -297,7 +287,7 @@ namespace BrileNex.Tests
 			Close(lFrm);
 			Assert.Equal(pTaxable, FnlVal(lCly.Cust_Id, pKiy));
 
-			lFrm = Menu<FrmAnxHp>(pMni);
+			lFrm = mCl.Menu<FrmAnxHp>(pMni);
 			Assert.Equal("FLAT 7", CellText(lFrm, "dgvHpMn", 0, "Hp_Name"));
 			Assert.Equal("120,000.00", CellText(lFrm, "dgvHpMn", 0, "Hp_NRV"));
 			Close(lFrm);
@@ -309,7 +299,7 @@ namespace BrileNex.Tests
 		public void C2_4_Business_IsSaved_AndItsDepreciationDeducted()
 		{
 			Mst_Cly_Off lCly = UseClient("BP1", "I");
-			FrmAnxBp lFrm = Menu<FrmAnxBp>("mniAnxBp");
+			FrmAnxBp lFrm = mCl.Menu<FrmAnxBp>("mniAnxBp");
 			NewRow(lFrm, "dgvBpMn");
 			Cell(lFrm, "dgvBpMn", 0, "Co_Name", "TRADING");
 			Control lPrm = mCl.On(() => Ctl(lFrm, "prmBp"));
@@ -324,7 +314,7 @@ namespace BrileNex.Tests
 			Close(lFrm);
 			Assert.Equal(490000, FnlVal(lCly.Cust_Id, "FnlOrg_BP"));
 
-			lFrm = Menu<FrmAnxBp>("mniAnxBp");
+			lFrm = mCl.Menu<FrmAnxBp>("mniAnxBp");
 			Assert.Equal("TRADING", CellText(lFrm, "dgvBpMn", 0, "Co_Name"));
 			Assert.Equal("FURNITURE", CellText(lFrm, "dgvDpr", 0, "Dpr_Name"));
 			Close(lFrm);
@@ -335,13 +325,13 @@ namespace BrileNex.Tests
 		public void C2_12_BankInterest_IsSaved_AndTaxedUnderOtherSources()
 		{
 			Mst_Cly_Off lCly = UseClient("OS1", "I");
-			FrmAnxIfos lFrm = Menu<FrmAnxIfos>("mniAnxIfos");
+			FrmAnxIfos lFrm = mCl.Menu<FrmAnxIfos>("mniAnxIfos");
 			NpcRow(lFrm, "npcIfos", "051BnkInt", "Os_Amt", "12000", "051NscAcc");
 			mCl.Click(lFrm, "btnSave");
 			Close(lFrm);
 			Assert.Equal(12000, FnlVal(lCly.Cust_Id, "FnlOrg_OS"));
 
-			lFrm = Menu<FrmAnxIfos>("mniAnxIfos");
+			lFrm = mCl.Menu<FrmAnxIfos>("mniAnxIfos");
 			Param(mCl.On(() => Ctl(lFrm, "npcIfos")), "051BnkInt");
 			Assert.Equal("12,000", CellText(lFrm, "dgvParam", mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvParam")).CurrentRow.Index), "P_Amount"));
 			Close(lFrm);
@@ -352,13 +342,13 @@ namespace BrileNex.Tests
 		public void C2_13_LifeInsurancePremium_IsSaved_AndDeductedUnder80C()
 		{
 			Mst_Cly_Off lCly = UseClient("D6A", "I");
-			FrmAnxDuc6A lFrm = Menu<FrmAnxDuc6A>("mniAnxDuc6A");
+			FrmAnxDuc6A lFrm = mCl.Menu<FrmAnxDuc6A>("mniAnxDuc6A");
 			NpcRow(lFrm, "npc80C", "061_80cLIP", "Lic_Prem", "30000", "061_80cPPF");
 			mCl.Click(lFrm, "btnSave");
 			Close(lFrm);
 			Assert.Equal(30000, FnlVal(lCly.Cust_Id, "FnlOrg_D6A"));
 
-			lFrm = Menu<FrmAnxDuc6A>("mniAnxDuc6A");
+			lFrm = mCl.Menu<FrmAnxDuc6A>("mniAnxDuc6A");
 			Param(mCl.On(() => Ctl(lFrm, "npc80C")), "061_80cLIP");
 			Assert.Equal("30,000", CellText(lFrm, "dgvParam", mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvParam")).CurrentRow.Index), "P_Amount"));
 			Close(lFrm);
@@ -370,7 +360,7 @@ namespace BrileNex.Tests
 		public void C2_23_CompanyDividend_IsSaved_AndShownAgain()
 		{
 			Mst_Cly_Off lCly = UseClient("COD", "L");
-			Form lFrm = Menu<FrmAnxCoDstrbtdProfit>("mniAnxMoCoDstrbtdProf");
+			Form lFrm = mCl.Menu<FrmAnxCoDstrbtdProfit>("mniAnxMoCoDstrbtdProf");
 			NewRow(lFrm, "dgvDP");
 			Cell(lFrm, "dgvDP", 0, "Chq_Dt_Str", "15/07/2008");
 			Cell(lFrm, "dgvDP", 0, "Amt_Pd_Rcvd", "100000");
@@ -379,7 +369,7 @@ namespace BrileNex.Tests
 			Close(lFrm);
 			Assert.Contains(mCl.All<Anx_Tax_Pd_Ast>(), r => r.Cust_Id == lCly.Cust_Id && r.Rs_Tax == 15000);
 
-			lFrm = Menu<FrmAnxCoDstrbtdProfit>("mniAnxMoCoDstrbtdProf");
+			lFrm = mCl.Menu<FrmAnxCoDstrbtdProfit>("mniAnxMoCoDstrbtdProf");
 			Assert.Equal("100,000.00", CellText(lFrm, "dgvDP", 0, "Amt_Pd_Rcvd"));
 			Close(lFrm);
 		}
@@ -391,7 +381,7 @@ namespace BrileNex.Tests
 		{
 			Mst_Cly_Off lCly = UseClient("FIN", "I");
 			lCly.Ret_Fynlsd_YN = (int)YnT.Yes;
-			FrmAnxSalary lFrm = Menu<FrmAnxSalary>("mniAnxSalary");
+			FrmAnxSalary lFrm = mCl.Menu<FrmAnxSalary>("mniAnxSalary");
 			NewRow(lFrm, "dgvSalMn");
 			Cell(lFrm, "dgvSalMn", 0, "Co_Name", "LOCKED LTD");
 			int lShown = mCl.Dialogs.Count;
@@ -426,7 +416,7 @@ namespace BrileNex.Tests
 		{
 			Mst_Cly_Off lCly = UseClient("G" + pJob.Replace(".", ""), "I");
 			int lShown = mCl.Dialogs.Count;
-			Form lFrm = Menu<Form>(pMni);
+			Form lFrm = mCl.Menu<Form>(pMni);
 			// Mono's new-row line adds blank items to the list as the current cell moves: it is off from the start.
 			mCl.On(() => ((DataGridView)Ctl(lFrm, pDgv)).AllowUserToAddRows = false);
 			int lRow = pRow < 0 ? NewRow(lFrm, pDgv) : pRow;
@@ -442,7 +432,7 @@ namespace BrileNex.Tests
 			object[] lRows = mCl.ITax.RetrieveAllData(pTable).Cast<object>().Where(r => Convert.ToInt64(lCust.GetValue(r, null)) == lCly.Cust_Id).ToArray();
 			Assert.True(lRows.Any(r => Convert.ToString(lProp.GetValue(r, null)) == lLast[1]), pJob + ": nothing saved. " + string.Join(" | ", mCl.Dialogs.Skip(lShown)));
 
-			lFrm = Menu<Form>(pMni);
+			lFrm = mCl.Menu<Form>(pMni);
 			int lCount = mCl.On(() => ((DataGridView)Ctl(lFrm, pDgv)).Rows.Count);
 			Assert.Contains(lLast[1], Enumerable.Range(0, lCount).Select(r => CellText(lFrm, pDgv, r, lLast[0]).Replace(",", "").Replace(".00", "")));
 			Close(lFrm);
@@ -454,7 +444,7 @@ namespace BrileNex.Tests
 		public void C2_8_ShareOfProfitFromFirms_IsSaved_AndShownAgain()
 		{
 			Mst_Cly_Off lCly = UseClient("GC28", "I");
-			Form lFrm = Menu<Form>("mniAnxBpSpf");
+			Form lFrm = mCl.Menu<Form>("mniAnxBpSpf");
 			// Mono's grids fail in ResetBindings while they show their new-row lines: both are off from the start.
 			mCl.On(() => { ((DataGridView)Ctl(lFrm, "dgvSpf")).AllowUserToAddRows = false; ((DataGridView)Ctl(lFrm, "dgvSpfDed")).AllowUserToAddRows = false; });
 			int lRow = NewRow(lFrm, "dgvSpf");
@@ -465,7 +455,7 @@ namespace BrileNex.Tests
 			Close(lFrm);
 			Assert.Contains(mCl.All<Anx_Spf_Urf_Mn>(), m => m.Cust_Id == lCly.Cust_Id && m.Descrptn == "RAM AND CO" && m.Module == eModules.BpSPF.ToString());
 
-			lFrm = Menu<Form>("mniAnxBpSpf");
+			lFrm = mCl.Menu<Form>("mniAnxBpSpf");
 			int lCount = mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvSpf")).Rows.Count);
 			Assert.Contains("RAM AND CO", Enumerable.Range(0, lCount).Select(r => CellText(lFrm, "dgvSpf", r, "Descrptn")));
 			mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvSpfDed")).AllowUserToAddRows = false);
@@ -480,7 +470,7 @@ namespace BrileNex.Tests
 			System.IO.File.WriteAllText(lCsv, "Name,Spd,SaleValue,SaleDate,CostValue,CostDate,CostYear,Qty\r\n"
 				+ "ACME SHARES,S,150000,15/07/2008,100000,10/01/2008,2008,100\r\n"
 				+ "BETA BONDS,S,50000,20/08/2008,45000,05/02/2008,2008,10\r\n");
-			Form lFrm = Menu<Form>("mniAnxCgCurr");
+			Form lFrm = mCl.Menu<Form>("mniAnxCgCurr");
 			// Mono's grid fails in ResetBindings while it shows its new-row line (Windows does not).
 			mCl.On(() => { foreach (DataGridView lDgv in lFrm.Controls.Find("dgvCgMain", true)) { lDgv.CurrentCell = null; lDgv.AllowUserToAddRows = false; } });
 			int lShown = mCl.Dialogs.Count;
@@ -497,7 +487,7 @@ namespace BrileNex.Tests
 		[Fact]
 		public void C1_1_Group_IsSaved_AndListedAgain()
 		{
-			FrmMstGroup lFrm = Menu<FrmMstGroup>("mniMstGroups");
+			FrmMstGroup lFrm = mCl.Menu<FrmMstGroup>("mniMstGroups");
 			mCl.Click(lFrm, "btnNew");
 			Type(lFrm, "tbGrp_Code", "GX2");
 			Type(lFrm, "tbGrp_Name", "X2 GROUP");
@@ -505,7 +495,7 @@ namespace BrileNex.Tests
 			Close(lFrm);
 			Assert.Contains(mCl.All<Mst_Cly_Group>(), g => g.Grp_Code == "GX2" && g.Grp_Name == "X2 GROUP");
 
-			lFrm = Menu<FrmMstGroup>("mniMstGroups");
+			lFrm = mCl.Menu<FrmMstGroup>("mniMstGroups");
 			Assert.Contains(mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvGroupsList")).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)).ToList()), n => n == "X2 GROUP");
 			Close(lFrm);
 		}
@@ -521,12 +511,12 @@ namespace BrileNex.Tests
 		{
 			UseClient("T" + pJob.Replace(".", ""), "I");
 			int lShown = mCl.Dialogs.Count;
-			Form lFrm = Menu<Form>(pMni);
+			Form lFrm = mCl.Menu<Form>(pMni);
 			Type(lFrm, pTb, pText);
 			mCl.Click(lFrm, "btnSave");
 			Close(lFrm);
 
-			lFrm = Menu<Form>(pMni);
+			lFrm = mCl.Menu<Form>(pMni);
 			Assert.True(pText == Text(lFrm, pTb).Replace(",", "").Replace(".00", ""), pJob + ": " + Text(lFrm, pTb) + " | " + string.Join(" | ", mCl.Dialogs.Skip(lShown)));
 			Close(lFrm);
 		}
@@ -537,21 +527,21 @@ namespace BrileNex.Tests
 		public void C7_3_2_Premise_ThenItsServiceTaxReturn_AreSaved_AndShownAgain()
 		{
 			UseClient("STX", "L");
-			Form lFrm = Menu<Form>("mniSrvcTxMst");
+			Form lFrm = mCl.Menu<Form>("mniSrvcTxMst");
 			Type(lFrm, "tbAssee_Name", "X2 SERVICES");
 			Type(lFrm, "tbRegNo_Premise", "AAAX2ST001");
 			mCl.Click(lFrm, "btnSave");
 			Close(lFrm);
-			lFrm = Menu<Form>("mniSrvcTxMst");
+			lFrm = mCl.Menu<Form>("mniSrvcTxMst");
 			Assert.Equal("AAAX2ST001", Text(lFrm, "tbRegNo_Premise"));
 			Close(lFrm);
 
 			int lShown = mCl.Dialogs.Count;
-			lFrm = Menu<Form>("mniSrvcTxReturn");
+			lFrm = mCl.Menu<Form>("mniSrvcTxReturn");
 			Cell(lFrm, "dgv_4A1", 0, "R_Amt2", "5000");
 			mCl.Click(lFrm, "btnSave");
 			Close(lFrm);
-			lFrm = Menu<Form>("mniSrvcTxReturn");
+			lFrm = mCl.Menu<Form>("mniSrvcTxReturn");
 			Assert.True("5000" == CellText(lFrm, "dgv_4A1", 0, "R_Amt2").Replace(",", "").Replace(".00", ""), string.Join(" | ", mCl.Dialogs.Skip(lShown)));
 			Close(lFrm);
 		}
@@ -564,7 +554,7 @@ namespace BrileNex.Tests
 		public void GridMaster_IsSaved_AndShownAgain(string pMni, string pDgv, string pCombo, string pItem, string pProp, string pText, Type pTable)
 		{
 			int lShown = mCl.Dialogs.Count;
-			Form lFrm = Menu<Form>(pMni);
+			Form lFrm = mCl.Menu<Form>(pMni);
 			int lRow = NewRow(lFrm, pDgv);
 			Cell(lFrm, pDgv, lRow, pCombo, pItem);
 			Cell(lFrm, pDgv, lRow, pProp, pText);
@@ -574,7 +564,7 @@ namespace BrileNex.Tests
 			System.Reflection.PropertyInfo lProp = pTable.GetProperty(pProp);
 			Assert.True(mCl.ITax.RetrieveAllData(pTable).Cast<object>().Any(r => Convert.ToString(lProp.GetValue(r, null)) == pText), "nothing saved. " + string.Join(" | ", mCl.Dialogs.Skip(lShown)));
 
-			lFrm = Menu<Form>(pMni);
+			lFrm = mCl.Menu<Form>(pMni);
 			int lCount = mCl.On(() => ((DataGridView)Ctl(lFrm, pDgv)).Rows.Count);
 			Assert.Contains(pText, Enumerable.Range(0, lCount).Select(r => CellText(lFrm, pDgv, r, pProp)));
 			Close(lFrm);
@@ -586,7 +576,7 @@ namespace BrileNex.Tests
 		{
 			string lItem = MasterParams.Instance["UP"].First(p => p.P_Fix_Cd == "UpMc_RepoFont").P_Items;
 			Func<Form, PropertyDescriptor> lFont = f => mCl.On(() => TypeDescriptor.GetProperties(((PropertyGrid)Ctl(f, "pgUserPara")).SelectedObject)[lItem]);
-			Form lFrm = Menu<Form>("userParametersToolStripMenuItem");
+			Form lFrm = mCl.Menu<Form>("userParametersToolStripMenuItem");
 			object lWas = lFont(lFrm).GetValue(null);
 			mCl.On(() =>
 			{
@@ -600,7 +590,7 @@ namespace BrileNex.Tests
 			Close(lFrm);
 			try
 			{
-				lFrm = Menu<Form>("userParametersToolStripMenuItem");
+				lFrm = mCl.Menu<Form>("userParametersToolStripMenuItem");
 				Assert.Equal("Courier New", lFont(lFrm).GetValue(null));
 				Close(lFrm);
 			}
@@ -618,7 +608,7 @@ namespace BrileNex.Tests
 		public void C1_3_GeneralInfo_IsSaved_AndShownAgain()
 		{
 			Mst_Cly_Off lCly = UseClient("GI1", "I");
-			Form lFrm = Menu<Form>("mniMstClyGenInfo");
+			Form lFrm = mCl.Menu<Form>("mniMstClyGenInfo");
 			Func<Form, int> lPick = f => mCl.On(() => { ListBox l = (ListBox)Ctl(f, "lbxMstGi"); return l.SelectedIndex = l.FindString("If change in Name"); });
 			lPick(lFrm);
 			Cell(lFrm, "dgvClyGi", 0, "Str1", "X2 OLDNAME");
@@ -627,7 +617,7 @@ namespace BrileNex.Tests
 			Close(lFrm);
 			Assert.Contains(mCl.All<Mst_Cly_Gi>(), g => g.Cust_Id == lCly.Cust_Id && g.Gi_Code == "ON" && g.Str1 == "X2 OLDNAME");
 
-			lFrm = Menu<Form>("mniMstClyGenInfo");
+			lFrm = mCl.Menu<Form>("mniMstClyGenInfo");
 			lPick(lFrm);
 			Assert.Equal("X2 OLDNAME", CellText(lFrm, "dgvClyGi", 0, "Str1"));
 			Close(lFrm);
@@ -640,7 +630,7 @@ namespace BrileNex.Tests
 		{
 			Mst_Cly_Off lCly = UseClient("MIN", "I");
 			int lShown = mCl.Dialogs.Count;
-			Form lFrm = Menu<Form>("mniAnxMinorIncm");
+			Form lFrm = mCl.Menu<Form>("mniAnxMinorIncm");
 			Type(lFrm, "tbM_Desc", "SON RAHUL");
 			mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvMinor")).AllowUserToAddRows = false);
 			Cell(lFrm, "dgvMinor", 0, "M_Amt1!", "5000");
@@ -649,7 +639,7 @@ namespace BrileNex.Tests
 			Close(lFrm);
 			Assert.True(mCl.All<Anx_Misc_Prm>().Any(m => m.Cust_Id == lCly.Cust_Id && m.M_Amt1 == 5000), string.Join(" | ", mCl.Dialogs.Skip(lShown)));
 
-			lFrm = Menu<Form>("mniAnxMinorIncm");
+			lFrm = mCl.Menu<Form>("mniAnxMinorIncm");
 			mCl.On(() => ((ComboBox)Ctl(lFrm, "cmbChildNames")).SelectedIndex = 0);
 			Assert.Equal("SON RAHUL", Text(lFrm, "tbM_Desc"));
 			Assert.Contains("5,000", Enumerable.Range(0, mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvMinor")).Rows.Count)).Select(r => CellText(lFrm, "dgvMinor", r, "M_Amt1")));

@@ -43,16 +43,6 @@ namespace BrileNex.Tests
 			return mCl.Mdi.ITax.CurrentClient;
 		}
 
-		/// <summary>Opens the job's form from its shell menu item and returns it once shown.</summary>
-		T Menu<T>(string pMni) where T : Form
-		{
-			mCl.Click(mCl.Shell, pMni);
-			mCl.On(() => Application.DoEvents());
-			T lFrm = mCl.Open<T>();
-			Assert.True(lFrm != null, pMni + " opened no " + typeof(T).Name + ": " + string.Join(" | ", mCl.Dialogs));
-			return lFrm;
-		}
-
 		/// <summary>Runs pAction (a button or menu click) and gives the texts of the dialogs it showed, one a dialog.</summary>
 		string[] Shown(Action pAction)
 		{
@@ -91,7 +81,7 @@ namespace BrileNex.Tests
 				lSi.SetDefaults(lCly.Cust_Id);
 				mCl.Mdi.ITax.SpecIncmSave(lSi);
 			});
-			Form lFrm = Menu<Form>("mniAnxBpSpecIncm");
+			Form lFrm = mCl.Menu<Form>("mniAnxBpSpecIncm");
 			string lShown = string.Join("\n", Shown(() => mCl.Click(lFrm, "btnReport")));
 			Assert.True(lShown.Contains("SPECULATION INCOME") && lShown.Contains("INTRADAY SHARES"), lShown);
 			Assert.Equal(20000, FnlVal(lCly.Cust_Id, "FnlOrg_SI"));
@@ -116,7 +106,7 @@ namespace BrileNex.Tests
 				lCg.SetNumbering(lCly.Cust_Id);
 				mCl.Mdi.ITax.CgSave(lCg);
 			});
-			Form lFrm = Menu<Form>(pMni);
+			Form lFrm = mCl.Menu<Form>(pMni);
 			string[] lShown = Shown(() => mCl.Click(lFrm, "btnReport"));
 			string lLt = lShown.FirstOrDefault(d => d.Contains("LONG TERM CAPITAL GAINS")) ?? string.Join("\n", lShown);
 			Assert.True(lLt.Contains("OLD FLAT") && !lLt.Contains("QUICK SHARES") && !lLt.Contains("TAXFREE UNITS"), string.Join("\n", lShown));
@@ -129,7 +119,7 @@ namespace BrileNex.Tests
 		public void C7_2_ServiceTaxReturn_OpensItsOptions_AndPrints()
 		{
 			UseClient("MST");
-			Form lMst = Menu<Form>("mniSrvcTxMst");
+			Form lMst = mCl.Menu<Form>("mniSrvcTxMst");
 			foreach (string[] lBox in new[] { new[] { "tbAssee_Name", "MODULE SERVICES" }, new[] { "tbRegNo_Premise", "AAAMS1234ST001" } })
 				mCl.On(() => { Control lTb = lMst.Controls.Find(lBox[0], true)[0]; lTb.Focus(); lTb.Text = lBox[1]; lMst.SelectNextControl(lTb, true, true, true, true); });
 			mCl.Click(lMst, "btnSave");
@@ -143,7 +133,7 @@ namespace BrileNex.Tests
 				f.BeginInvoke((MethodInvoker)delegate { ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick(); });
 				return true;
 			};
-			Form lFrm = Menu<Form>("mniSrvcTxReturn");
+			Form lFrm = mCl.Menu<Form>("mniSrvcTxReturn");
 			mCl.On(() =>
 			{	// a month's receipts of the return, typed in and saved
 				DataGridView lDgv = (DataGridView)lFrm.Controls.Find("dgv_4A1", true)[0];
@@ -212,7 +202,7 @@ namespace BrileNex.Tests
 				foreach (string[] lBox in new[] { new[] { "tbInt_Rate", "12" }, new[] { "tbInt_DtFrom_Str", "01/06/2008" }, new[] { "tbInt_DtTo_Str", "30/06/2008" } })
 					foreach (Control lTb in f.Controls.Find(lBox[0], true)) lTb.Text = lBox[1];
 			});
-			Form lFrm = Menu<Form>("mni_eTds26Q_IntCalcu");
+			Form lFrm = mCl.Menu<Form>("mni_eTds26Q_IntCalcu");
 			string lShown = string.Join("\n", Shown(() => mCl.Click(lFrm, "btnReport")));
 			Assert.True(lShown.Contains("For the Period : 01/06/2008 To 30/06/2008") && lShown.Contains("LATE PAYERS LTD  [@ 12%]")
 				&& lShown.Contains("36.00") && !lShown.Contains("MAY DEDUCTEE"), lShown);
@@ -262,9 +252,9 @@ namespace BrileNex.Tests
 		public void C10_5_SessionMonitor_NamesTheModuleLocked()
 		{
 			UseClient("MSM");
-			Form lGrp = Menu<Form>("mniMstGroups");
+			Form lGrp = mCl.Menu<Form>("mniMstGroups");
 			mCl.On(() => lGrp.Close());
-			Form lFrm = Menu<Form>("mniAdmin_SessionMonitoring");
+			Form lFrm = mCl.Menu<Form>("mniAdmin_SessionMonitoring");
 			string[] lModules = mCl.On(() => ((DataGridView)lFrm.Controls.Find("dgvSessionHistory", true)[0]).Rows.Cast<DataGridViewRow>()
 				.Select(r => Convert.ToString(r.Cells["dgvcSsnModuleStr"].FormattedValue)).ToArray());
 			Assert.Contains("Mst Group", lModules);
