@@ -84,9 +84,11 @@ namespace TXTextControl
 		/// <summary>The number of table rows that start before pPos.</summary>
 		internal int RowIndexBefore(int pPos)
 		{
+			if (mRowTables.Count == 0) return 0;
+			// one copy of the text before pPos: indexing a StringBuilder that has been edited often is slow
 			int n = 0;
-			for (int i = 0; i < pPos && i < mText.Length; i++)
-				if (mText[i] == TableMark) n++;
+			foreach (char c in mText.ToString(0, Math.Min(pPos, mText.Length)))
+				if (c == TableMark) n++;
 			return n;
 		}
 
