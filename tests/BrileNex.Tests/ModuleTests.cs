@@ -114,7 +114,7 @@ namespace BrileNex.Tests
 			Assert.Equal(30000, FnlVal(lCly.Cust_Id, "FnlOrg_XLT" + pN));
 		}
 
-		/// <summary>C7.2: "Print" of the service-tax return opens its options (period and premise) and prints the return.</summary>
+		/// <summary>C7.2: "Print" of the service-tax return opens its options (period and premise) and prints the return, every month.</summary>
 		[Fact]
 		public void C7_2_ServiceTaxReturn_OpensItsOptions_AndPrints()
 		{
@@ -135,19 +135,23 @@ namespace BrileNex.Tests
 			};
 			Form lFrm = mCl.Menu<Form>("mniSrvcTxReturn");
 			mCl.On(() =>
-			{	// a month's receipts of the return, typed in and saved
+			{	// two months' receipts of the return, typed in and saved
 				DataGridView lDgv = (DataGridView)lFrm.Controls.Find("dgv_4A1", true)[0];
 				lDgv.Focus();
-				lDgv.CurrentCell = lDgv[lDgv.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "R_Amt2" && c.Visible).Index, 0];
-				lDgv.BeginEdit(true);
-				lDgv.EditingControl.Text = "5000";
-				lDgv.NotifyCurrentCellDirty(true);
-				lDgv.EndEdit();
+				foreach (int lRow in new[] { 0, 1 })
+				{
+					lDgv.CurrentCell = lDgv[lDgv.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "R_Amt2" && c.Visible).Index, lRow];
+					lDgv.BeginEdit(true);
+					lDgv.EditingControl.Text = lRow == 0 ? "5000" : "7000";
+					lDgv.NotifyCurrentCellDirty(true);
+					lDgv.EndEdit();
+				}
 			});
 			mCl.Click(lFrm, "btnSave");
 			string lShown = string.Join("\n", Shown(() => mCl.Click(lFrm, "btnReport")));
 			Assert.True(lPage == "tpRetSrvcTax" && !lShown.Contains("Exception"), lPage + ": " + lShown);
 			Assert.Contains("R e p o r t     V i e w", lShown);
+			Assert.Contains("7,000", lShown);		// the second month's row is on the page too
 		}
 
 		/// <summary>Notes the page the options dialog of an eTds report shows (in pPages); with pFill, fills it and

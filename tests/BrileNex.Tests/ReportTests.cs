@@ -163,6 +163,47 @@ namespace BrileNex.Tests
 			Assert.Null(lDoc.SelectSingleNode("//f:TDSonOthThanSal", lNs));
 		}
 
+		/// <summary>Jobs C3.2-C3.7 (printed returns): page 1 of ITR-1 lists both employers and the bank that deducted tax, with their
+		/// TANs and amounts (the annexure takes rows only beyond three); the acknowledgement carries the PAN and the address.</summary>
+		[Fact]
+		public void ReturnForm1_Printed_ListsEveryDeductorAndTheAcknowledgementHasThePanAndAddress()
+		{
+			Mst_Cly_Off lCly = IndividualWithAnnexures("RF3");
+			lCly.Off_Addrs = "12 MG ROAD";
+			lCly.Off_City = "BANGALORE";
+			lCly.Off_Pin = "560001";
+			mCl.ITax.ClientUpdate(new ReqSsnObj<Mst_Cly_Off>(mCl.Key, lCly));
+			lCly = mCl.ITax.ClientRetrieve(lCly.Cust_Id);
+			mCl.On(() =>
+			{
+				mCl.Mdi.ITax.CurrentClient = lCly;
+				TdsSalInfo lTdsS = new TdsSalInfo();
+				lTdsS.TxTdsS = new[] { new Anx_Tax_Pd_Ast { Tds_Acc_No = "BLRE11111A", Dedctr_Name = "EMPLOYER ONE", Rs_Tax = 20000 },
+					new Anx_Tax_Pd_Ast { Tds_Acc_No = "BLRE22222B", Dedctr_Name = "EMPLOYER TWO", Rs_Tax = 5000 } };
+				lTdsS.SetCustId_Ctr(lCly.Cust_Id);
+				mCl.Mdi.ITax.TdsSal_Save(lTdsS);
+				AstPdInfo lPd = mCl.Mdi.ITax.AstPdRetrieve();
+				lPd.TxTds = new[] { new Anx_Tax_Pd_Ast { P_Fix_Cd = "081_052BnkInt", Tds_Acc_No = "BLRB33333C", Dedctr_Name = "BANK", Rs_Tax = 2500 } };
+				lPd.CustId = lCly.Cust_Id;
+				lPd.SetCustId_Ctr(lCly.Cust_Id);
+				mCl.Mdi.ITax.AstPdSave(lPd);
+				mCl.Mdi.RepManager.Tds(false);
+			});
+			RunWith(null, () => mCl.Click(mCl.Shell, "mniRepSofI"));
+			Func<Form, bool> lTx = Choose("TX");
+			mCl.OnDialog = f => { foreach (Control lCbx in f.Controls.Find("cbxRe1_PgNo1", true)) ((CheckBox)lCbx).Checked = true; return lTx(f); };
+			string lPrinted;
+			try { lPrinted = Run(() => mCl.Click(mCl.Shell, "mniForm1Xml")); }
+			finally { mCl.OnDialog = null; }
+			int lPage1 = lPrinted.IndexOf("ITRe1 1");
+			Assert.True(lPage1 > 0, lPrinted);
+			foreach (string lFig in new[] { "BLRE11111A", "20,000", "BLRE22222B", "5,000", "BLRB33333C", "2,500" })
+				Assert.Contains(lFig, lPrinted.Substring(lPage1));
+			string lAck = lPrinted.Substring(0, lPage1);
+			foreach (string lFig in new[] { "ABCPD1234E", "12 MG ROAD", "BANGALORE", "560001" })
+				Assert.Contains(lFig, lAck);
+		}
+
 		/// <summary>Job C3.3's XML: ITR-2's return is written, checked and uploaded to the server as the File #'s Form2.xml.</summary>
 		[Fact]
 		public void ReturnForm2_XmlIsAWellFormedReturnOnTheServer()
@@ -298,6 +339,7 @@ namespace BrileNex.Tests
 		{
 			Mst_Cly_Off lCly = UseClient("RFB", "F");
 			lCly.Pan_No = "AAAFR1234C";
+			lCly.Off_City = "MYSORE";
 			mCl.ITax.ClientUpdate(new ReqSsnObj<Mst_Cly_Off>(mCl.Key, lCly));
 			mCl.On(() =>
 			{
@@ -327,6 +369,16 @@ namespace BrileNex.Tests
 				Assert.True(lShown.Contains("R e p o r t     V i e w") && !lShown.Contains("Exception"), lShown);
 				Assert.Contains("CLIENT RFB", lShown);
 				Assert.Contains("AAAFR1234C", lShown);
+				// Form 16A prints the client's PAN and address too
+				lShown = RunWith("TX", () => mCl.On(() =>
+				{
+					ListView lList = (ListView)lFrm.Controls.Find("lvOForms", true)[0];
+					lList.SelectedItems.Clear();
+					lList.Items.Cast<ListViewItem>().First(i => i.SubItems[2].Text == "I16A").Selected = true;
+					((Button)lFrm.Controls.Find("btnReport", true)[0]).PerformClick();
+				}));
+				foreach (string lFig in new[] { "CLIENT RFB", "AAAFR1234C", "MYSORE" })
+					Assert.Contains(lFig, lShown);
 			}
 			finally { mCl.On(() => mCl.Mdi.CloseForms()); }
 		}
