@@ -525,8 +525,17 @@ namespace BrileNex.Tests
 			Type(lDd, lDRow, "dgvcCr_Pay_Amt", "25000");
 			// the tax cells are set on the row: the form's CellValueChanged commits the edit again, which
 			// under Mono raises CellValueChanged once more without end
-			Bound(lDd, lDRow, "Amt_Tds", 1500.0);
-			Bound(lDd, lDRow, "Amt_ECss", 45.0);
+			Bound(lDd, lDRow, "Amt_Tds", 900.0);
+			Bound(lDd, lDRow, "Amt_ECss", 27.0);
+			// and the May deduction, against the same challan (600 + 18)
+			lDRow = NewRow(lDd);
+			Bound(lDd, lDRow, "Ddee_Id", lEmployee.Ddee_Id);
+			Bound(lDd, lDRow, "Ddee_Cd", "EMP01");
+			Type(lDd, lDRow, "dgvcCr_Pay_Date_Str", "31/05/2008");
+			Type(lDd, lDRow, "dgvcDdctn_Date_Str", "31/05/2008");
+			Type(lDd, lDRow, "dgvcCr_Pay_Amt", "25000");
+			Bound(lDd, lDRow, "Amt_Tds", 600.0);
+			Bound(lDd, lDRow, "Amt_ECss", 18.0);
 			DataGridView lSg = Grid(lSal, "dgvSal");
 			int lSRow = NewRow(lSg);
 			Bound(lSg, lSRow, "Ddee_Id", lEmployee.Ddee_Id);
@@ -537,9 +546,9 @@ namespace BrileNex.Tests
 			Type(lSg, lSRow, "dgvcSAmt_Tds", "15450");
 			mCl.Click(lSal, "btnSave");
 			Close(lSal);
-			Assert.True(Entries(12).Length == 1, string.Join("\n", mCl.Dialogs));
-			Tds_DataNtry lNtry = Entries(12)[0];
-			Assert.Equal(new object[] { lEmployee.Ddee_Id, 25000.0, 1500.0, 45.0, lChallan.Ctr }, new object[] { lNtry.Ddee_Id, lNtry.Cr_Pay_Amt, lNtry.Amt_Tds, lNtry.Amt_ECss, lNtry.Chlln_Link });
+			Assert.True(Entries(12).Length == 2, string.Join("\n", mCl.Dialogs));
+			Tds_DataNtry lNtry = Entries(12)[1];
+			Assert.Equal(new object[] { lEmployee.Ddee_Id, 25000.0, 900.0, 27.0, lChallan.Ctr }, new object[] { lNtry.Ddee_Id, lNtry.Cr_Pay_Amt, lNtry.Amt_Tds, lNtry.Amt_ECss, lNtry.Chlln_Link });
 			Tds_Sal_Mn lSalMn = mCl.All<Tds_Sal_Mn>().Single(m => m.Cust_Id == Cust);
 			Assert.Equal(new[] { 300000.0, 15450.0 }, new[] { lSalMn.Sal_Amt, lSalMn.Amt_Tds });
 
@@ -560,6 +569,9 @@ namespace BrileNex.Tests
 			Assert.True(l16.Contains("DEDUCTOR TDS24") && l16.Contains("30001") && l16.Contains("One Thousand Five Hundred Forty Five Only"), l16);
 			// the employee, by name and PAN
 			Assert.True(l16.Contains("SUNIL SHARMA") && l16.Contains("ABCPS5555G"), l16);
+			// both deductions, each with its challan, in the certificate's rows
+			Assert.Matches(@"Tds_DataNtry\.Tot_TaxSurEcss_Ddctd\.1 +: 927", l16);
+			Assert.Matches(@"Chln_SrlTvNo\.1 +: 30001", l16);
 		}
 
 		[Fact]
