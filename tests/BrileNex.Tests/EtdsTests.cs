@@ -512,30 +512,25 @@ namespace BrileNex.Tests
 			Tds_Challan lChallan = mCl.All<Tds_Challan>().Single(c => c.Cust_Id == Cust);
 			Assert.Equal(new object[] { "30001", 1545.0, 1 }, new object[] { lChallan.Chln_SrlNo, lChallan.Tot_TaxDepostd, lChallan.Quartr });
 
-			// C9.26: the salary of the year and the June deduction, against that challan
+			// C9.26: the salary of the year and its deductions
 			FrmTds_SalChllnRaw lSal = Menu<FrmTds_SalChllnRaw>("mni_eTds24Q_RawDdctees");
 			SelectChallan(lSal);
 			DataGridView lDd = Grid(lSal, "dgvDdctee");
 			Assert.False(mCl.On(() => lDd.ReadOnly), "no challan: " + string.Join("\n", mCl.Dialogs));
-			int lDRow = NewRow(lDd);
-			Bound(lDd, lDRow, "Ddee_Id", lEmployee.Ddee_Id);
-			Bound(lDd, lDRow, "Ddee_Cd", "EMP01");
-			Type(lDd, lDRow, "dgvcCr_Pay_Date_Str", "30/06/2008");
-			Type(lDd, lDRow, "dgvcDdctn_Date_Str", "30/06/2008");
-			Type(lDd, lDRow, "dgvcCr_Pay_Amt", "25000");
-			// the tax cells are set on the row: the form's CellValueChanged commits the edit again, which
-			// under Mono raises CellValueChanged once more without end
-			Bound(lDd, lDRow, "Amt_Tds", 900.0);
-			Bound(lDd, lDRow, "Amt_ECss", 27.0);
-			// and the May deduction, against the same challan (600 + 18)
-			lDRow = NewRow(lDd);
-			Bound(lDd, lDRow, "Ddee_Id", lEmployee.Ddee_Id);
-			Bound(lDd, lDRow, "Ddee_Cd", "EMP01");
-			Type(lDd, lDRow, "dgvcCr_Pay_Date_Str", "31/05/2008");
-			Type(lDd, lDRow, "dgvcDdctn_Date_Str", "31/05/2008");
-			Type(lDd, lDRow, "dgvcCr_Pay_Amt", "25000");
-			Bound(lDd, lDRow, "Amt_Tds", 600.0);
-			Bound(lDd, lDRow, "Amt_ECss", 18.0);
+			// the June deduction (900 + 27) and the May one (600 + 18), against the same challan
+			foreach (object[] lDed in new[] { new object[] { "30/06/2008", 900.0, 27.0 }, new object[] { "31/05/2008", 600.0, 18.0 } })
+			{
+				int lDRow = NewRow(lDd);
+				Bound(lDd, lDRow, "Ddee_Id", lEmployee.Ddee_Id);
+				Bound(lDd, lDRow, "Ddee_Cd", "EMP01");
+				Type(lDd, lDRow, "dgvcCr_Pay_Date_Str", lDed[0]);
+				Type(lDd, lDRow, "dgvcDdctn_Date_Str", lDed[0]);
+				Type(lDd, lDRow, "dgvcCr_Pay_Amt", "25000");
+				// the tax cells are set on the row: the form's CellValueChanged commits the edit again, which
+				// under Mono raises CellValueChanged once more without end
+				Bound(lDd, lDRow, "Amt_Tds", lDed[1]);
+				Bound(lDd, lDRow, "Amt_ECss", lDed[2]);
+			}
 			DataGridView lSg = Grid(lSal, "dgvSal");
 			int lSRow = NewRow(lSg);
 			Bound(lSg, lSRow, "Ddee_Id", lEmployee.Ddee_Id);

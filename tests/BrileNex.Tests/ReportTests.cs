@@ -118,6 +118,15 @@ namespace BrileNex.Tests
 			Assert.Equal(1148, lFnl.First(v => v.Kiy == "SI_234A").Amt);
 		}
 
+		/// <summary>Prints ITR-1 as a text document with page 1 ticked too (the acknowledgement is ticked already).</summary>
+		string PrintForm1WithPage1()
+		{
+			Func<Form, bool> lTx = Choose("TX");
+			mCl.OnDialog = f => { foreach (Control lCbx in f.Controls.Find("cbxRe1_PgNo1", true)) ((CheckBox)lCbx).Checked = true; return lTx(f); };
+			try { return Run(() => mCl.Click(mCl.Shell, "mniForm1Xml")); }
+			finally { mCl.OnDialog = null; }
+		}
+
 		/// <summary>Job C3.2: the printed return, and its XML on the server, where the salary's TDS is shown under salary only.</summary>
 		[Fact]
 		public void ReturnForm1_PrintsThePanAndTheSofIFiguresAndItsXmlHasTheSalaryTdsUnderSalaryOnly()
@@ -125,11 +134,7 @@ namespace BrileNex.Tests
 			Mst_Cly_Off lCly = IndividualWithAnnexures("RF1");
 			RunWith(null, () => mCl.Click(mCl.Shell, "mniRepSofI"));
 			// page 1 ticked too: it carries the assessee's particulars (PAN, name, address)
-			Func<Form, bool> lTx = Choose("TX");
-			mCl.OnDialog = f => { foreach (Control lCbx in f.Controls.Find("cbxRe1_PgNo1", true)) ((CheckBox)lCbx).Checked = true; return lTx(f); };
-			string lPrinted;
-			try { lPrinted = Run(() => mCl.Click(mCl.Shell, "mniForm1Xml")); }
-			finally { mCl.OnDialog = null; }
+			string lPrinted = PrintForm1WithPage1();
 			foreach (string lFig in new[] { "CLIENT RF1", "Mst_Cly_Off.Pan_No", "ABCPD1234E", "6,17,600", "1,07,409", "65,470" })
 				Assert.Contains(lFig, lPrinted);
 			Assert.DoesNotContain("<<", lPrinted);
@@ -190,11 +195,7 @@ namespace BrileNex.Tests
 				mCl.Mdi.RepManager.Tds(false);
 			});
 			RunWith(null, () => mCl.Click(mCl.Shell, "mniRepSofI"));
-			Func<Form, bool> lTx = Choose("TX");
-			mCl.OnDialog = f => { foreach (Control lCbx in f.Controls.Find("cbxRe1_PgNo1", true)) ((CheckBox)lCbx).Checked = true; return lTx(f); };
-			string lPrinted;
-			try { lPrinted = Run(() => mCl.Click(mCl.Shell, "mniForm1Xml")); }
-			finally { mCl.OnDialog = null; }
+			string lPrinted = PrintForm1WithPage1();
 			int lPage1 = lPrinted.IndexOf("ITRe1 1");
 			Assert.True(lPage1 > 0, lPrinted);
 			foreach (string lFig in new[] { "BLRE11111A", "20,000", "BLRE22222B", "5,000", "BLRB33333C", "2,500" })
