@@ -180,7 +180,7 @@ namespace BrileNex.Apps0809.Library
                     case ComboBoxStyle.DropDownList:
                         // A DropDownList is judged by its bound SelectedValue, the editable styles
                         // by their typed text.
-                        hasCont = hasContent(((ComboBox)ctl).SelectedValue.ToString());
+                        hasCont = hasContent(Convert.ToString(((ComboBox)ctl).SelectedValue));
                         break;
                     case ComboBoxStyle.DropDown:
                     case ComboBoxStyle.Simple:
@@ -260,10 +260,11 @@ namespace BrileNex.Apps0809.Library
         public static double Rounding(double dValue,int iScale)
         {
             double dTemp = Math.Pow(10 , iScale + 1);
-            dValue = Math.Floor(dValue * dTemp);
+            double dSign = (dValue < 0) ? -1 : 1;
+            dValue = Math.Floor(Math.Abs(dValue) * dTemp);
             int iLast = (int)(dValue % 10);
             dValue = dValue - iLast + ((iLast < 5) ? 0 : 10);
-            dValue = dValue / dTemp;
+            dValue = dSign * dValue / dTemp;
             return dValue;
         }
         public static string Num2Pic(object oVal, int iNoOfComa)
