@@ -11,10 +11,10 @@ namespace BrileNex.Apps0809.Library
         /// PAN pattern: five capital letters, four digits, one capital letter; lower case does not
         /// match.
         /// </summary>
-        private static Regex sPanRegex = new Regex("[A-Z]{5,5}[\\d]{4,4}[A-Z]{1,1}");
-        private static Regex sTanRegex = new Regex("[A-Z]{4,4}[\\d]{5,5}[A-Z]{1,1}");
-        private static Regex sPinRegex = new Regex("[\\d]{6,6}");
-        private static Regex sBsrCdRegex = new Regex("[\\d]{7,7}");
+        private static Regex sPanRegex = new Regex("^[A-Z]{5,5}[\\d]{4,4}[A-Z]{1,1}\\z");
+        private static Regex sTanRegex = new Regex("^[A-Z]{4,4}[\\d]{5,5}[A-Z]{1,1}\\z");
+        private static Regex sPinRegex = new Regex("^[\\d]{6,6}\\z");
+        private static Regex sBsrCdRegex = new Regex("^[\\d]{7,7}\\z");
 
         public static bool IsNameValid(string pName)
         {
