@@ -55,7 +55,7 @@ namespace BrileNex.Fa0809.Data
         public int Dpr_Method { get { return mDpr_Method; } set { mDpr_Method = value; } }
 
         [tattva2.sql.Column,
-         tattva2.Data(20, NullValue = 0)]
+         tattva2.Data(20, NullValue = -1L)]
         [TextBox(HelpFile = "csHelp0809.chm", DataUpdate = System.Windows.Forms.DataSourceUpdateMode.Never)]
         [Reference(typeof(Fa_Cly_Acc), Update = RefUpdate.Set, Delete = RefDelete.Set)]
         public long Acc_Code { get { return mAcc_Code; } set { mAcc_Code = value; } }
