@@ -191,7 +191,7 @@ namespace BrileNex.Fa0809.Data
             C = new Fa_Mst_Acc(295, 46, 269, "Service Tax", "NIL", 1, 10); Data.Add(C);
 			C = new Fa_Mst_Acc(296, 46, 270, "Salary to Partners", "NIL", 1, 10); Data.Add(C);
 			C = new Fa_Mst_Acc(297, 46, 271, "Sales Commission", "NIL", 1, 10); Data.Add(C);
-			C = new Fa_Mst_Acc(298, 46, 272, "Sales Discount", "NIL", 271, 10); Data.Add(C);
+			C = new Fa_Mst_Acc(298, 46, 272, "Sales Discount", "NIL", 1, 10); Data.Add(C);
 			C = new Fa_Mst_Acc(299, 46, 273, "Sales Promotion Expenses", "NIL", 1, 10); Data.Add(C);
 			C = new Fa_Mst_Acc(300, 46, 274, "Share Investment", "NIL", 1, 10); Data.Add(C);
 			C = new Fa_Mst_Acc(301, 46, 275, "Staff Bonus", "NIL", 1, 10); Data.Add(C);
