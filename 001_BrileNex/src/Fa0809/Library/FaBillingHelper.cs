@@ -265,7 +265,9 @@ namespace BrileNex.Fa0809.Library
             {
                 if (lAdj.Tds_Dedctd > 0)
                 {
-                    string lPrnt = "Being TDS deducted by " + mdicClients[lMain.Cust_Id].FullName;
+                    string lPrnt = mdicClients.ContainsKey(lMain.Cust_Id) ?
+                                        "Being TDS deducted by " + mdicClients[lMain.Cust_Id].FullName :
+                                        "Being TDS deducted by client";
                     Fa_Cly_Tran_Mn lInfoMn = new Fa_Cly_Tran_Mn(lCurrentCo.Cust_Id, mFaHelper.YearCN, lMain.Rcpt_No, lMain.Rcpt_Dt, lMain.Rcpt_Amt, lPrnt,0);
                     lInfoMn.Prefix = "R";
                     lInfoMn.Suffix = "TDS";
