@@ -68,6 +68,7 @@ namespace BrileNex.ITax0809.Data
                 foreach (Anx_Cg_Othr lCgOth in pItems)
                 {
                     if (lCgOth.Cg_SCtr == lIndx 
+                        && lCgOth.mP_Fix_Cd.Length >= 6
                         && lCgOth.mP_Fix_Cd.Substring(0, 6) == pPreFix)
                     { 
                         lMatching = lCgOth;
