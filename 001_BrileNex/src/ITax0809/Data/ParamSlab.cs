@@ -605,17 +605,17 @@ namespace BrileNex.ITax0809.Data {
 			lc_col.Add(l_obj); //Page 1336
 			l_obj = new ParamSlab("SI_SurChrg09", 5, "2009SurChg_Pc2Co", "2.5"); //Page 1336
 			lc_col.Add(l_obj); //Page 1336
-			l_obj = new ParamSlab("SI_SurChrg09", 6, "2009SurChg_Slb2MrglIdvl", "1037160"); //Page 1336
+			l_obj = new ParamSlab("SI_SurChrg09", 6, "2009SurChg_Slb2MrglIdvl", "1030590"); //Page 1336
 			lc_col.Add(l_obj); //Page 1336
-			l_obj = new ParamSlab("SI_SurChrg09", 7, "2009SurChg_Slb2MrglWmn", "1036640"); //Page 1336
+			l_obj = new ParamSlab("SI_SurChrg09", 7, "2009SurChg_Slb2MrglWmn", "1030140"); //Page 1336
 			lc_col.Add(l_obj); //Page 1336
-			l_obj = new ParamSlab("SI_SurChrg09", 8, "2009SurChg_Slb2MrglSnr", "1035220"); //Page 1336
+			l_obj = new ParamSlab("SI_SurChrg09", 8, "2009SurChg_Slb2MrglSnr", "1030590"); //Page 1336
 			lc_col.Add(l_obj); //Page 1336
-			l_obj = new ParamSlab("SI_SurChrg09", 9, "2009SurChg_Slb3TaxIdvl", "249000"); //Page 1336
+			l_obj = new ParamSlab("SI_SurChrg09", 9, "2009SurChg_Slb3TaxIdvl", "205000"); //Page 1336
 			lc_col.Add(l_obj); //Page 1336
-			l_obj = new ParamSlab("SI_SurChrg09", 10, "2009SurChg_Slb3TaxWmn", "245500"); //Page 1336
+			l_obj = new ParamSlab("SI_SurChrg09", 10, "2009SurChg_Slb3TaxWmn", "202000"); //Page 1336
 			lc_col.Add(l_obj); //Page 1336
-			l_obj = new ParamSlab("SI_SurChrg09", 11, "2009SurChg_Slb3TaxSnr", "236000"); //Page 1336
+			l_obj = new ParamSlab("SI_SurChrg09", 11, "2009SurChg_Slb3TaxSnr", "205000"); //Page 1336
 			lc_col.Add(l_obj); //Page 1336
 			l_obj = new ParamSlab("SI_SurChrg09", 12, "2009SurChg_Slb2MrglCo", "10447760"); //Page 1336
 			lc_col.Add(l_obj); //Page 1336
