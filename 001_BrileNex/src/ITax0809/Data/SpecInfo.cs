@@ -57,7 +57,8 @@ namespace BrileNex.ITax0809.Data
                     switch (lOther.Cg_SubModule)
                     {
                         case 1:
-                            lMainItemExps[lMtchngMn].Add(lOther);
+                            if (lMtchngMn != null)
+                                lMainItemExps[lMtchngMn].Add(lOther);
                             break;
                         case 3:
                             lCommnExp.Add(lOther);
