@@ -254,11 +254,13 @@ namespace BrileNex.ITax0809.Data {
         if (pValue.Length > 0) {
           lSb.Append(lred[0].Trim());
           for (int i = 1; i < lred.Length; i++) {
-            char lVal = lSb[lSb.Length - 1];
-            // A comma is added only when the previous part does not already end in a comma or full
-            // stop.
-            if (!(lVal.Equals(',') || lVal.Equals('.'))) { lSb.Append(','); }
-            lSb.Append(' ');
+            if (lSb.Length > 0) {
+              char lVal = lSb[lSb.Length - 1];
+              // A comma is added only when the previous part does not already end in a comma or full
+              // stop.
+              if (!(lVal.Equals(',') || lVal.Equals('.'))) { lSb.Append(','); }
+              lSb.Append(' ');
+            }
             lSb.Append(lred[i].Trim());
           }
         }
