@@ -71,15 +71,15 @@ namespace BrileNex.eTds0809.Data
             TempMasterData.Add(tttt);
             tttt = new SlabTds("eTds08-194a", 2, "2008-194a-2", "20", "10", "3", "0", "22.660");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194a", 3, "2008-194a-5", "20", "0", "3", "0", "10.300");
+            tttt = new SlabTds("eTds08-194a", 3, "2008-194a-5", "10", "0", "3", "0", "10.300");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194a", 4, "2008-194a-6", "20", "10", "3", "0", "11.330");
+            tttt = new SlabTds("eTds08-194a", 4, "2008-194a-6", "10", "10", "3", "0", "11.330");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194a", 5, "2008-194a-8", "20", "0", "3", "0", "10.300");
+            tttt = new SlabTds("eTds08-194a", 5, "2008-194a-8", "10", "0", "3", "0", "10.300");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194a", 6, "2008-194a-9", "20", "10", "3", "0", "11.330");
+            tttt = new SlabTds("eTds08-194a", 6, "2008-194a-9", "10", "10", "3", "0", "11.330");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194a", 7, "2008-194a-12", "20", "0", "3", "0", "10.300");
+            tttt = new SlabTds("eTds08-194a", 7, "2008-194a-12", "10", "0", "3", "0", "10.300");
             TempMasterData.Add(tttt);
 
             //eTds08-194A1
@@ -117,15 +117,15 @@ namespace BrileNex.eTds0809.Data
             //eTds08-194B1
             tttt = new SlabTds("eTds08-194B1", 1, "2008-194B1-1", "30", "0", "3", "0", "30.900");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194B1", 2, "2008-194B1-2", "30", "10", "3", "0", "33.900");
+            tttt = new SlabTds("eTds08-194B1", 2, "2008-194B1-2", "30", "10", "3", "0", "33.990");
             TempMasterData.Add(tttt);
             tttt = new SlabTds("eTds08-194B1", 3, "2008-194B1-5", "30", "0", "3", "0", "30.900");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194B1", 4, "2008-194B1-6", "30", "10", "3", "0", "33.900");
+            tttt = new SlabTds("eTds08-194B1", 4, "2008-194B1-6", "30", "10", "3", "0", "33.990");
             TempMasterData.Add(tttt);
             tttt = new SlabTds("eTds08-194B1", 5, "2008-194B1-8", "30", "0", "3", "0", "30.900");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194B1", 6, "2008-194B1-9", "30", "10", "3", "0", "33.900");
+            tttt = new SlabTds("eTds08-194B1", 6, "2008-194B1-9", "30", "10", "3", "0", "33.990");
             TempMasterData.Add(tttt);
             tttt = new SlabTds("eTds08-194B1", 7, "2008-194B1-12", "30", "0", "3", "0", "30.900");
             TempMasterData.Add(tttt);
@@ -133,15 +133,15 @@ namespace BrileNex.eTds0809.Data
             //eTds08-194BB1
             tttt = new SlabTds("eTds08-194BB1", 1, "2008-194BB1-1", "30", "0", "3", "0", "30.900");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194BB1", 2, "2008-194BB1-2", "30", "10", "3", "0", "33.900");
+            tttt = new SlabTds("eTds08-194BB1", 2, "2008-194BB1-2", "30", "10", "3", "0", "33.990");
             TempMasterData.Add(tttt);
             tttt = new SlabTds("eTds08-194BB1", 3, "2008-194BB1-5", "30", "0", "3", "0", "30.900");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194BB1", 4, "2008-194BB1-6", "30", "10", "3", "0", "33.900");
+            tttt = new SlabTds("eTds08-194BB1", 4, "2008-194BB1-6", "30", "10", "3", "0", "33.990");
             TempMasterData.Add(tttt);
             tttt = new SlabTds("eTds08-194BB1", 5, "2008-194BB1-8", "30", "0", "3", "0", "30.900");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194BB1", 6, "2008-194BB1-9", "30", "10", "3", "0", "33.900");
+            tttt = new SlabTds("eTds08-194BB1", 6, "2008-194BB1-9", "30", "10", "3", "0", "33.990");
             TempMasterData.Add(tttt);
             tttt = new SlabTds("eTds08-194BB1", 7, "2008-194BB1-12", "30", "0", "3", "0", "30.900");
             TempMasterData.Add(tttt);
@@ -201,15 +201,15 @@ namespace BrileNex.eTds0809.Data
             TempMasterData.Add(tttt);
             tttt = new SlabTds("eTds08-194EE", 2, "2008-194EE-2", "20", "10", "3", "0", "22.660");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194EE", 3, "2008-194EE-5", "20", "0", "3", "0", "10.300");
+            tttt = new SlabTds("eTds08-194EE", 3, "2008-194EE-5", "20", "0", "3", "0", "20.600");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194EE", 4, "2008-194EE-6", "20", "10", "3", "0", "11.330");
+            tttt = new SlabTds("eTds08-194EE", 4, "2008-194EE-6", "20", "10", "3", "0", "22.660");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194EE", 5, "2008-194EE-8", "20", "0", "3", "0", "10.300");
+            tttt = new SlabTds("eTds08-194EE", 5, "2008-194EE-8", "20", "0", "3", "0", "20.600");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194EE", 6, "2008-194EE-9", "20", "10", "3", "0", "11.330");
+            tttt = new SlabTds("eTds08-194EE", 6, "2008-194EE-9", "20", "10", "3", "0", "22.660");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194EE", 7, "2008-194EE-12", "20", "0", "3", "0", "10.300");
+            tttt = new SlabTds("eTds08-194EE", 7, "2008-194EE-12", "20", "0", "3", "0", "20.600");
             TempMasterData.Add(tttt);
 
             //eTds08-194F1
@@ -217,21 +217,21 @@ namespace BrileNex.eTds0809.Data
             TempMasterData.Add(tttt);
             tttt = new SlabTds("eTds08-194F1", 2, "2008-194F1-2", "20", "10", "3", "0", "22.660");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194F1", 3, "2008-194F1-5", "20", "0", "3", "0", "10.300");
+            tttt = new SlabTds("eTds08-194F1", 3, "2008-194F1-5", "20", "0", "3", "0", "20.600");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194F1", 4, "2008-194F1-6", "20", "10", "3", "0", "11.330");
+            tttt = new SlabTds("eTds08-194F1", 4, "2008-194F1-6", "20", "10", "3", "0", "22.660");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194F1", 5, "2008-194F1-8", "20", "0", "3", "0", "10.300");
+            tttt = new SlabTds("eTds08-194F1", 5, "2008-194F1-8", "20", "0", "3", "0", "20.600");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194F1", 6, "2008-194F1-9", "20", "10", "3", "0", "11.330");
+            tttt = new SlabTds("eTds08-194F1", 6, "2008-194F1-9", "20", "10", "3", "0", "22.660");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194F1", 7, "2008-194F1-12", "20", "0", "3", "0", "10.300");
+            tttt = new SlabTds("eTds08-194F1", 7, "2008-194F1-12", "20", "0", "3", "0", "20.600");
             TempMasterData.Add(tttt);
 
             //eTds08-194G1
-            tttt = new SlabTds("eTds08-194G1", 1, "2008-194G1-1", "10", "0", "3", "0", "20.600");
+            tttt = new SlabTds("eTds08-194G1", 1, "2008-194G1-1", "10", "0", "3", "0", "10.300");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTds08-194G1", 2, "2008-194G1-2", "10", "10", "3", "0", "22.660");
+            tttt = new SlabTds("eTds08-194G1", 2, "2008-194G1-2", "10", "10", "3", "0", "11.330");
             TempMasterData.Add(tttt);
             tttt = new SlabTds("eTds08-194G1", 3, "2008-194G1-5", "10", "0", "3", "0", "10.300");
             TempMasterData.Add(tttt);
@@ -272,8 +272,8 @@ namespace BrileNex.eTds0809.Data
             tttt = new SlabTds("eTds08-194I1", 5, "2008-194I1-8", "15", "0", "3", "0", "15.450");
             TempMasterData.Add(tttt);
             tttt = new SlabTds("eTds08-194I1", 6, "2008-194I1-9", "15", "10", "3", "0", "16.995");
-            // The row above: 15 × 1.10 = 16.5, and 16.5 × 1.03 = 16.995. This is the only total in
-            // the table that needs all three decimals to be non-zero.
+            // The row above: 15 × 1.10 = 16.5, and 16.5 × 1.03 = 16.995. This total needs all
+            // three decimals.
             TempMasterData.Add(tttt);
             tttt = new SlabTds("eTds08-194I1", 7, "2008-194I1-12", "20", "0", "3", "0", "20.600");
             TempMasterData.Add(tttt);
@@ -346,53 +346,53 @@ namespace BrileNex.eTds0809.Data
             TempMasterData.Add(tttt);
 
             //eTcs08-206Cb
-            tttt = new SlabTds("eTcs08-206Cb", 1, "2008-206Cb-1", "2.5", "0", "3", "0", "3.075");
+            tttt = new SlabTds("eTcs08-206Cb", 1, "2008-206Cb-1", "2.5", "0", "3", "0", "2.575");
             // Base rates here are fractional ("2.5"). They are kept as text exactly as written and
             // are only turned into numbers when a Dbl property is read.
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTcs08-206Cb", 2, "2008-206Cb-2", "2.5", "10", "3", "0", "3.083");
+            tttt = new SlabTds("eTcs08-206Cb", 2, "2008-206Cb-2", "2.5", "10", "3", "0", "2.8325");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTcs08-206Cb", 3, "2008-206Cb-5", "2.5", "0", "3", "0", "3.075");
+            tttt = new SlabTds("eTcs08-206Cb", 3, "2008-206Cb-5", "2.5", "0", "3", "0", "2.575");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTcs08-206Cb", 4, "2008-206Cb-6", "2.5", "10", "3", "0", "3.083");
+            tttt = new SlabTds("eTcs08-206Cb", 4, "2008-206Cb-6", "2.5", "10", "3", "0", "2.8325");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTcs08-206Cb", 5, "2008-206Cb-8", "2.5", "0", "3", "0", "3.075");
+            tttt = new SlabTds("eTcs08-206Cb", 5, "2008-206Cb-8", "2.5", "0", "3", "0", "2.575");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTcs08-206Cb", 6, "2008-206Cb-9", "2.5", "10", "3", "0", "3.083");
+            tttt = new SlabTds("eTcs08-206Cb", 6, "2008-206Cb-9", "2.5", "10", "3", "0", "2.8325");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTcs08-206Cb", 7, "2008-206Cb-12", "2.5", "0", "3", "0", "3.075");
+            tttt = new SlabTds("eTcs08-206Cb", 7, "2008-206Cb-12", "2.5", "0", "3", "0", "2.575");
             TempMasterData.Add(tttt);
 
             //eTcs08-206Cc
-            tttt = new SlabTds("eTcs08-206Cc", 1, "2008-206Cc-1", "2.5", "0", "3", "0", "3.075");
+            tttt = new SlabTds("eTcs08-206Cc", 1, "2008-206Cc-1", "2.5", "0", "3", "0", "2.575");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTcs08-206Cc", 2, "2008-206Cc-2", "2.5", "10", "3", "0", "3.083");
+            tttt = new SlabTds("eTcs08-206Cc", 2, "2008-206Cc-2", "2.5", "10", "3", "0", "2.8325");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTcs08-206Cc", 3, "2008-206Cc-5", "2.5", "0", "3", "0", "3.075");
+            tttt = new SlabTds("eTcs08-206Cc", 3, "2008-206Cc-5", "2.5", "0", "3", "0", "2.575");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTcs08-206Cc", 4, "2008-206Cc-6", "2.5", "10", "3", "0", "3.083");
+            tttt = new SlabTds("eTcs08-206Cc", 4, "2008-206Cc-6", "2.5", "10", "3", "0", "2.8325");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTcs08-206Cc", 5, "2008-206Cc-8", "2.5", "0", "3", "0", "3.075");
+            tttt = new SlabTds("eTcs08-206Cc", 5, "2008-206Cc-8", "2.5", "0", "3", "0", "2.575");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTcs08-206Cc", 6, "2008-206Cc-9", "2.5", "10", "3", "0", "3.083");
+            tttt = new SlabTds("eTcs08-206Cc", 6, "2008-206Cc-9", "2.5", "10", "3", "0", "2.8325");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTcs08-206Cc", 7, "2008-206Cc-12", "2.5", "0", "3", "0", "3.075");
+            tttt = new SlabTds("eTcs08-206Cc", 7, "2008-206Cc-12", "2.5", "0", "3", "0", "2.575");
             TempMasterData.Add(tttt);
 
             //eTcs08-206Cd
-            tttt = new SlabTds("eTcs08-206Cd", 1, "2008-206Cd-1", "2.5", "0", "3", "0", "3.075");
+            tttt = new SlabTds("eTcs08-206Cd", 1, "2008-206Cd-1", "2.5", "0", "3", "0", "2.575");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTcs08-206Cd", 2, "2008-206Cd-2", "2.5", "10", "3", "0", "3.083");
+            tttt = new SlabTds("eTcs08-206Cd", 2, "2008-206Cd-2", "2.5", "10", "3", "0", "2.8325");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTcs08-206Cd", 3, "2008-206Cd-5", "2.5", "0", "3", "0", "3.075");
+            tttt = new SlabTds("eTcs08-206Cd", 3, "2008-206Cd-5", "2.5", "0", "3", "0", "2.575");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTcs08-206Cd", 4, "2008-206Cd-6", "2.5", "10", "3", "0", "3.083");
+            tttt = new SlabTds("eTcs08-206Cd", 4, "2008-206Cd-6", "2.5", "10", "3", "0", "2.8325");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTcs08-206Cd", 5, "2008-206Cd-8", "2.5", "0", "3", "0", "3.075");
+            tttt = new SlabTds("eTcs08-206Cd", 5, "2008-206Cd-8", "2.5", "0", "3", "0", "2.575");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTcs08-206Cd", 6, "2008-206Cd-9", "2.5", "10", "3", "0", "3.083");
+            tttt = new SlabTds("eTcs08-206Cd", 6, "2008-206Cd-9", "2.5", "10", "3", "0", "2.8325");
             TempMasterData.Add(tttt);
-            tttt = new SlabTds("eTcs08-206Cd", 7, "2008-206Cd-12", "2.5", "0", "3", "0", "3.075");
+            tttt = new SlabTds("eTcs08-206Cd", 7, "2008-206Cd-12", "2.5", "0", "3", "0", "2.575");
             TempMasterData.Add(tttt);
 
             //eTcs08-206Ce
