@@ -149,8 +149,8 @@ namespace BrileNex.Apps0809.Forms
 	/// <summary>
 	/// Records what is currently shown, for the report and the delete. The dates are the earliest
 	/// and latest Tyme among the shown sessions, not the picker values. For example, Tyme values
-	/// 300, 120 and 250 give a range of 120 to 250. With no shown sessions the range spans all
-	/// ticks.
+	/// 300, 120 and 250 give a range of 120 to 250. With no shown sessions the range is inverted,
+	/// so no tick lies in it.
 	/// </summary>
 	private void StoreFilteringCriteria()
 	{
@@ -166,8 +166,8 @@ namespace BrileNex.Apps0809.Forms
 		}
 		else
 		{
-			mFilterFromDate = DateTime.MinValue.Ticks;
-			mFilterToDate = DateTime.MaxValue.Ticks;
+			mFilterFromDate = DateTime.MaxValue.Ticks;
+			mFilterToDate = DateTime.MinValue.Ticks;
 		}
 
 		mFilterFiles = GetListBoxSelection(lbxFiles);
@@ -211,21 +211,25 @@ namespace BrileNex.Apps0809.Forms
 	{
 		SessionColl collWorking = new SessionColl();
 		collWorking.AddRange(mSsnInfo.Sessions);
-		// Each selected client, then each user, is applied to the result of the previous step.
+		// Sessions of any selected client are kept, then of those, sessions of any selected user.
 		collWorking = collWorking.Filter(dtpSsnFrom.Value, dtpSsnTo.Value);
 		if (lbxFiles.SelectedItems.Count > 0)
 		{
+			SessionColl byFiles = new SessionColl();
 			foreach (ListControlItem filter in lbxFiles.SelectedItems)
 			{
-				collWorking = collWorking.FilterByCustId((Int64)filter.ListValue);
+				byFiles.AddRange(collWorking.FilterByCustId((Int64)filter.ListValue));
 			}
+			collWorking = byFiles;
 		}
 		if (lbxUsers.SelectedItems.Count > 0) 
 		{ 
+			SessionColl byUsers = new SessionColl();
 			foreach (ListControlItem filter1 in lbxUsers.SelectedItems) 
 			{ 
-				collWorking = collWorking.FilterByStaffId((Int64)filter1.ListValue); 
+				byUsers.AddRange(collWorking.FilterByStaffId((Int64)filter1.ListValue)); 
 			} 
+			collWorking = byUsers;
 		}
 		this.ResetSessionHistory(collWorking);
 		// Must follow ResetSessionHistory, because it reads mCurrentHistory and the list box
