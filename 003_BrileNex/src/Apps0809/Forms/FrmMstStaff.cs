@@ -367,7 +367,7 @@ namespace BrileNex.Apps0809.Forms
                     // Closing is cancelled when the save fails, so the user can correct the input.
                     e.Cancel        =   !DoSave();
                 }
-                else Dispose(true);
+                else ControlsChanged = false;
             }
         }
         #endregion
