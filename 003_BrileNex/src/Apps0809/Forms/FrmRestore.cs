@@ -75,13 +75,15 @@ namespace BrileNex.Apps0809.Forms {
                 byte[] lByteArr = new byte[lFileInfoBackup.Length];
 
 				FileStream lStrmBackup = null;
-				// Set only after the whole Read call returns, so any open or read error leaves it
+				// Set only after the whole file has been read, so any open or read error leaves it
 				// false and the server is never called.
 				bool lFDataRead = false;
 				try
 				{
 					lStrmBackup = lFileInfoBackup.OpenRead();	// Create a Stream on File for Reading
-					lStrmBackup.Read(lByteArr, 0, lByteArr.Length);
+					int lOffset = 0, lRead;
+					while (lOffset < lByteArr.Length && (lRead = lStrmBackup.Read(lByteArr, lOffset, lByteArr.Length - lOffset)) > 0) lOffset += lRead;
+					if (lOffset < lByteArr.Length) throw new EndOfStreamException();
 					// Read the Complete Stream 
 					lFDataRead = true;
 				}
