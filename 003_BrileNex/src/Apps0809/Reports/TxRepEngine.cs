@@ -357,7 +357,7 @@ namespace BrileNex.Apps0809.Reports
 			NewPara();
 
 			// back to default border
-			CurrSeln.ParagraphFormat.Frame = (Frame.Left | Frame.Top | Frame.Right | Frame.Bottom);
+			CurrSeln.ParagraphFormat.Frame = Frame.None;
 		}
 
 		protected override void IPageBreakProcessor(iPageBreak ipb)
@@ -416,6 +416,10 @@ namespace BrileNex.Apps0809.Reports
 						CurrSeln.Start = fromIdx;			// needs to be set at that
 						mtx.Select( fromIdx, toIdx - fromIdx + 2 );
 						CurrSeln.Text = string.Empty;
+					}
+					else
+					{
+						fromIdx = -1;
 					}
 				}
 			}while(fromIdx != -1);
