@@ -51,7 +51,10 @@ namespace  BrileNex.Apps0809.Reports
         protected string GetActualDicValue(Dictionary<string, string> dictionary, string pVal)
         {
             string retVal = mNO_VAL;
-            dictionary.TryGetValue(pVal, out retVal);
+            if (!dictionary.TryGetValue(pVal, out retVal))
+            {
+                retVal = mNO_VAL;
+            }
             return retVal;
         }
 
@@ -97,12 +100,15 @@ namespace  BrileNex.Apps0809.Reports
                     lstrVal.Append(lArrVal[0].Trim());
                     for (int j = 1; j < lArrVal.Length; j++)
                     {
-                        char last = lstrVal[lstrVal.Length - 1];
-                        if (last != ',' && last != '.')
+                        if (lstrVal.Length > 0)
                         {
-                            lstrVal.Append(",");
+                            char last = lstrVal[lstrVal.Length - 1];
+                            if (last != ',' && last != '.')
+                            {
+                                lstrVal.Append(",");
+                            }
+                            lstrVal.Append(" ");
                         }
-                        lstrVal.Append(" ");
                         lstrVal.Append(lArrVal[j].Trim());
                     }
                 }
