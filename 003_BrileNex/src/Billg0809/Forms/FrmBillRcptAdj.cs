@@ -572,6 +572,7 @@ namespace BrileNex.Billg0809.Forms
                     DoSave();
                 }
                 RefreshData();
+                ControlsChanged = false;
             }
             else
             {
