@@ -227,9 +227,11 @@ namespace BrileNex.Billg0809.Forms
 
             ListControlItem.AssignListToDgvcCombo(dgvcBl_STx_Yn, UtilsApp.YesNoList(false));
 
+            cmbFin_Yr.SelectedIndexChanged -= new EventHandler(Sic_cmbFin_Yr);
             cmbFin_Yr.DataSource = mblFinYears;
             cmbFin_Yr.DisplayMember = "YearStr";
             cmbFin_Yr.ValueMember = "Year";
+            cmbFin_Yr.SelectedIndexChanged += new EventHandler(Sic_cmbFin_Yr);
 
 			this.ResumeLayout(false);
 		}
@@ -391,9 +393,12 @@ namespace BrileNex.Billg0809.Forms
 		/// </summary>
 		private void ValidatingDate(object sender, CancelEventArgs e)
 		{
-			int lFinYr = int.Parse(tbBl_Fin_Yr.Text);
-			DateTime lStart = new DateTime(lFinYr, 4, 1);
-			DateTime lEnd = new DateTime(lFinYr + 1, 3, 31);
+			int lFinYr;
+			// A blank or zero year leaves the date unrestricted here; the year box and the save
+			// check report it.
+			bool lHasYr = int.TryParse(tbBl_Fin_Yr.Text, out lFinYr) && lFinYr > 0;
+			DateTime lStart = lHasYr ? new DateTime(lFinYr, 4, 1) : DateTime.MinValue;
+			DateTime lEnd = lHasYr ? new DateTime(lFinYr + 1, 3, 31) : DateTime.MaxValue;
 
 
 			// Let's check first  whether in Valid Format  or not
@@ -546,9 +551,9 @@ namespace BrileNex.Billg0809.Forms
 				lTb = tbBl_Dt_Str;
 				lValidationMsg.Append(BylMessages.Byl_InvalidBylDate + "\n\n");
 			}
-			else
+			else if(int.TryParse(tbBl_Fin_Yr.Text, out lFinYr) && lFinYr > 0)
 			{
-				int lBylYear = int.Parse(tbBl_Fin_Yr.Text);
+				int lBylYear = lFinYr;
 				DateTime lStart = new DateTime(lBylYear, 4, 1);
 				DateTime lEnd = new DateTime(lBylYear + 1, 3, 31);
 				DateTime lBylDate = DateTime.Parse(tbBl_Dt_Str.Text);
@@ -650,13 +655,13 @@ namespace BrileNex.Billg0809.Forms
 
         /// <summary>
         /// Order matters: validate, then set company, customer id, prefix and suffix, then copy the
-        /// bound controls onto the bill, then replace its items. Returns false only when the save
-        /// throws; a failed validation returns true.
+        /// bound controls onto the bill, then replace its items. Returns false when validation
+        /// fails or the save throws.
         /// </summary>
         private bool DoSave()
         {
-            bool lRes = true;
-            if (IsDataEntryValid())
+            bool lRes = IsDataEntryValid();
+            if (lRes)
             {
                 try
                 {
