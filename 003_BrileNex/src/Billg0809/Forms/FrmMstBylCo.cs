@@ -86,6 +86,14 @@ namespace BrileNex.Billg0809.Forms
             {
               if (ReferenceEquals(vDgvRow.DataBoundItem, mCurrentMstCo))
               {
+                DataGridViewRow vOldRow = vDgvRow;
+                BeginInvoke(new MethodInvoker(delegate
+                {
+                  mSuspendCccDgvMstCosListEventHandler = true;
+                  dgvMstCo.CurrentCell = vOldRow.Cells[0];
+                  mSuspendCccDgvMstCosListEventHandler = false;
+                }));
+                break;
               }
             }
             mSuspendCccDgvMstCosListEventHandler = false;
