@@ -117,7 +117,7 @@ namespace BrileNex.Billg0809.Reports
 
                     if (cp != null && cp.Corr_Addrs == 2)
                     {
-                        string state = apl.States.GetName(co.ClyPersonal.Res_State, true);
+                        string state = apl.States.GetName(cp.Res_State, true);
                         sAddr = cp.Res_Addrs + " " + cp.Res_City + " " + state;
                         sPin = cp.Res_Pin;
                     }
