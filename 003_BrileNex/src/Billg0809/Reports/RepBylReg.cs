@@ -498,8 +498,14 @@ namespace BrileNex.Billg0809.Reports
                 }
 
                 eJJ = Math.Min(lBdyRows.Count, lValsEachCh.Count);
-                for (jj = 0; jj < eJJ; jj++)
+                for (jj = 0; jj < lValsEachCh.Count; jj++)
                 {
+                    if (jj >= eJJ)
+                    {
+                        rValues = new string[] { "", "", "", "", "", "", "", "", "" };
+                        rr = AddRowToTable(rValues, lBylTable);
+                        lBdyRows.Add(rr);
+                    }
                     rr = lBdyRows[jj];
                     lBTblRow = lValsEachCh[jj];
                     for (lTempAmt1 = 0; lTempAmt1 < 4; lTempAmt1++)
