@@ -79,7 +79,7 @@ namespace BrileNex.Billg0809.Reports
             this.SrvcTxColld_Hdg(iTbl);
             #endregion
 
-            RcptsColl rcptsColl = this.mRcptsColl[mRepOptions.BlSTR_CoCtr];
+            RcptsColl rcptsColl = this.mRcptsColl[mCoCtr];
             // Customer names are put on the receipts before the loop reads Cust_Nm.
             Mst_Cly_Off.AssignCustDetails<Rcpt_Mn>(mRepOptions.ClientGroupHelper.DicClients, rcptsColl.ToArray());
             
