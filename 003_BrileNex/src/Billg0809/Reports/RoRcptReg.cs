@@ -250,9 +250,10 @@ namespace BrileNex.Billg0809.Reports
                 }
             }
             RcptsColl lCRcpts;
+            RcptsColl lCoRcpts = mCoCtr != -1 ? mRcptsColl[mCoCtr] : mRcptsColl;
             foreach (Mst_Cly_Off lCClient in lClients)
             {
-                lCRcpts = mRcptsColl.FilterByClientId(lCClient.Cust_Id);
+                lCRcpts = lCoRcpts.FilterByClientId(lCClient.Cust_Id);
                 // The grand total is the sum of the per-client totals. Clients with no receipts in
                 // range add 0.
                 lGtRcptAmt += PrintRcptRow(lCRcpts.ToArray(), lTable);
