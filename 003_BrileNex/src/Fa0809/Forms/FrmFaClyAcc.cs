@@ -930,6 +930,7 @@ namespace BrileNex.Fa0809.Forms {
           acc.Opng_Bal = 0;
         }
         mblClyAccs.ResetBindings();
+        ControlsChanged = true;
 
       }
     }
