@@ -397,7 +397,44 @@ namespace BrileNex.Fa0809.Forms
         /// </summary>
         void ccCbxNextYr(object sender, EventArgs e)
         {
+            if(ControlsChanged)
+            {
+                DialogResult ckSave = MessageBox.Show
+                        (Messages.Gui_MsgSaveChanges,
+                         Messages.Gui_HdgSaveChanges,
+                         MessageBoxButtons.YesNo,
+                         MessageBoxIcon.Question,
+                         MessageBoxDefaultButton.Button1);
+
+                if(ckSave.Equals(DialogResult.Yes))
+                {
+                    // The edits belong to the year shown before the toggle, so they are saved under it.
+                    cbxNextYear.CheckedChanged -= ccCbxNextYr;
+                    cbxNextYear.Checked = ! cbxNextYear.Checked;
+                    bool saved = DoSave();
+                    if(saved)
+                    {
+                        cbxNextYear.Checked = ! cbxNextYear.Checked;
+                    }
+                    cbxNextYear.CheckedChanged += ccCbxNextYr;
+
+                    if(! saved)
+                    {
+                        return;
+                    }
+                }
+                else
+                {
+                    ControlsChanged = false;
+                }
+            }
+
             RetrieveData();    
+
+            if(mCloseThisForm)
+            {
+                this.Close();
+            }
         }
 
         #endregion " Event Handlers "
