@@ -214,8 +214,8 @@ namespace BrileNex.Fa0809.Forms
 				// whose order differed. Gaps or duplicates from storage are therefore rewritten on
 				// each load.
 				OrderAccounts();
-				SetNewAccount();
 				ControlsChanged = false;
+				SetNewAccount();
 				btnSave.Enabled = false;
 				}
 			catch (Exception nExcep)
@@ -379,8 +379,12 @@ namespace BrileNex.Fa0809.Forms
 			}
 		private void SetNewAccount()
 		{
-			ControlsChanged = false;
 			CurrentMstAcc = new Fa_Mst_Acc();
+			// A No to the unsaved-data prompt keeps the account being edited, and its buttons.
+			if (ControlsChanged == true)
+				{
+				return;
+				}
 			btnDelete.Enabled = false;
 			btnSave.Text = "Save";
 		}
