@@ -36,6 +36,7 @@ namespace BrileNex.Fa0809.Reports
                                 Boolean pDisplayReport,
                                 FaClyAccInfo pCurr, FaClyAccInfo pNext): base(pClientInfo, eModules.STM_VCHR_REG, pDisplayReport)
         {
+            mClientInterface = pClientInterface;
         }
 
         public iClientInterface FaClient
