@@ -100,8 +100,8 @@ namespace BrileNex.Fa0809.Reports
                     // heading and T-layout code. All other categories take the opposite side.
                     if (lGrp_Cat == 1 || lGrp_Cat == 4 || lGrp_Cat == 6 || lGrp_Cat == 8)
                     {
-                        rVal = (lAccount.ClosingBalance > 0 ? "To " : "By ") + rVal;
-                        lTbl = lAccount.ClosingBalance > 0 ? iTblCr : iTblDr;
+                        rVal = (lAccount.Opng_Bal > 0 ? "To " : "By ") + rVal;
+                        lTbl = lAccount.Opng_Bal > 0 ? iTblCr : iTblDr;
                         // Seeds the side totals with the opening balance. For example, Opng_Bal
                         // -500 gives mdFnlCrTot 500 and mdFnlDrTot 0.
                         mdFnlCrTot = lAccount.Opng_Bal > 0 ? 0 : Math.Abs(lAccount.Opng_Bal);
@@ -109,8 +109,8 @@ namespace BrileNex.Fa0809.Reports
                     }
                     else
                     {
-                        rVal = (lAccount.ClosingBalance > 0 ? "To " : "By ") + rVal;
-                        lTbl = lAccount.ClosingBalance > 0 ? iTblDr : iTblCr;
+                        rVal = (lAccount.Opng_Bal > 0 ? "To " : "By ") + rVal;
+                        lTbl = lAccount.Opng_Bal > 0 ? iTblDr : iTblCr;
                         mdFnlCrTot = lAccount.Opng_Bal > 0 ? lAccount.Opng_Bal : 0;
                         mdFnlDrTot = lAccount.Opng_Bal > 0 ? 0 : Math.Abs(lAccount.Opng_Bal);
                     }
