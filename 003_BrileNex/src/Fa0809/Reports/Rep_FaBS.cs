@@ -200,6 +200,7 @@ namespace BrileNex.Fa0809.Reports
                     rValues = new string[] {
                       sANme, "", FormatHelper.Num2Pic(dClsgPrvAply, 2, 2) };
                     rr = AddRowToTable(rValues, iTblLoss);
+                    mdTotAsstP += dClsgPrvAply;
                 }
 
                 mdTotLiabC += Math.Abs(dClsgCurAply);
@@ -221,6 +222,7 @@ namespace BrileNex.Fa0809.Reports
                     rValues = new string[] {
                       sANme, "", FormatHelper.Num2Pic(Math.Abs(dClsgPrvAply), 2, 2) };
                     rr = AddRowToTable(rValues, iTblLiab);
+                    mdTotLiabP += Math.Abs(dClsgPrvAply);
                 }
 
                 if (!IsHdrAdded_P)
@@ -306,6 +308,7 @@ namespace BrileNex.Fa0809.Reports
                     rValues = new string[] {
                       strACCN, "", FormatHelper.Num2Pic(dClsgPrvAply, 2, 2) };
                     rr = AddRowToTable(rValues, iTblLoss);
+                    mdTotAsstP += dClsgPrvAply;
                 }
 
                 mdTotLiabC += Math.Abs(dClsgCurAply);
@@ -325,6 +328,7 @@ namespace BrileNex.Fa0809.Reports
                     rValues = new string[] {
                       strACCN, "", FormatHelper.Num2Pic(Math.Abs(dClsgPrvAply), 2, 2) };
                     rr = AddRowToTable(rValues, iTblLiab);
+                    mdTotLiabP += Math.Abs(dClsgPrvAply);
                 }
 
                 if (!IsHdrAdded_P)
