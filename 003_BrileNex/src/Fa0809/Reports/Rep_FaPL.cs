@@ -90,17 +90,18 @@ namespace BrileNex.Fa0809.Reports
          }
          //
          d6 = dTotIncP - dTotExP;
-         // The previous-year block sets its label with no CheckExactValue test. It can set the
-         // label on the other side from the current year, so one row may show both labels.
+         // In the previous-year layout, the previous-year block sets its label with no
+         // CheckExactValue test. It can set the label on the other side from the current year, so
+         // one row may show both labels.
          if (d6 > 0)
          {  // Gross Profit B/F
-            sE1 = sE;
+            sE1 = bCurr ? sE1 : sE;
             d4 = d6;
             dTotExP += d4;
          }
          else if (d6 < 0)
          {  // Gross Loss B/F
-            sI1 = sI;
+            sI1 = bCurr ? sI1 : sI;
             d5 = Math.Abs(d6);
             dTotIncP += d5;
          }
@@ -296,7 +297,7 @@ namespace BrileNex.Fa0809.Reports
                dTotalsA[1] += dTotals[0] > 0 ? dTotals[0] : 0;
                dTotalsA[3] += dTotals[1] > 0 ? dTotals[1] : 0;
             }
-            else if (dTotals[0] < 0 || dTotals[1] < 0)
+            if (dTotals[0] < 0 || dTotals[1] < 0)
             {
                iTblF.NewRow();
                rValues = new string[] { "", "Gross Loss B/f", "", "", "", "" };
@@ -332,7 +333,7 @@ namespace BrileNex.Fa0809.Reports
                dTotalsB[1] += dTotals[0] > 0 ? dTotals[0] : 0;
                dTotalsB[3] += dTotals[1] > 0 ? dTotals[1] : 0;
             }
-            else if (dTotals[0] < 0 || dTotals[1] < 0)
+            if (dTotals[0] < 0 || dTotals[1] < 0)
             {
                iTblF.NewRow();
                rValues = new string[] { "", "Loss B/f", "", "", "", "" };
