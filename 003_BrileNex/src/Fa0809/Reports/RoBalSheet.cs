@@ -42,6 +42,7 @@ namespace BrileNex.Fa0809.Reports
         public RoBalSheet(iClientInterface pClientInterface, Mst_Cly_Off pClientInfo, Boolean pDisplayReport)
             : base(pClientInfo, eModules.FA_ACC_SMMRY, pDisplayReport)
         {
+            mClientInterface = pClientInterface;
         }
         #endregion
 
