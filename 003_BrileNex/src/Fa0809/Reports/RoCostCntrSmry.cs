@@ -273,8 +273,8 @@ namespace BrileNex.Fa0809.Reports
                         default:
                             sAccNm = (rFca.Opng_Bal > 0 ? "To " : "By ") + sAccNm;
                             iTbl = rFca.Opng_Bal > 0 ? iTblDr : iTblCr;
-                            mdFnlCrTot = rFca.Opng_Bal > 0 ? rFca.Opng_Bal : 0;
-                            mdFnlDrTot = rFca.Opng_Bal > 0 ? 0 : Math.Abs(rFca.Opng_Bal);
+                            mdFnlCrTot = rFca.Opng_Bal > 0 ? 0 : Math.Abs(rFca.Opng_Bal);
+                            mdFnlDrTot = rFca.Opng_Bal > 0 ? rFca.Opng_Bal : 0;
                             break;
                     }
                     if (!UtilsDouble.CheckExactValue(rFca.Opng_Bal, 0))
