@@ -46,6 +46,7 @@ namespace BrileNex.Fa0809.Reports
             FaClyAccInfo pNextAccInfo)
             : base(pClientInfo, (eModules)115, pDisplayReport)
         {
+            mClientInterface = pClientInterface;
             mCurrAccInfo = pCurrAccInfo;
             mNextAccInfo = pNextAccInfo;
 
