@@ -42,6 +42,7 @@ namespace BrileNex.Fa0809.Reports
                                 FaClyAccInfo pNextAccInfo)
             : base(pClientInfo, eModules.STM_FORM_ACC, pDisplayReport)
         {
+            mClientInterface = pClientInterface;
             mCurrAccInfo = pCurrAccInfo;
             mNextAccInfo = pNextAccInfo;
             // The user's saved parameters are appended to the ones the base class already holds.
