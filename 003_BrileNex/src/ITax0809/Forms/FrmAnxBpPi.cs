@@ -408,6 +408,7 @@ namespace BrileNex.ITax0809.Forms {
                 mblPiMn_AD.Clear();
                 mblPiMn_AE.Clear();
                 mblPiMn_AF.Clear();
+                ControlsChanged = true;
             }
         }//End of ClickBtnClear
 
@@ -593,12 +594,12 @@ namespace BrileNex.ITax0809.Forms {
             DataGridViewColumn tColumn = null;
             BindingList<Anx_Bp_Pi_Mn> tMnBinding = null;
 
-            if (tabControl.SelectedTab == tp44AD) {
+            if (sender == dgv44AD) {
                 tDgv = dgv44AD;
                 tSlab = mDicParamSlabs["03PI_44ADMax"].IntValue;
                 tPerC = mDicParamSlabs["03PI_44ADPc"].DblValue;
                 tMnBinding = mblPiMn_AD;
-            } else if (tabControl.SelectedTab == tp44AF) {
+            } else if (sender == dgv44AF) {
                 tDgv = dgv44AF;
                 tSlab = mDicParamSlabs["03PI_44AFMax"].IntValue;
                 tPerC = mDicParamSlabs["03PI_44AFPc"].DblValue;
@@ -692,6 +693,9 @@ namespace BrileNex.ITax0809.Forms {
                 tHdg = " 44AF";
             }
 
+            if (e.RowIndex < 0) {
+                return;
+            }
             DataGridViewColumn tColumn = tDgvMain.Columns[e.ColumnIndex];
             DataGridViewRow tRow = tDgvMain.Rows[e.RowIndex];
 
