@@ -177,7 +177,7 @@ namespace BrileNex.ITax0809.Forms
         }
 
         /// <summary>
-        /// Returns false when the user picks Retry or the save throws, and true otherwise.
+        /// Returns false when the user picks Retry, validation fails or the save throws, and true otherwise.
         /// FrmClosing uses this result to decide whether to cancel the close.
         /// </summary>
         private bool DoSave()
@@ -231,6 +231,10 @@ namespace BrileNex.ITax0809.Forms
                                          Library.Messages.Gen_HdgModuleSaved, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                         ControlsChanged = false;
+                    }
+                    else
+                    {
+                        y_n = false;
                     }
 
                 }
