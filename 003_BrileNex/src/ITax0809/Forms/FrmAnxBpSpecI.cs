@@ -154,9 +154,9 @@ namespace BrileNex.ITax0809.Forms
 
 				// Bind  Main Items  to List Control...
 				mSiMain.AddRange(lSiList.MainItems);
-				// Seeds the serial counter from the loaded rows. For example, with 3 rows loaded
-				// the next new row gets Cg_Ctr 4.
-				mDgvMainRowCount = lSiList.MainItems.Length;
+				// Seeds the serial counter from the highest stored serial. For example, with
+				// serials 1, 2 and 5 loaded the next new row gets Cg_Ctr 6.
+				mDgvMainRowCount = lSiList.MainItems.Select(x => (int)x.Cg_Ctr).DefaultIfEmpty(0).Max();
 
 				mblSiMain = new BindingList<Anx_Cg_Mn>(mSiMain);
 				// Subscribed after the loaded rows are wrapped, so existing rows keep their stored
@@ -405,6 +405,7 @@ namespace BrileNex.ITax0809.Forms
 			{
 				mblSiMain.Clear();
 				mblSiCmnExps.Clear();
+				ControlsChanged = true;
 			}
 		}
 
@@ -643,6 +644,7 @@ namespace BrileNex.ITax0809.Forms
 		/// Showing  Expenses In This Card...
 		private void CccDgvCgMain(object sender, DataGridViewCellEventArgs e)
 		{
+			if (e.RowIndex < 0) return;
 			DataGridViewColumn lEachCol = dgvCgMain.Columns[e.ColumnIndex];
 			DataGridViewRow lEachDgvRow = dgvCgMain.Rows[e.RowIndex];
 
