@@ -442,6 +442,10 @@ namespace BrileNex.ITax0809.Forms
                     // Here Yes saves the current child. If validation fails, reset is false and
                     // the form stays as it is.
                     reset = SaveCurrentMinor();
+                    if (reset)
+                    {
+                        mBindChildren.ResetBindings();
+                    }
                 }
                 else
                 {
@@ -580,7 +584,10 @@ namespace BrileNex.ITax0809.Forms
                 {
                     try
                     {
-                        DoSave();
+                        if (!DoSave())
+                        {
+                            e.Cancel = true;
+                        }
                     }
                     catch (Exception)
                     {
@@ -716,6 +723,7 @@ namespace BrileNex.ITax0809.Forms
                     // The link is stored only after the amounts were loaded. If retrieval throws,
                     // MCust_Id is left unchanged.
                     CurrentChild.NameItem.MCust_Id = custId;
+                    ControlsChanged = true;
                 }
                 catch (Exception exc)
                 {
