@@ -735,6 +735,7 @@ namespace BrileNex.ITax0809.Forms {
 
             this.tbChln_Dt_Str.Text  = "dd/mm/yyyy";
             this.tbChq_Dt_Str.Text   = "dd/mm/yyyy";
+            this.ControlsChanged     = true;
 
             this.tabControl.SelectedIndex = 0;
          }
