@@ -497,6 +497,7 @@ namespace BrileNex.ITax0809.Forms {
 
 			if (result.Equals(DialogResult.Yes)) {
 				mblCurrTdsS.Clear();
+				ControlsChangedHandler(sender, e);
 				tabControl.SelectedIndex = 0;
 			}
 		}		//	END ----->>> ClickBtnClear()
@@ -505,7 +506,7 @@ namespace BrileNex.ITax0809.Forms {
 			if (DialogResult.OK == ofdCsvImport.ShowDialog()) {
 				FileStream csvFile = null;
 				try {
-					csvFile = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+					csvFile = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 					CsvSerializer<Anx_Tax_Pd_Ast> obj = new CsvSerializer<Anx_Tax_Pd_Ast>();
 					Anx_Tax_Pd_Ast[] rows = obj.DeSerialize(csvFile, "CSV-TdsSal");
 
@@ -564,6 +565,7 @@ namespace BrileNex.ITax0809.Forms {
 					if (obj != null && obj is ICloneable) {
 						object clonedObj = ((ICloneable)obj).Clone();
 						mblCurrTdsS.Add((Anx_Tax_Pd_Ast)clonedObj);
+						ControlsChangedHandler(sender, e);
 					}
 				}
 			}
