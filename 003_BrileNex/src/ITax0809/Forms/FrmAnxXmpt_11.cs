@@ -316,7 +316,7 @@ namespace BrileNex.ITax0809.Forms
         private void ClickBtnClear(object sender, EventArgs e)
         {
             npcXI_11.ClearParamAmounts(mParams);
-            npcXI_DmdI.ClearParamAmounts(mParams);
+            npcXI_DmdI.ClearParamAmounts(MasterParams.Instance["074", 6]);
         }
 
 
