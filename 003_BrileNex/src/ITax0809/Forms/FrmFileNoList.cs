@@ -170,8 +170,8 @@ namespace BrileNex.ITax0809.Forms
 		public Mst_Cly_Off SelectedClient
 		{
 			get { return mSelectedClient; }
-			// The value is stored before the password check; only CurrentClient depends on a
-			// confirmed password.
+			// The value is stored before the password check and cleared again if the password
+			// is refused; CurrentClient is set only on a confirmed password.
 			private set
 			{
 				mSelectedClient = value;
@@ -196,6 +196,10 @@ namespace BrileNex.ITax0809.Forms
 					{
 						// Set the Client (Current Client)
 						mClientInterface.ITax.CurrentClient = value;
+					}
+					else
+					{
+						mSelectedClient = null;
 					}
 				}
 			}
