@@ -178,7 +178,9 @@ namespace BrileNex.ITax0809.Forms
 		{
 			if (MessageBox.Show(Messages.Gen_MsgClear_Start, Messages.Gen_HdgClearStartFresh, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 			{
+				dgvClyGi.DataSource = null;
 				mCurrentGiList.Clear();
+				dgvClyGi.Columns.Clear();
 				// Passing false leaves the grid without the stored rows, so the category starts
 				// blank.
 				LoadCurrentGi(false);
