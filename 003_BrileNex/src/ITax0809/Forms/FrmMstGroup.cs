@@ -277,6 +277,7 @@ namespace BrileNex.ITax0809.Forms
 
                         ControlsChanged = false;
                         btnSave.Enabled = false;
+                        dgvGroupsList.Enabled = true;
                     }
                     catch (Exception exc)
                     {
@@ -302,6 +303,7 @@ namespace BrileNex.ITax0809.Forms
                 {
                     mDataMngr.GroupDelete(new ReqGroup { Groups = new[] { CurrentGroup } });
                     ControlsChanged = false;
+                    dgvGroupsList.Enabled = true;
                     RetrieveData();
                 }
                 catch (Exception exc)
