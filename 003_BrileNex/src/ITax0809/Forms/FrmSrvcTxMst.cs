@@ -73,6 +73,7 @@ namespace BrileNex.ITax0809.Forms
 		
         bool mCloseThisForm = false;
         bool mControlsChanged = false;
+        bool mPremiseChanged = false;
         iClientInterface mClientInterface = null;
         iGuiITax mDataMngr = null;
         FormBinding<SrvcTax_Mst> mFormSTxMst = null;
@@ -194,6 +195,7 @@ namespace BrileNex.ITax0809.Forms
             {
                 mFormSTxMst.Bind(CurrentPremise);
                 mFormSTxMst.Changed += ControlsChangedHandler;
+                mPremiseChanged = false;
             }
         }
 
@@ -201,7 +203,7 @@ namespace BrileNex.ITax0809.Forms
         {
             // Control values are copied back only when something changed; a new premise joins
             // mPremiseColl only here, when it is left with edits.
-            if ((CurrentPremise != null) && (ControlsChanged))
+            if ((CurrentPremise != null) && (mPremiseChanged))
             {
                 mFormSTxMst.WriteValue(CurrentPremise);
                 if (!mPremiseColl.Contains(CurrentPremise)) mPremiseColl.Add(CurrentPremise);
@@ -227,13 +229,13 @@ namespace BrileNex.ITax0809.Forms
         void ControlsChangedHandler(object pSender, EventArgs pEvent)
         {
             ControlsChanged = true;
+            mPremiseChanged = true;
             btnSave.Enabled = true;
         }
 		
         void ClickBtnSave(object sender, EventArgs e)
         {
-            DoSave();
-            this.Close();
+            if (DoSave()) this.Close();
         }
 
         bool DoSave()
@@ -298,6 +300,7 @@ namespace BrileNex.ITax0809.Forms
                     ControlsChangedHandler(sender, e);
                 }
 
+               mPremiseChanged = false;
                NewPremise();
             }
         }
@@ -865,6 +868,7 @@ namespace BrileNex.ITax0809.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = " Master Details For Service Tax";
             this.Shown += new System.EventHandler(this.ShownFrmStMst);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmClosing);
             this.tpMstSTxDtls.ResumeLayout(false);
             this.tpMstSTxDtls.PerformLayout();
             this.tabControl.ResumeLayout(false);
