@@ -381,6 +381,7 @@ namespace BrileNex.ITax0809.Forms
                 catch (Exception ee)
                 {
                     mClientInterface.DisplayException(ee);
+                    bRetOk = false;
                 }
             }
             else
@@ -428,9 +429,9 @@ namespace BrileNex.ITax0809.Forms
             if(row != null && row.DataBoundItem != null)
             { 
                 var othr = (SrvcTax_Ret_Othr) row.DataBoundItem;
-                // Edits in the R_Amt8, R_Amt15, R_Amt16 and R_Amt17 columns do not trigger this
+                // Edits in the R_Amt8, R_Amt16 and R_Amt17 columns do not trigger this
                 // recompute.
-                if (column != dgvc3F1_R_Amt8 && column != dgvc3F1_R_Amt15 && column != dgvc3F1_R_Amt16 && column != dgvc3F1_R_Amt17)
+                if (column != dgvc3F1_R_Amt8 && column != dgvc3F1_R_Amt16 && column != dgvc3F1_R_Amt17)
                 {
                     // R_Amt8 = R_Amt1 + R_Amt2 + R_Amt3 minus R_Amt4..R_Amt7. For example, 1000 +
                     // 500 + 0 - (200 + 0 + 0 + 0) = 1300.
