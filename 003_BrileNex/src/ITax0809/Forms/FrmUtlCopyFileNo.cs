@@ -128,6 +128,9 @@ namespace BrileNex.ITax0809.Forms
                         // Reloading the list makes the new file number count as taken, so the
                         // duplicate check on the new number rejects it on a second copy.
                         RetrieveData();
+
+                        // The reloaded list has no pick, so the source box is cleared to match.
+                        tbCopyFileNoOld.Text = string.Empty;
                     }
                     else
                     {
