@@ -182,8 +182,15 @@ namespace BrileNex.ITax0809.Forms
                 FileInfo lFile = new FileInfo(lFileChoser.FileName);
                 // Only the bare file name is sent as the server name, so the local folder path is
                 // not used for it.
-                mClientInterface.SaveFileWithServer(lFile.Name, lFile.FullName, false);
-                LoadFileInfo();
+                try
+                {
+                    mClientInterface.SaveFileWithServer(lFile.Name, lFile.FullName, false);
+                    LoadFileInfo();
+                }
+                catch (Exception ex)
+                {
+                    mClientInterface.DisplayException(ex);
+                }
             }
         }
 
