@@ -170,8 +170,8 @@ namespace BrileNex.ITax0809.Forms
         }
 
         /// <summary>
-        /// Stamps a kept row with the parameter's data. pCtr is post-incremented, so the row
-        /// receives the value passed in and the caller's counter moves on by one.
+        /// Stamps a kept row with the parameter's data. The row receives the value of pCtr passed
+        /// in, and the caller moves its own counter on.
         /// </summary>
         protected void AssignValuesToParamObject(NewPrmCtrlEventArgs pEvent, ref int pCtr, T pNewDatum)
         {
@@ -182,7 +182,7 @@ namespace BrileNex.ITax0809.Forms
                 pNewDatum.P_Fix_Cd = pEvent.Param.P_Fix_Cd;
             }
 
-            pNewDatum.P_Ctr = pCtr++;
+            pNewDatum.P_Ctr = pCtr;
 
             // Sections are copied only while the sections column is shown; otherwise the rows keep
             // their existing P_Sections.
