@@ -189,10 +189,13 @@ namespace BrileNex.ITax0809.Forms
             {
                 if (!lCurrentParam.AmountIsReadonly)
                 {
-                    // The typed amount is written to the item and to its first data object before
-                    // handlers run, so a handler that saves sees the amount just typed.
+                    // The typed amount is written to the item and to its first data object, when
+                    // there is one, before handlers run, so a handler that saves sees the amount just typed.
                     lCurrentParam.P_Amount = UtilsDouble.GiveDouble(tbParamAmount.Text);
-                    ((iParameterObject)mCurrentData[0]).P_Amount = lCurrentParam.P_Amount;
+                    if (mCurrentData.Count > 0)
+                    {
+                        ((iParameterObject)mCurrentData[0]).P_Amount = lCurrentParam.P_Amount;
+                    }
                 }
                 // optionally throw an event
                 if (ParamRowChanging != null)
@@ -285,13 +288,13 @@ namespace BrileNex.ITax0809.Forms
                         dgvParam.Focus();
                     }
                     dgvParam.Refresh();
-                    ResumeLayout(false);
                 }
                 else
                 {
                     lblParamDesc.Text = "Item not applicable to current status";
                 }
             }
+            ResumeLayout(false);
         }
         #endregion public events
 
