@@ -225,17 +225,25 @@ namespace BrileNex.ITax0809.Library
         //--
         private void Get_TaxLt10(int pQtr)
         {
-            double dAmt = mdQTotLt10[pQtr];
-            // Taxed on this quarter's own long-term total at a fixed rate, not on the floored
-            // dNetLtGn.
-            dTax_LtG10[pQtr] = dAmt * 10 / 100;
-            mdQEstIncm[pQtr] += dAmt;
+            // Taxed at a fixed rate on the part of the floored dNetLtGn that the 20% gains do not
+            // take, less the exemption those gains leave unused; nothing when that is not positive.
+            double dLt20 = Math.Max(Math.Min(mdQTotLt20[pQtr], dNetLtGn), 0);
+            double dAmt = dNetLtGn - dLt20 - Math.Max(dBalBasic4LT - dLt20, 0);
+            if (dAmt > 0)
+            {
+                dTax_LtG10[pQtr] = dAmt * 10 / 100;
+            }
+            mdQEstIncm[pQtr] += dNetLtGn - dLt20;
         }
         //---
         private void Get_TaxLt20(int pQtr)
         {
-            double dAmt = mdQTotLt20[pQtr];
-            dTax_LtG20[pQtr] = dAmt * 20 / 100;
+            // Capped at the floored dNetLtGn; the unused exemption is set against these gains first.
+            double dAmt = Math.Max(Math.Min(mdQTotLt20[pQtr], dNetLtGn), 0);
+            if (dAmt > dBalBasic4LT)
+            {
+                dTax_LtG20[pQtr] = (dAmt - dBalBasic4LT) * 20 / 100;
+            }
             mdQEstIncm[pQtr] += dAmt;
         }
         //---
