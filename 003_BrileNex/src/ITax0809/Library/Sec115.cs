@@ -91,7 +91,7 @@ namespace BrileNex.ITax0809.Library
             iBalYr = dtYtoDt.Year;
 
             iIntMth = iBalMth - ConstantsCalMths.APR + 1;
-            iBaseYr = ConstantsYears.NYr;
+            iBaseYr = iEndYr;
             iMthCnt = 0; iSno = 1;
             dTotAmt = TaxUtils.Pick1StoredFnlValue(mDicCurrFnlVals, CN.FBT_TotAdvTxPd);
             dThreshold = 0;
