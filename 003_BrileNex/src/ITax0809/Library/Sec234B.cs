@@ -39,7 +39,7 @@ namespace BrileNex.ITax0809.Library
             // Worked only when tax remains after advance tax and the challan date is set.
             if (FnlAftrAdvTx > 0)
             {
-                if (UtilsDate.HasDate(dvTAS.TxSec234_AB.Chln_Dt))
+                if (dvTAS.TxSec234_AB != null && UtilsDate.HasDate(dvTAS.TxSec234_AB.Chln_Dt))
                     Wrkg_Sec234B();
             }
         }
