@@ -109,9 +109,9 @@ namespace BrileNex.ITax0809.Library
                 sAxHd1 = "Add  :- Surcharge as per Marginal Relief";
                 double dDiffce = mGti288A - dSC1MR;
                 double dAmt1 = dSC2 + dDiffce;
-                // Normal tax here always uses the 2008 slabs, whichever key prefix was chosen
+                // Normal tax here uses the slabs of the same year as the key prefix chosen
                 // above.
-                double dNormTx = TaxUtils.FindTax(mGti288A, 2008,
+                double dNormTx = TaxUtils.FindTax(mGti288A, Convert.ToInt16(dStrCurr),
                     mClyAll.Status, mDicParamSlabs, string.Empty, mClyAll);
                 dSurChrg = FormatHelper.Rounding(dAmt1 - dNormTx, 0);
                 sAxHd2 = "(" + dSC2 + "+Diffce.[" + dDiffce + "] - Normal Tax on " + mGti288A + ")";
