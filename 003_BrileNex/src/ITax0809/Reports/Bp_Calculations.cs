@@ -92,7 +92,7 @@ if(lBpMn.Dedn35.Length>0){dCalRs=this.Modu_AddLess(lBpMn.Dedn35, "L", dCurRs); d
 lOthr= GiveRowOthr(lBpMn.OthrInfo, "0321_40PrvsYr", false);
 dCalRs=(lOthr!=null)?lOthr.O_Amt1:0;dCurRs-=dCalRs;
 lliSplBpOthrs= this.GiveRowsOthr(lBpMn.OthrInfo, new string[] { "0321_43bTdcf","0321_43bPfSf","0321_43bBonus","0321_43bLoanInt","0321_43bIntBank","0321_43bLvEncsh" });
-dCalRs=this.Modu_AddLess(lliSplBpOthrs, "A", dCurRs);dCurRs+=dCalRs;
+dCalRs=this.Modu_AddLess(lliSplBpOthrs, "L", dCurRs);dCurRs-=dCalRs;
 lOthr= GiveRowOthr(lBpMn.AllblDisa, "0319_Ded_35AC", false);
 // The 35AC deduction is the gap between O_Amt1 and O_Amt2, so it goes negative when O_Amt2 is
 // larger.
