@@ -258,8 +258,8 @@ namespace BrileNex.ITax0809.Reports
         }
 
         /// <summary>
-        /// Returns true in every branch. For service tax it copies the checked period and the
-        /// selected premise into the options object.
+        /// Returns false only when no premise is selected for service tax, otherwise true. For
+        /// service tax it copies the checked period and the selected premise into the options object.
         /// </summary>
         private bool DataEntryValid()
         {
@@ -273,9 +273,15 @@ namespace BrileNex.ITax0809.Reports
                         RoSrvcTxRet pObject = (RoSrvcTxRet)(object)mRepOptions;
                         pObject.STxR_Period = FormsUtils.GetCheckedRadioValue<eSrvcTxRetPrd>(this, "STxR_Period"
                             , Enum.GetNames(typeof(eSrvcTxRetPrd)));
-                        // With an empty premises list, SelectedValue is null and this unboxing
-                        // throws.
-                        pObject.SelectedPremise = (int)cmbPremises.SelectedValue;
+                        // With an empty premises list, SelectedValue is null, so nothing is
+                        // unboxed and the entry is not valid.
+                        if (cmbPremises.SelectedValue == null)
+                        {
+                            MessageBox.Show("Please select a Premises . . .");
+                            bValid = false;
+                        }
+                        else
+                            pObject.SelectedPremise = (int)cmbPremises.SelectedValue;
                     }
                     break;
                 default:
