@@ -713,7 +713,7 @@ namespace BrileNex.ITax0809.Reports
                 FrmRepOptsMis<RoFbtRetFylgReg> lOptsFrm = new FrmRepOptsMis<RoFbtRetFylgReg>(Apps0809.Data.eModules.FBT_RET_FILG, lOptions, mClientInterface);
                 if (lOptsFrm.ShowDialog() == DialogResult.OK)
                 {
-                    BrileNex.ITax0809.Data.FbtRetDtlsInfo lInfo = mDataMgr.FbtRetrieveRetFylg(1);
+                    BrileNex.ITax0809.Data.FbtRetDtlsInfo lInfo = mDataMgr.FbtRetrieveRetFylg(pYearCN);
                     lOptions.FbtFiledRows = lInfo.FbtRetDtls;
                     lOptions.ClyRets = (BrileNex.ITax0809.Data.Mst_Cly_Ret[])mDataMgr.RetrieveAllData(typeof(BrileNex.ITax0809.Data.Mst_Cly_Ret));
                     lOptions.ClientGroupHelper = new BrileNex.ITax0809.Data.ClientGroupHelper(mDataMgr.ClientsRetrieve(), mDataMgr.GroupsRetrieve().Groups);
@@ -1319,6 +1319,10 @@ namespace BrileNex.ITax0809.Reports
                                 {
                                     mClientInterface.SaveXmlFileWithServer(lFileName, pOptions.ReportFile, true);
                                 }
+                            }
+                            else
+                            {
+                                throw;
                             }
                         }
                         #endregion
