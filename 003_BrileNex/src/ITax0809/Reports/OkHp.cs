@@ -596,14 +596,14 @@ namespace BrileNex.ITax0809.Reports
                     rr[0].Para.Texts[0].SetIndent(RIndent.Middle, 3);
                 }
 
-                // After the running total, each deduction row overwrites the property's slot in
-                // mdaHpBcInt at Hp_Ctr - 1, so the slot ends with the last row's allowed amount.
+                // After the running total, each 02S1_IntBC row adds its allowed amount to the
+                // property's slot in mdaHpBcInt at Hp_Ctr - 1.
                 // Hp_Ctr must be the 1-based position in HpsMn, or the slot belongs to another
                 // property or falls outside the array.
                 dedn += r2;
 
                 //save some thing here
-                mdaHpBcInt[pOneHp.Hp_Ctr - 1] = r2;//careful not to mess up this indexing
+                if (oth.P_Fix_Cd.Equals("02S1_IntBC")) mdaHpBcInt[pOneHp.Hp_Ctr - 1] += r2;//careful not to mess up this indexing
 
             }
             rValues = new string[] { "", "", FormatHelper.Num2Pic(dedn, 2) };
