@@ -1264,6 +1264,9 @@ namespace BrileNex.ITax0809.Reports
                 // iTblX is hidden, so its rows appear only through the copies in iTbl.
                 iTblX.Print = false;
 
+                iTblX = ConstructDefinedTable(report, iKSz, lrc);
+                iTblX.Print = false;
+
                 dDednOfDcs += pDedsFromDcs;
             }
 
@@ -1760,6 +1763,7 @@ namespace BrileNex.ITax0809.Reports
                 double o_Clsg = 0;
 
                 bool bHasData = false;
+                bool bCoBlock = false;
 
                 #region ArrayMsDt
 
@@ -1803,6 +1807,8 @@ namespace BrileNex.ITax0809.Reports
                     dvCurDpr = GetCurrBlockDpr(((int[])ak[idx])[0], ((int[])ak[idx])[1], drCDprs.ToArray());
 
                     if (dvCurDpr.Length <= 0) continue;
+
+                    bCoBlock = true;
 
                     // Slot 1 marks DprAny_PM; every other slot marks DprAny_Othr.
                     if (((int[])ak[idx])[3] == 1)
@@ -1902,7 +1908,7 @@ namespace BrileNex.ITax0809.Reports
 
                 }
 
-                if (bAnyBlock)
+                if (bCoBlock)
                 {
                     rValues = new string[] { "", "Grand Total ===>", "", FormatHelper.Num2Pic(o_blkTot, 1), "", "", "", "", 
             FormatHelper.Num2Pic(o_Char, 1), FormatHelper.Num2Pic(o_Expr, 1), FormatHelper.Num2Pic(o_Clsg, 1) };
@@ -1928,7 +1934,7 @@ namespace BrileNex.ITax0809.Reports
                 {
                     report.Elements.Remove(iTxt);
                 }
-                else
+                else if (bCoBlock)
                 {
                     mDic2Save["DprTot_Opng"] = dvTots[0];
                     mDic2Save["DprTot_AddB"] = dvTots[1];
