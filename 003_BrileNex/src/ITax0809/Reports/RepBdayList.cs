@@ -84,14 +84,14 @@ namespace BrileNex.ITax0809.Reports
 
         if (mRepOptions.BL_For != eMisBDayOptn.All)
         {
-          // CurMnth compares only the month of DateFrom and ignores the year. Others compares full
-          // dates, birth year included. For example, a range of 1 Jan to 31 Dec of the current
-          // year excludes a client born on 5 Mar 1980. Any other BL_For value skips every client.
+          // CurMnth compares only the month of DateFrom and ignores the year. Others compares month
+          // and day only, birth year ignored. For example, a range of 1 Jan to 31 Dec of the current
+          // year includes a client born on 5 Mar 1980. Any other BL_For value skips every client.
           if (!(mRepOptions.BL_For == eMisBDayOptn.CurMnth
                 && clproj.Dt_Brth_Inco.Month == mRepOptions.DateFrom.Month)
                 && !(mRepOptions.BL_For == eMisBDayOptn.Others
-                && clproj.Dt_Brth_Inco >= mRepOptions.DateFrom
-                && clproj.Dt_Brth_Inco <= mRepOptions.DateTo)
+                && clproj.Dt_Brth_Inco.Month * 100 + clproj.Dt_Brth_Inco.Day >= mRepOptions.DateFrom.Month * 100 + mRepOptions.DateFrom.Day
+                && clproj.Dt_Brth_Inco.Month * 100 + clproj.Dt_Brth_Inco.Day <= mRepOptions.DateTo.Month * 100 + mRepOptions.DateTo.Day)
              )
             continue;
         }
