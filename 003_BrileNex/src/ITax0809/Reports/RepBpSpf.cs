@@ -89,6 +89,7 @@ namespace BrileNex.ITax0809.Reports
             double dDSDTot = 0;
             double dRMnrsDed = 0;
             double dLSDedTot = 0;
+            double dExmpt = 0;
             int iCtr = 1;
             iColumn[] cols;
             Int32[] intColsDef = new Int32[] { 2, 0, 12, 12, 12 };
@@ -146,12 +147,11 @@ namespace BrileNex.ITax0809.Reports
                     rValues = new string[] { iCtr++.ToString(), ded.O_Desc, FormatHelper.Num2Pic(dDedAmt, 1), "" };
                     rr = AddRowToTable(rValues, iTbl);
                     rr[1].Para.SetIndent(RIndent.Hanging, 2);
-                    // A deduction coded "03Spf_10_2A" replaces dIGTot with its own amount; if
-                    // several match, the last wins. If none matches, dIGTot keeps the
-                    // positive-profit total.
+                    // A deduction coded "03Spf_10_2A" sets dExmpt to its own amount; if
+                    // several match, the last wins. If none matches, dExmpt stays zero.
                     if (ded.P_Fix_Cd == "03Spf_10_2A")
                     {
-                        dIGTot = dDedAmt;
+                        dExmpt = dDedAmt;
                     }
                 }
                 rValues = new string[] { "", "", "", FormatHelper.Num2Pic(dLSDedTot, 2) };
@@ -170,8 +170,8 @@ namespace BrileNex.ITax0809.Reports
             // E.g. gross 18,000 with deductions 6,000, of which 4,000 is coded 10_2A, saves 12,000
             // net, 2,000 as "Bp_Spf_Dedn" and 4,000 as "Bp_Spf_10_2A".
             SaveAsFinalValue("FnlOrg_BpSPF", dAmt - dLSDedTot, false);
-            SaveAsFinalValue("Bp_Spf_Dedn", dLSDedTot - dIGTot);
-            SaveAsFinalValue("Bp_Spf_10_2A", dIGTot);
+            SaveAsFinalValue("Bp_Spf_Dedn", dLSDedTot - dExmpt);
+            SaveAsFinalValue("Bp_Spf_10_2A", dExmpt);
         }
     }
 }
