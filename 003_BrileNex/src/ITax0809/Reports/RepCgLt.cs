@@ -158,7 +158,7 @@ namespace BrileNex.ITax0809.Reports
             ArrayList aL4NotSave = new ArrayList();
             // Keys listed here are saved without overwriting annexure rows; every other key
             // overwrites them.
-            aL4NotSave.Add("FnlOrg_LTIndxGn");
+            aL4NotSave.Add("FnlOrg_LTIndxGn" + mStrYr_CN);
 
             foreach (string sKey in mDic2Save.Keys)
             {
