@@ -155,7 +155,7 @@ namespace BrileNex.ITax0809.Reports
             // Keys in this list are saved with the add flag false. The match is on the whole key,
             // suffix included.
             List<string> lstDontAdd = new List<string>();
-            lstDontAdd.Add("FnlOrg_XLT");
+            lstDontAdd.Add("FnlOrg_XLT" + mStrYr_CN);
 
             foreach (string sA2S in mDic2Save.Keys) {
                 bool bAdd = !lstDontAdd.Contains(sA2S);
