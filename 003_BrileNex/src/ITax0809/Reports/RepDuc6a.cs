@@ -504,7 +504,7 @@ namespace BrileNex.ITax0809.Reports {
 				this.rr = this.AddRowToTable(rValues, iTbl, 2, 2);
 
 				double dAvlC = dCap - pdC_Ccc;
-				dB = Math.Min(dTub, dAvlC);
+				dB = Math.Min(dB, dAvlC);
 				rValues = new string[] {"", "",
                 "To the extent available after 80C+80CCC", "",
                 "", FormatHelper.Num2Pic(dB, 2)};
@@ -668,6 +668,13 @@ namespace BrileNex.ITax0809.Reports {
 					break;
 			}
 			return dIndB;
+		}
+		private static double SumAmt1(Anx_D6a_Mn[] pRows) {
+			double dSum = 0;
+			foreach (Anx_D6a_Mn p in pRows) {
+				dSum += p.D_Amt1;
+			}
+			return dSum;
 		}
 		private double AllEntry(iTable iTbl, Anx_D6a_Mn[] pSubItems) {
 			int iA = 1;
@@ -904,7 +911,7 @@ namespace BrileNex.ITax0809.Reports {
 			// The base is net income plus the 89/90 reliefs less the other VI-A deductions. E.g.
 			// net 500000 with other deductions 100000 gives 400000, and at 10% that is 40000.
 			// Qualifying donations of 30000 give a least of 30000, and a 50% cap then gives 15000.
-			d1 = dFnl + mdTot89 + mdTot90 - d6AWoG;
+			d1 = dFnl + SumAmt1(mRepOptions.Info.Rlf89) + SumAmt1(mRepOptions.Info.Rlf90) - d6AWoG;
 			dA = dPcentage * d1 / 100;
 			dA = dA > 0 ? dA : 0;
 
