@@ -727,7 +727,7 @@ namespace BrileNex.ITax0809.Reports
             mDicReplacements["TckSMthdChng." + li7] = "\uF0FC";
             l1_ItOiCSValnChngs = (li7 == "1" ? "Y" : l1_ItOiCSValnChngs);
             // isStkMthdSel is also set by any closing-stock or ItOiPlDvtn2 record, whatever its
-            // amount. A stock change flag is therefore not the only way to reach "Y" below.
+            // amount. Only a stock change flag of 1 reaches "Y" for the change below.
             isStkMthdSel = (li7 == "1" ? true : isStkMthdSel);
             break;
           case "ItOiClsgStkRM":
@@ -763,9 +763,8 @@ namespace BrileNex.ITax0809.Reports
       mDicReplacements["OI_Details"] = isSchOI ? "Yes_XML" : "No_XML";
       mDicReplacements["OI_MthdClsgStkVal"] = isStkMthdSel ? "Yes_XML" : "No_XML";
       mDicReplacements["Oi_AccMthdChng"] = l1_ItOiAcgMthdChng == "Y" ? "Y" : "N";
-      // This follows isStkMthdSel rather than l1_ItOiCSValnChngs, so closing-stock records alone
-      // also produce "Y".
-      mDicReplacements["Oi_StkValnChng"] = isStkMthdSel ? "Y" : "N";
+      // This follows l1_ItOiCSValnChngs, so closing-stock records alone do not produce "Y".
+      mDicReplacements["Oi_StkValnChng"] = l1_ItOiCSValnChngs == "Y" ? "Y" : "N";
       // This warns when no ItOiAcgMthd record exists at all. A record with any amount counts as
       // selected.
       if (!isAccMthdSel)
