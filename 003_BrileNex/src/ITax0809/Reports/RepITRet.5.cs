@@ -60,10 +60,10 @@ namespace BrileNex.ITax0809.Reports
 					mDicErrMssg[(mErrCtr++).ToString()] = "Fbt Details : Blank FBT Return Filing DATE";
 
 				string lStrRcptNo = mRepOptions.Fbt_Info.FbtReturnDtls.FRet_Rcpt_No;
-				mDicReplacements["FRET_OrgnlRvsdCd"] = UtilsString.HasContent(lStrRcptNo) == true ? "2" : "1";
-				// The key takes the receipt number as its suffix, so a blank number still writes a
-				// key ending in "." .
-				mDicReplacements["TckFR_OR." + lStrRcptNo] = "\uF0FC";
+				string lStrOrgRvsdCd = UtilsString.HasContent(lStrRcptNo) == true ? "2" : "1";
+				mDicReplacements["FRET_OrgnlRvsdCd"] = lStrOrgRvsdCd;
+				// The key takes the original/revised code as its suffix.
+				mDicReplacements["TckFR_OR." + lStrOrgRvsdCd] = "\uF0FC";
 
 				string lStrSec = mRepOptions.Fbt_Info.FbtReturnDtls.FRet_Sectn;
 				mDicReplacements["RetFilingSecnCd_FBT"] = lStrSec;
