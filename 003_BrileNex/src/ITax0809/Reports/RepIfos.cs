@@ -28,6 +28,7 @@ namespace BrileNex.ITax0809.Reports {
             // new collection means RemoveNSCItems removes only this run's NSC tables.
             mHorseR = 0;
             mHorseRExp = 0;
+            mDic2Save.Clear();
             iecNscItems = new IElementCollection(Report);
 
             // With neither own nor minors' data, nothing is printed and no final values are saved.
@@ -566,9 +567,9 @@ namespace BrileNex.ITax0809.Reports {
 
             double lYr1, lPlyAmt2 = 0;
             double lLDE;
-            if (pCollSub.Count == 1) {
+            if (pCollSub.Count > 0) {
                 Anx_Ifos_Mn lIn = pCollSub[0];
-                lIE = lIn.Os_Amt;
+                lIE = pCollSub.TotalAmount;
                 lYr1 = mDicParamSlabs["051UtiMf1"].DblValue;
                 rValues = new string[] { ++bulletCtr + ".", lValueMst.P_Items, "", "", "", FormatHelper.Num2Pic(lIE, 2) };
 
