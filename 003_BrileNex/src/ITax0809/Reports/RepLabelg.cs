@@ -101,9 +101,9 @@ namespace BrileNex.ITax0809.Reports
 				for (int j = 0; j < 8; j++)
 					rr[0].Text = " ";
 
-				// A page break comes after every 8 rows, which is 16 labels. It is skipped when
+				// Outside envelope mode, a page break comes after every 8 rows, which is 16 labels. It is skipped when
 				// that pair was the last, so no blank page is left at the end.
-				if (((i + 2) % 16 == 0) && ((i + 2) != lCount))
+				if (!mRepoOptions.Envelope && ((i + 2) % 16 == 0) && ((i + 2) != lCount))
 					report.AddPageBreak();
 			}
 		}
