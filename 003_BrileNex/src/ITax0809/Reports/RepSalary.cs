@@ -422,7 +422,7 @@ namespace BrileNex.ITax0809.Reports
 				H_less_salaryPerc = dHraRcvd - dSalTaxFr;
 				H_less_salaryPerc = (H_less_salaryPerc < 0) ? (0) : H_less_salaryPerc;
 				dRtrnHRA = (H_less_salaryPerc < 0) ? (0) : H_less_salaryPerc;
-				dRtrn = dRtrnHRA; dTotHRAdns = dSalTaxFr;
+				dRtrn = dRtrnHRA; dTotHRAdns = Math.Min(dSalTaxFr, dHraRcvd);
 
 				rValues = new string[6] { "", "T o t a l   H.R.A.", "", "", "", FormatHelper.Num2Pic(H_less_salaryPerc, 2) };
 				rr = this.AddRowToTable(rValues, iTbl);
@@ -493,7 +493,8 @@ namespace BrileNex.ITax0809.Reports
 				rr = this.AddRowToTable(rValues, iTbl, 1, 2);
 
 				// The cap is reduced by gratuity already received in earlier years and never goes
-				// below zero. Exempt = least of formula and remaining cap; taxable = received less
+				// below zero. Exempt = least of formula and remaining cap, up to the amount
+				// received; taxable = received less
 				// exempt, floored at zero.
 				Allwble = d_s5Exmpt - dRcvdPrev;
 				Allwble = (Allwble < 0) ? (0) : Allwble;
@@ -508,7 +509,7 @@ namespace BrileNex.ITax0809.Reports
 
 				dRtrn -= t13;
 				dRtrn = (dRtrn < 0) ? (0) : dRtrn;
-				dTotDns = t13;
+				dTotDns = Math.Min(t13, eg.GratReceived);
 
 				rValues = new string[6] { "", "Gratuity Amount Taxable", "", "", "", FormatHelper.Num2Pic(dRtrn, 2) };
 				rr = this.AddRowToTable(rValues, iTbl, 1, 2);
