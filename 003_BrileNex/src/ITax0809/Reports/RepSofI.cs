@@ -2317,11 +2317,11 @@ namespace BrileNex.ITax0809.Reports
             rr = AddRowToTable(rValues, iTbl, 0, 2);
 
             // When the claim exceeds normal tax plus surcharge plus cess, the allowance is limited
-            // to that sum, and also to the current tax when that is positive. Example: a claim of
+            // to that sum and to the current tax, floored at zero. Example: a claim of
             // 30,000, a limit of 25,000 and a tax of 40,000 give 25,000.
             if (dOrg89 > dTaxNI_RbSrchg)
             {
-                if (dCurFnl > 0) d89 = Math.Min(dTaxNI_RbSrchg, dCurFnl);
+                d89 = dCurFnl > 0 ? Math.Min(dTaxNI_RbSrchg, dCurFnl) : 0;
                 sImg = "To the extent available Rs." + dOrg89 + "/=";
                 rValues = new string[] { sImg, "", "", FormatHelper.Num2Pic(d89, 2) };
                 rr = AddRowToTable(rValues, iTbl, 0, 2);
