@@ -284,8 +284,8 @@ namespace BrileNex.eTds0809.Forms
         // On Save  
         private bool DoSave()
         {
-            // Stays true when nothing changed or validation stopped the save; it turns false only
-            // when an exception is caught.
+            // Stays true when nothing changed; it turns false when validation stops the save or
+            // an exception is caught.
             bool lSaved = true;
 
             if (ControlsChanged)
@@ -293,7 +293,8 @@ namespace BrileNex.eTds0809.Forms
                 try
                 {
                     // Do validation required
-                    if (ValidateForm(mLstBpNtry))
+                    lSaved = ValidateForm(mLstBpNtry);
+                    if (lSaved)
                     {
                         Tds_DataNtryInfo lReqData = new Tds_DataNtryInfo();
                         lReqData.CustId = mDataMngr.CurrentClient.Cust_Id;
@@ -829,7 +830,8 @@ namespace BrileNex.eTds0809.Forms
                     lDdctee = lReqInfo.GetDedctee(lReqInfo.MstDedcteeAll, lRow.Ddee_Id);
 
                     // 3. Derive Rate-Of-Tax / Surcharge on Year Of Operation
-                    if (UtilsString.HasContent(lRow.Tds_SectnCd))
+                    if (UtilsString.HasContent(lRow.Tds_SectnCd)
+                        && mDicSlabTds.ContainsKey(2008 + "-" + lRow.Tds_SectnCd + "-" + lDdctee.De_Status))
                     {
                         string lYrSectn = 2008 + "-" + lRow.Tds_SectnCd + "-" + lDdctee.De_Status;
                         // Key is "2008-" + section + "-" + deductee status. Table rates are set
