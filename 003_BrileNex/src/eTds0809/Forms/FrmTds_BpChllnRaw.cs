@@ -589,7 +589,7 @@ namespace BrileNex.eTds0809.Forms
       }
       else
       {
-        mFrmFileNoList.ShowDialog(pDdcteeCd.ToUpper());
+        mFrmFileNoList.ShowDialog((pDdcteeCd ?? String.Empty).ToUpper());
         if (mFrmFileNoList.SelectedParty != null)
         {
           lSltdDeductee = mFrmFileNoList.SelectedParty;
