@@ -57,6 +57,10 @@ namespace BrileNex.eTds0809.Forms
 
             this.mDeMode = pDeMode;
             this.mFrmFileNoList = new FrmTds_DdcteeList(this.mClientInterface, 1, false);
+            Data.Tds_MstDdcteesInfo lDdcteeInfo = new Data.Tds_MstDdcteesInfo();
+            lDdcteeInfo.CustId = this.mClientInterface.ITax.CurrentClient.Cust_Id;
+            lDdcteeInfo.Dedctee_Of = 1;
+            this.StoreDedcteeCds(this.mClientInterface.Tds.TdsMstDdcteesRetrieve(lDdcteeInfo));
             this.mDicSlabTds = SlabTdsMaster.Instance.GetSlabTable("eTds08");
 
             this.InitializeComponent();
@@ -238,8 +242,8 @@ namespace BrileNex.eTds0809.Forms
             Data.Tds_MstDdctee lParty = new Data.Tds_MstDdctee();
             bool lNewMst = false;
 
-            // mLstMstDdcteeCds is filled only by NewDdctee. Until a new master has been saved,
-            // every non-empty code asks this question. An empty code goes straight to the list
+            // mLstMstDdcteeCds is filled when the window opens and reloaded by NewDdctee. A
+            // non-empty code not in it asks this question. An empty code goes straight to the list
             // dialog.
             if (UtilsString.HasContent(pDdcteeCd) && !this.mLstMstDdcteeCds.Contains(pDdcteeCd))
             {
@@ -255,7 +259,7 @@ namespace BrileNex.eTds0809.Forms
             }
             else
             {
-                this.mFrmFileNoList.ShowDialog(pDdcteeCd.ToUpper());
+                this.mFrmFileNoList.ShowDialog((pDdcteeCd ?? string.Empty).ToUpper());
                 if (this.mFrmFileNoList.SelectedParty != null)
                 {
                     lParty = this.mFrmFileNoList.SelectedParty;
