@@ -200,8 +200,8 @@ namespace BrileNex.eTds0809.Forms
 
                 if (vDlgRslt.Equals(DialogResult.Yes))
                 {
-                    // Closing is cancelled when DoUpdate returns false, which it does when the
-                    // save throws.
+                    // Closing is cancelled when DoUpdate returns false, which it does when
+                    // validation fails or the save throws.
                     e.Cancel = !DoUpdate();
                 }
                 else
@@ -243,7 +243,8 @@ namespace BrileNex.eTds0809.Forms
             {
                 try
                 {
-                    if (ValidateForm(mLstChllnGen))
+                    vRtrn = ValidateForm(mLstChllnGen);
+                    if (vRtrn)
                     {
                         Tds_ChllnInfo vChllnInfo = new Tds_ChllnInfo();
                         // The customer is read at save time from the current client.
