@@ -74,8 +74,8 @@ namespace BrileNex.eTds0809.Forms
 
       Utils_Gui.SetTabPgKlr(new TabPage[1] { tpQ1 }, ConstantsGui.KlrScrn_DE, "");
 
-      // The section list follows the challan mode, 27EQ for TCS and 24Q otherwise, not mFormNo.
-      int lFormNo = (int) eTdsForm.e24Q;
+      // The section list follows the challan mode, 27EQ for TCS and 26Q otherwise, not mFormNo.
+      int lFormNo = (int) eTdsForm.e26Q;
       if (mChllnMode == (int) eChllnMode.eTcsChallan || mChllnMode == (int) eChllnMode.eTcsChallan2)
           lFormNo = (int) eTcsForm.e27EQ;
       
@@ -104,10 +104,10 @@ namespace BrileNex.eTds0809.Forms
         Tds_ChllnDeInfo lStInfo   = new Tds_ChllnDeInfo();
         lStInfo.Chln_Module       = mChllnMode;    lStInfo.Chln_Qrtr = mQrtrNo;
         lStInfo.De_Module         = mDeMode;
-        // Read from the request object, before lStInfo is replaced below by the retrieve result.
-        mMstDedctr                = lStInfo.MstDedctr;
-
+        // Read from the retrieve result, which replaces the request object in lStInfo; with no
+        // deductor master the default deductor stays.
         lStInfo                   = mTdsDataMngr.TdsChllnsDeRetrieve(lStInfo);
+        mMstDedctr                = lStInfo.MstDedctr ?? mMstDedctr;
         // Next counter to hand out on save; if the stored last counter is 7, this is 8.
         mLastChllnCtr             = lStInfo.LastChllnCtr + 1;
 
@@ -489,8 +489,8 @@ namespace BrileNex.eTds0809.Forms
       Tds_MstBank  lMstBnk;
       foreach (Tds_Challan lDt in pImportedRows)
       {
-          // Form 26Q is exempt from the empty-section check.
-          if (mFormNo != (int) eTdsForm.e26Q && lDt.Tds_SectnCd.Equals(""))
+          // Form 26Q and salary mode, whose code is set at save time, are exempt from the empty-section check.
+          if (mFormNo != (int) eTdsForm.e26Q && mChllnMode != (int) eChllnMode.eTdsChallanSal && lDt.Tds_SectnCd.Equals(""))
         {
           lSb.Append("Empty TDS SECTION Found for Deposit Date  [" + lDt.TaxPd_toCG_Dt_Str + "]\n");
           lOkay = false;
