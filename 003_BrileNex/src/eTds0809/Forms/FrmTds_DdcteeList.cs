@@ -207,7 +207,7 @@ namespace BrileNex.eTds0809.Forms
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new EventHandler(this.ClickBtnCancel);
             this.btnResetFilter.BackColor = Color.Tan;
-            this.btnResetFilter.DialogResult = DialogResult.Cancel;
+            this.btnResetFilter.DialogResult = DialogResult.None;
             this.btnResetFilter.Font = new Font("Verdana", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnResetFilter.Location = new Point(0x204, 0x196);
             this.btnResetFilter.Name = "btnResetFilter";
