@@ -180,7 +180,7 @@ namespace BrileNex.eTds0809.Forms
           MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
         if (lRes.Equals(DialogResult.Yes))
           {
-          // The close is cancelled when the save throws. In that case the unsaved grid stays open.
+          // The close is cancelled when validation fails or the save throws. In that case the unsaved grid stays open.
           e.Cancel = !DoSave();
           }
         else
@@ -238,7 +238,8 @@ namespace BrileNex.eTds0809.Forms
         {
         try
           {
-          if (ValidateForm(mLstIntNtry))
+          lSavedOrNoChanges = ValidateForm(mLstIntNtry);
+          if (lSavedOrNoChanges)
             {
             Tds_DataIntInfo lSv       = new Tds_DataIntInfo();
             lSv.CustId                = mClientInterface.ITax.CurrentClient.Cust_Id;
