@@ -307,12 +307,12 @@ namespace BrileNex.eTds0809.Forms
             cbxBpRaw26Q.Checked = !cbxBpData26Q.Checked;
             // The Entries box maps to the EdtBP_26 mode and the Raw Data box to Ntries26.
             // SelectedValue is null when no section is chosen.
-            RetrieveData(Tds_Ntries_Modu.EdtBP_26.ToInt32(), (String)cmbSelctdSectnBp26Q.SelectedValue);
+            RetrieveData(cbxBpData26Q.Checked ? Tds_Ntries_Modu.EdtBP_26.ToInt32() : Tds_Ntries_Modu.Ntries26.ToInt32(), (String)cmbSelctdSectnBp26Q.SelectedValue);
         }
         private void ChkChngd_BpRaw26Q(object sender, EventArgs e)
         {
             cbxBpData26Q.Checked = !cbxBpRaw26Q.Checked;
-            RetrieveData(Tds_Ntries_Modu.Ntries26.ToInt32(), (String)cmbSelctdSectnBp26Q.SelectedValue);
+            RetrieveData(cbxBpData26Q.Checked ? Tds_Ntries_Modu.EdtBP_26.ToInt32() : Tds_Ntries_Modu.Ntries26.ToInt32(), (String)cmbSelctdSectnBp26Q.SelectedValue);
         }
         private void ClickBtnUpdateBp26Q(object sender, EventArgs e)
         {
@@ -444,12 +444,12 @@ namespace BrileNex.eTds0809.Forms
         private void ChkChngd_BpNtrys27EQ(object sender, EventArgs e)
         {
             cbxBpRaw27EQ.Checked = !cbxBpData27EQ.Checked;
-            RetrieveData(Tds_Ntries_Modu.EdtBp27EQ.ToInt32(), (String)cmbSelctdSectnBp27EQ.SelectedValue);
+            RetrieveData(cbxBpData27EQ.Checked ? Tds_Ntries_Modu.EdtBp27EQ.ToInt32() : Tds_Ntries_Modu.Raw27EQ.ToInt32(), (String)cmbSelctdSectnBp27EQ.SelectedValue);
         }
         private void ChkChngd_BpRaw27EQ(object sender, EventArgs e)
         {
             cbxBpData27EQ.Checked = !cbxBpRaw27EQ.Checked;
-            RetrieveData(Tds_Ntries_Modu.Raw27EQ.ToInt32(), (String)cmbSelctdSectnBp27EQ.SelectedValue);
+            RetrieveData(cbxBpData27EQ.Checked ? Tds_Ntries_Modu.EdtBp27EQ.ToInt32() : Tds_Ntries_Modu.Raw27EQ.ToInt32(), (String)cmbSelctdSectnBp27EQ.SelectedValue);
         }
         private void ClickBtnUpdateBp27EQ(object sender, EventArgs e)
         {
@@ -556,6 +556,7 @@ namespace BrileNex.eTds0809.Forms
             }
             else if (tabControl.SelectedTab == tpChllns27EQ)
             {
+                lMode = cbxChllnRaw27EQ.Checked ? Tds_Challan_Modu.Raw27EQ.ToInt32() : Tds_Challan_Modu.Ntries27EQ.ToInt32();
                 RetrieveDataChllns(Tds_Challan_Modu.Reg27EQ.ToInt32(), lMode);
             }
             else if (tabControl.SelectedTab == tpBl_Py27EQ)
