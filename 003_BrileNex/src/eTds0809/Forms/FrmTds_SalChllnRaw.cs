@@ -716,7 +716,7 @@ namespace BrileNex.eTds0809.Forms
             }
             else
             {
-                mFrmFileNoList.ShowDialog(pDdcteeCd.ToUpper());
+                mFrmFileNoList.ShowDialog((pDdcteeCd ?? string.Empty).ToUpper());
                 if (mFrmFileNoList.SelectedParty != null)
                 {
                     resultDdctee = mFrmFileNoList.SelectedParty;
@@ -938,7 +938,7 @@ namespace BrileNex.eTds0809.Forms
                 {
                     //  Closed in  finally
 
-                    fl = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+                    fl = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                     CsvSerializer<Tds_DataNtry> serializer = new CsvSerializer<Tds_DataNtry>(conf);
                     Tds_DataNtry[] importedRows = serializer.DeSerialize(fl, "CSV-SRaw");
