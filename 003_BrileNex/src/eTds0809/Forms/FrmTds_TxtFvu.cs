@@ -458,9 +458,10 @@ namespace BrileNex.eTds0809.Forms
 			catch (Exception lCsvEx)
 			{
 				UtilsGeneral.Logger.Error("--- Error Parsing Tds fuv file...\n" + lCsvEx.Message, lCsvEx);
+				throw;
 			}
-			// On any failure this returns whatever was built so far, which may be null or missing
-			// its batches.
+			// On any failure the error is logged and passed on to the caller, so no partial
+			// header is returned.
 			return lFvuFhRecord;
 		}
 
@@ -475,8 +476,8 @@ namespace BrileNex.eTds0809.Forms
 		private T[] ReadRecord<T>(iCsvStreamReader lCsvReader, iCsvObject<T> lCsvObj, iCsvConfig lCsvCfg, int lRecords)
 		{
 			int lCtr = 0;
-			// A count of zero gives an empty array. On a CsvException the remaining slots stay at
-			// their default value.
+			// A count of zero gives an empty array. A CsvException is logged and passed on to the
+			// caller.
 			T[] lResult = new T[lRecords];
 			try
 			{
@@ -489,6 +490,7 @@ namespace BrileNex.eTds0809.Forms
 			catch (CsvException lEx)
 			{
 				sLogger.Error("Error Parsing: " + lCtr, lEx);
+				throw;
 			}
 			return lResult;
 		}
