@@ -272,6 +272,8 @@ namespace BrileNex.eTds0809.Library
 				} else
 				if(aIntData.Ntry_Type==TdsNtryType.OpeningDr || aIntData.Ntry_Type==TdsNtryType.Payment) {
 					aIntData.Cum_Bal=aPrevBal - aIntData.Cr_Pay_Amt;
+				} else {
+					aIntData.Cum_Bal=aPrevBal;
 				}
 				aPrevBal=aIntData.Cum_Bal;
 				aPrevObj=aIntData;
