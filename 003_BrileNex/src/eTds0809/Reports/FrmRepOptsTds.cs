@@ -550,7 +550,7 @@ namespace BrileNex.eTds0809.Reports
         /// </summary>
         void VldtgDdcteeCd(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (sender is System.Windows.Forms.TextBox)
+            if (sender is System.Windows.Forms.TextBox && mFrmFileNoList != null)
             {
                 System.Windows.Forms.TextBox mTbxPtyCd = (System.Windows.Forms.TextBox)sender;
                 mFrmFileNoList.ShowDialog(mTbxPtyCd.Text);
