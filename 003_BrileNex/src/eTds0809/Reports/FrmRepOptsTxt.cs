@@ -120,7 +120,7 @@ namespace BrileNex.eTds0809.Reports
       private void PreBindingCustomInit()
       {
          TabPage  zzzPg          = tpDefault;
-         string   zzzCustCd      = mClientInterface.ITax.CurrentClient.Cust_Cd;
+         string   zzzCustCd      = mClientInterface != null ? mClientInterface.ITax.CurrentClient.Cust_Cd : string.Empty;
 
          // The CSV modules pick no page of their own. They keep tpDefault, which only shows the
          // no-options label.
