@@ -564,8 +564,9 @@ namespace BrileNex.Tests
 			Assert.True(l16.Contains("DEDUCTOR TDS24") && l16.Contains("30001") && l16.Contains("One Thousand Five Hundred Forty Five Only"), l16);
 			// the employee, by name and PAN
 			Assert.True(l16.Contains("SUNIL SHARMA") && l16.Contains("ABCPS5555G"), l16);
-			// both deductions, each with its challan, in the certificate's rows
+			// both deductions, each with its cess and challan, in the certificate's rows
 			Assert.Matches(@"Tds_DataNtry\.Tot_TaxSurEcss_Ddctd\.1 +: 927", l16);
+			Assert.Matches(@"Tds_DataNtry\.Amt_ECss\.1 +: 27", l16);
 			Assert.Matches(@"Chln_SrlTvNo\.1 +: 30001", l16);
 		}
 

@@ -97,9 +97,13 @@ namespace BrileNex.eTds0809.Reports
             double[] pTots = new double[4];
             // Up to twelve entries fill the numbered template slots, and more go to the annexure
             // instead. Create_Repl_Tmplt reads the first entry, so the list must not be empty.
-            if (pDdcteePayoutList.Count <= 12)
+            if (pDdcteePayoutList.Count > 0 && pDdcteePayoutList.Count <= 12)
             {
                 pTots = Create_Repl_Tmplt(pDdcteePayoutList.ToArray(), pDtFrom, pDtTo);
+            }
+            else if (pDdcteePayoutList.Count == 0)
+            {
+                Create_Repl_TmpltMstDDctee(mDdctee, pDtFrom, pDtTo);
             }
             // The template file must be added before Create_Anex so that the annexure pages follow
             // the certificate.
@@ -334,7 +338,7 @@ namespace BrileNex.eTds0809.Reports
 
                 uITR.ParseReplValueByType(mDicData2Replace, "Tds_DataNtry.Amt_Tds." + pI, iDdctee.Amt_Tds);
                 uITR.ParseReplValueByType(mDicData2Replace, "Tds_DataNtry.Amt_Surchrg." + pI, iDdctee.Amt_Surchrg);
-                uITR.ParseReplValueByType(mDicData2Replace, "Tds_DataNtry.Tot_Ecss." + pI, iDdctee.Tot_Ecss);
+                uITR.ParseReplValueByType(mDicData2Replace, "Tds_DataNtry.Amt_ECss." + pI, iDdctee.Tot_Ecss);
                 uITR.ParseReplValueByType(mDicData2Replace, "Tds_DataNtry.Tot_TaxSurEcss_Ddctd." + pI, iDdctee.Tot_TaxSurEcss_Ddctd);
 
                 Tds_Challan pChallan = new Tds_Challan();
