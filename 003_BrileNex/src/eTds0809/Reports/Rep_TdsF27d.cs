@@ -295,7 +295,10 @@ namespace BrileNex.eTds0809.Reports
 		private void PrintRow(iTable iTbl, Tds_DataNtry pRowDe, int pSrl)
 		{
 			Tds_Challan lChllnD = new Tds_Challan();
-			mDicDataChlln.TryGetValue(pRowDe.Chlln_Link, out lChllnD);
+			if (!mDicDataChlln.TryGetValue(pRowDe.Chlln_Link, out lChllnD))
+			{
+				lChllnD = new Tds_Challan();
+			}
 			String lSlNo = ((UtilsString.HasContent(lChllnD.Chln_SrlNo))
 				? lChllnD.Chln_SrlNo : lChllnD.Chln_TvNo);
 			// The order of the cells must match the T_Hdg columns.
