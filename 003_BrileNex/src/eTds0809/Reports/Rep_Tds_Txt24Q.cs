@@ -44,6 +44,8 @@ namespace BrileNex.eTds0809.Reports {
 		/// </summary>
 		int								mSrl			= 1;
 		int								mErrCtr			= 1;
+		private Tds_DataNtry[]			mEntriesForFile	= null;
+		private bool					mWriteOk		= true;
 
 		//.Build and Format Report.........
 
@@ -78,8 +80,12 @@ namespace BrileNex.eTds0809.Reports {
 
 			ConstructContent ();
 
-			mRepOptions.IsReportDataOK = IsDataValid();
+			mRepOptions.IsReportDataOK = mWriteOk && IsDataValid();
 			mRepOptions.DisplayReport = mRepOptions.IsReportDataOK;
+
+			if ( mRepOptions.IsReportDataOK && mEntriesForFile != null ) {
+				UpdateBPntrysWthReturnFylgCtr ( mEntriesForFile );
+			}
 
 			// Whatever validation decides, DisplayReport ends false here. Only IsReportDataOK
 			// carries the outcome.
@@ -230,10 +236,9 @@ namespace BrileNex.eTds0809.Reports {
 
 				Write_CsvHdrs ();
 
-				// This runs inside ConstructContent, before IsDataValid shows its prompt, so the
-				// entries are marked as filed whatever the user answers there, and also after
-				// Write_CsvHdrs has swallowed an exception.
-				UpdateBPntrysWthReturnFylgCtr ( lEntriesForFile.ToArray () );
+				// The entries are kept here and marked as filed in DefineLogic only when the file
+				// was written without error and accepted at the IsDataValid prompt.
+				mEntriesForFile = lEntriesForFile.ToArray ();
 			}
 
 		}
@@ -807,8 +812,9 @@ namespace BrileNex.eTds0809.Reports {
 				}
 
 			} catch ( Exception x1 ) {
-				// Errors are only logged. The report may hold part of the file, and the entries
-				// are still marked as filed afterwards.
+				// Errors are logged and the report data is flagged as not OK, so the entries are
+				// not marked as filed.
+				mWriteOk = false;
 				UtilsGeneral.Logger.Error ( "TdsTxtRep24Q :", x1 );
 			} finally {
 				lMemStrm	= null;
