@@ -49,6 +49,9 @@ namespace BrileNex.eTds0809.Reports {
 
 		int mErrCtr = 1;
 
+		Tds_DataNtry[] mChllnedNtrys = null;
+		bool mWriteOK = true;
+
 		internal Rep_Tds_Txt26Q(RoTds_Txt pOptions, iClientInterface pClient) : base(pOptions) {
 			this.Report.PageLength = 0;
 
@@ -71,8 +74,12 @@ namespace BrileNex.eTds0809.Reports {
 
 			// Validation must follow ConstructContent, because the header and detail builders fill
 			// mDicErrMssg as they go.
-			mRepOptions.IsReportDataOK = IsDataValid();
+			mRepOptions.IsReportDataOK = mWriteOK && IsDataValid();
 			mRepOptions.DisplayReport = mRepOptions.IsReportDataOK;
+
+			if(mRepOptions.IsReportDataOK && mChllnedNtrys != null) {
+				UpdateBPntrysWthReturnFylgCtr(mChllnedNtrys);
+			}
 
 			// The report is never displayed. Only IsReportDataOK carries the outcome back to the
 			// caller.
@@ -151,7 +158,7 @@ namespace BrileNex.eTds0809.Reports {
                 // record numbers follow a fixed order.
                 Tds_DE_Coll vDataCollChllnCtr = mDeColl.FilterByChllnCtr(vChlln1.Ctr);
 					vDataCollChllnCtr.SortByDdeeBPdate();
-					// Every entry written here is later flagged as filed.
+					// Every entry written here is later flagged as filed once the file is accepted.
 					vChllnedNtrys.AddRange(vDataCollChllnCtr);
 
                      CC_Hdr cchdr = Set_CD_Hdr(vChlln1, vDataCollChllnCtr, vChlnSrl);
@@ -169,7 +176,7 @@ namespace BrileNex.eTds0809.Reports {
 
 				Write_CsvHdrs();
 
-				UpdateBPntrysWthReturnFylgCtr(vChllnedNtrys.ToArray());
+				mChllnedNtrys = vChllnedNtrys.ToArray();
 			}
 		}
 
@@ -539,8 +546,9 @@ namespace BrileNex.eTds0809.Reports {
 				}
 			}
 			catch(Exception e) {
-				// A write failure is only logged. Lines already added to the report remain.
+				// A write failure is logged and marks the report as failed. Lines already added to the report remain.
 				UtilsGeneral.Logger.Error("TdsTxtRep", e);
+				mWriteOK = false;
 			}
 			finally {
 				vMemoryStream = null;
