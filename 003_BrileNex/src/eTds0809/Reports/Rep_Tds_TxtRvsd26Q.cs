@@ -573,7 +573,7 @@ namespace BrileNex.eTds0809.Reports
                         // Every current entry, matched or not, is recorded under its
                         // amount/date/tax key for AnyNtryDeletion. A later entry with the same key
                         // replaces an earlier one.
-                        mDicNtrysCurrChkDel[lKey] = lNtry;
+                        mDicNtrysCurrChkDel[lMstDdctee.De_Name + lKey] = lNtry;
                         lDeKey++;
                     }
                     // Runs after all entries of the challan so the deductee totals are complete.
@@ -1073,7 +1073,7 @@ namespace BrileNex.eTds0809.Reports
                     string lPrvsCUpdtn_ChlnInd = AnyC2 ? "1" : "0";
 
                     lCurrCHdr.ChllnUpdtn_Indctr = lPrvsCUpdtn_ChlnInd;
-                    lCurrCHdr.Bnk_ChllnNo = (lPrvsCUpdtn_ChlnInd == "1") ? pCurrChlln.Chln_SrlNo : pPrvs_CHdr.LastBnk_ChllnNo;
+                    lCurrCHdr.Bnk_ChllnNo = (lPrvsCUpdtn_ChlnInd == "1") ? pCurrChlln.Chln_SrlNo : lCurrCHdr.LastBnk_ChllnNo;
                     lCurrCHdr.Tv_No = (lPrvsCUpdtn_ChlnInd == "1") ? lCurrCHdr.Tv_No : lCurrCHdr.LastTv_No;
                     lCurrCHdr.Bsr_Cd = (lPrvsCUpdtn_ChlnInd == "1") ? lCurrCHdr.Bsr_Cd : lCurrCHdr.LastBsr_Cd;
                     lCurrCHdr.BnkChlln_Date = (lPrvsCUpdtn_ChlnInd == "1") ? pCurrChlln.TaxPd_toCG_Dt : lCurrCHdr.LastBnkChlln_Date;
