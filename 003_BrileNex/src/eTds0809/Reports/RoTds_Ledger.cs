@@ -341,7 +341,7 @@ namespace BrileNex.eTds0809.Reports
 						opngBalCr += t.Cr_Pay_Amt;
 						useXfer = true;
 					}
-					else if (t.Cr_Pay_Date <= pBaseDate) {
+					else if (t.Cr_Pay_Date < pBaseDate) {
 						opngBalDr += t.Ntry_Type == 2 ? Math.Abs(t.Cr_Pay_Amt) : 0;
 						opngBalCr += t.Ntry_Type == 1 ? t.Cr_Pay_Amt : 0;
 					}
