@@ -284,7 +284,7 @@ namespace BrileNex.eTds0809.Reports
       lVals2 = new string[] { "Section under which payment made", lSectn.Tds_GovtSectn };
       rr = AddRowToTable(lVals2, tbl2);
      
-      lVals2 = new string[] { "Total TDS to be allocated among deductees as in the vertical total of col. 425", FormatHelper.Num2Pic(pChlln.Tot_TaxDepostd) };
+      lVals2 = new string[] { "Total TDS to be allocated among deductees as in the vertical total of col. 425", FormatHelper.Num2Pic(pChlln.Tot_TaxDepostd - pChlln.Amt_Int - pChlln.Amt_Others) };
       rr = AddRowToTable(lVals2, tbl2);
 
       lVals2 = new string[] { "Interest", FormatHelper.Num2Pic(pChlln.Amt_Int) };
