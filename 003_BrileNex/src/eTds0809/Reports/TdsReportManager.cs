@@ -86,6 +86,8 @@ namespace BrileNex.eTds0809.Reports
                                 if (fileWrteConfirm == DialogResult.Yes)
                                     mClientInterface.SaveTdsTxtFileWithServer(rptFileName, pOptions.ReportModule, pOptions.ReportFile, true);
                                     }
+                            else
+                                throw;
                         }
 
                     }
