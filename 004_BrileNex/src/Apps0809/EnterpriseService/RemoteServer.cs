@@ -998,7 +998,7 @@ namespace BrileNex.Apps0809.EnterpriseService
 					mFa.FaTranSave( exe, lInfo.FaClyTranCur );
 				}
 				
-				if( lInfo.FaClyTranNxt != null && lInfo.FaClyAccNxt != null && lInfo.FaClyAccNxt.MstClyAccMn.Length > 0 )
+				if( lInfo.FaClyTranNxt != null && lInfo.FaClyTranNxt.TranMns != null && lInfo.FaClyAccNxt != null && lInfo.FaClyAccNxt.MstClyAccMn != null && lInfo.FaClyAccNxt.MstClyAccMn.Length > 0 )
 				{
 					sLogger.Debug( "restoring transactions next: " + lInfo.FaClyTranNxt.TranMns.Length );
 					lInfo.FaClyTranNxt.SetDefaults( pOptions.CustId, 2 );
@@ -1072,6 +1072,7 @@ namespace BrileNex.Apps0809.EnterpriseService
 
 		public bool FileRevise( long pSessionKey, FileRestoreOptions pOptions )
 		{
+			pOptions.SessionKey = pSessionKey;
             ReturnExecutionParam<bool, FileRestoreOptions> lExecution = new ReturnExecutionParam<bool, FileRestoreOptions>(
                 pOptions,   
                 new ReturnExeDlgParam<bool, FileRestoreOptions>( FileRevise ),
