@@ -258,9 +258,9 @@ namespace BrileNex.Apps0809.Library
         public static double Rounding(this double dValue, int iScale)
         {   // Standard library does *wrong* rounding, e.g. MidpointRounding.Toward zero for MS Excel's Roundup
             double Pow = Math.Pow(10, iScale + 1);
-            dValue = Math.Floor(dValue * Pow);
+            dValue = Math.Truncate(dValue * Pow);
             int endDigit = (int)(((long)dValue) % 10);
-            dValue = dValue - endDigit + (endDigit < 5 ? 0 : 10);
+            dValue = dValue - endDigit + (Math.Abs(endDigit) < 5 ? 0 : 10 * Math.Sign(endDigit));
             dValue = dValue / Pow;
             return dValue;
         }
@@ -578,9 +578,9 @@ namespace BrileNex.Apps0809.Library
             return bValid;
         }
 
-        private static Regex sPanRegex = new Regex("[A-Z]{5,5}[\\d]{4,4}[A-Z]{1,1}");
-        private static Regex sTanRegex = new Regex("[A-Z]{4,4}[\\d]{5,5}[A-Z]{1,1}");
-        private static Regex sPinRegex = new Regex("[\\d]{6,6}");
+        private static Regex sPanRegex = new Regex("^[A-Z]{5,5}[\\d]{4,4}[A-Z]{1,1}$");
+        private static Regex sTanRegex = new Regex("^[A-Z]{4,4}[\\d]{5,5}[A-Z]{1,1}$");
+        private static Regex sPinRegex = new Regex("^[\\d]{6,6}$");
         private static Regex sBsrCdRegex = new Regex("[\\d]{7,7}");
 
         public static bool IsPanNoValid(string pPanNo)
@@ -625,6 +625,10 @@ namespace BrileNex.Apps0809.Library
         {
             Control ctl = (Control)sender;
             if (!FormatHelper.isValidString(ctl.Text, FormatHelper.numeric))
+            {
+                e.Cancel = !CommonLib.ValidatingNumeric(ctl.Text);
+            }
+            else
             {
                 e.Cancel = !CommonLib.ValidatingNumeric(ctl.Text);
             }
