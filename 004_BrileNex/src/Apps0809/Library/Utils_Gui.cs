@@ -110,7 +110,8 @@ namespace BrileNex.Apps0809.Library
             {
                 lBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
                 lBox.AutoCompleteSource = AutoCompleteSource.CustomSource;
-                // AddRange appends to the existing custom source, which is not cleared first.
+                // The custom source is cleared first, so only the current list is offered.
+                lBox.AutoCompleteCustomSource.Clear();
                 lBox.AutoCompleteCustomSource.AddRange(lItems);
             }
             else
