@@ -186,7 +186,8 @@ namespace BrileNex.Apps0809.Services
             sLogger.Info(@"Starting Single Migration");
             cs_Fa.Library0708.MigrationItInfo lItMigr = new cs_Fa.Library0708.MigrationItInfo();
             lItMigr.CustCd_Old = pPrevYrClient.Cust_Cd;
-            // MigrAnxNotes is not set on this request from mPickAnxMigr, unlike in MigrateAll.
+            // MigrAnxNotes is set on this request from mPickAnxMigr, as in MigrateAll.
+            lItMigr.MigrAnxNotes = mPickAnxMigr;
             lItMigr.CustId_Old = pPrevYrClient.Cust_Id;
             //Common
             mNewCmnInfo = new BrileNex.ITax0809.Data.MigrationItCmmnInfo();
