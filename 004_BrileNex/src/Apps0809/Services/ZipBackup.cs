@@ -120,8 +120,9 @@ namespace BrileNex.Apps0809.Services
             }
             catch (Exception ex)
             {
-                // Logged and not rethrown, so the backup goes on to the reports.
+                // Logged and rethrown, so the backup stops here and the caller sees the failure.
                 sLogger.Error("Error Taking Backup of DB file: " + f, ex);
+                throw;
             }
             finally
             {
