@@ -84,7 +84,7 @@ namespace BrileNex.Apps0809.Services
         /// <summary>
         /// The DB is first extracted to .tmp, and only if that works is it swapped in. The current
         /// DB is renamed to .del, .tmp is renamed to the DB, and .del is deleted. Extraction errors
-        /// are only logged, while swap errors are rethrown.
+        /// are logged and rethrown, as are swap errors.
         /// </summary>
         private void RestoreTax()
         {
@@ -118,6 +118,7 @@ namespace BrileNex.Apps0809.Services
             {
                 sLogger.Error("Error Message: " + ps_src);
                 sLogger.Error("Error Restoring DB file: " + ptemp, ex);
+                throw;
             }
             finally
             {
