@@ -291,11 +291,11 @@ namespace BrileNex.Fa0809.Library
                     var lTransOthrColl = new FaClyTransOthrColl();
 
                     long lAccTds = this.mAccTypeClfn.mAccounts[7].Acc_Code;
-                    var lTransOthr = new Fa_Cly_Tran_Othr(lCurrentCo.Cust_Id, this.mFaHelper.YearCN, lMain.Rcpt_No, lAccTds, lAccTds, 1, 0, lMain.Rcpt_Amt, lStr, string.Empty, UtilsDate.DateBad);
+                    var lTransOthr = new Fa_Cly_Tran_Othr(lCurrentCo.Cust_Id, this.mFaHelper.YearCN, lMain.Rcpt_No, lAccTds, lAccTds, 1, 0, lAdj.Tds_Dedctd, lStr, string.Empty, UtilsDate.DateBad);
                     lTransOthrColl.Add(lTransOthr);
 
                     long lAccDis = this.mAccTypeClfn.mAccounts[9].Acc_Code;
-                    lTransOthr = new Fa_Cly_Tran_Othr(lCurrentCo.Cust_Id, this.mFaHelper.YearCN, lMain.Rcpt_No, lAccDis, lAccDis, 2, 1, lMain.Rcpt_Amt, lStr, string.Empty, UtilsDate.DateBad);
+                    lTransOthr = new Fa_Cly_Tran_Othr(lCurrentCo.Cust_Id, this.mFaHelper.YearCN, lMain.Rcpt_No, lAccDis, lAccDis, 2, 1, lAdj.Tds_Dedctd, lStr, string.Empty, UtilsDate.DateBad);
                     lTransOthrColl.Add(lTransOthr);
 
                     lTransMn.OtherItems = lTransOthrColl.ToArray();
