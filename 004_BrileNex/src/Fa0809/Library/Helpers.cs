@@ -732,7 +732,10 @@ namespace BrileNex.Fa0809.Library
                                         lAcc.CrTotal += lOthrStmn.Amount;
                                     }
 
-                                    lAcc.FaClyTransColl.Add(lTStmn);
+                                    if (!lAcc.FaClyTransColl.Contains(lTStmn))
+                                    {
+                                        lAcc.FaClyTransColl.Add(lTStmn);
+                                    }
                                 }
                             }
                         }
