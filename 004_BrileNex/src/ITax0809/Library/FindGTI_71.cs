@@ -406,7 +406,7 @@ namespace BrileNex.ITax0809.Library
                                 dACurIncm[k] -= dAFnlIncm[j];
                                 dClmdAnyCurLoss[k] += dAFnlIncm[j];
                                 dALossAdji[j - 1] = dAFnlIncm[j];
-                                if (k == mLT)
+                                if (k == iloLT)
                                 {
                                     dCurOLAdjInLt += dAFnlIncm[j];
                                 }
@@ -423,7 +423,7 @@ namespace BrileNex.ITax0809.Library
                                 // head's remaining income when only partly absorbed, and 0 when
                                 // the income was already used up.
                                 dArrIntVal[j] = dACurIncm[k];
-                                if (k == mLT)
+                                if (k == iloLT)
                                 {
                                     dCurOLAdjInLt += dACurIncm[k];
                                 }
