@@ -99,7 +99,7 @@ namespace BrileNex.ITax0809.Library
                 mSlbOfBscAmt = dWoAgrIcmSlab - (dBasicBal + dBalBasic4ST);
                 if (mSlbOfBscAmt > 0 && cNetI_Cg.dNetLtI > 0)
                 {
-                    dBalBasic4LT = mSlbOfBscAmt;
+                    dBalBasic4LT = Math.Min(cNetI_Cg.dNetLtI, mSlbOfBscAmt);
                 }
             }
 
