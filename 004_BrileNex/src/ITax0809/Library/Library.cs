@@ -147,7 +147,7 @@ namespace BrileNex.ITax0809.Library
 
             dTFylgDtB = new DateTime(); d234Bamt = 0; al234Bwrkg = new ArrayList();alSaWrkg = new ArrayList();
 
-            if (FnlAftrAdvTx > 0 && dvTAS.TxSec234_AB.Chln_Dt.HasDate())
+            if (FnlAftrAdvTx > 0 && dvTAS.TxSec234_AB != null && dvTAS.TxSec234_AB.Chln_Dt.HasDate())
             {
                 Wrkg_Sec234B();
             }
