@@ -95,7 +95,7 @@ namespace BrileNex.ITax0809.Library
                 sAxHd1 = "Add  :- Surcharge as per Marginal Relief";
                 double dl_MRelief = mGti288A - LSlab;
                 double dl_TaxSurc = L_Slb3 + dl_MRelief;
-                double dl_Tax = TaxUtils.FindTax(mGti288A, 2008, mClyAll.Status, mDicParamSlabs, string.Empty, mClyAll);
+                double dl_Tax = TaxUtils.FindTax(mGti288A, Convert.ToInt16(YrPrm), mClyAll.Status, mDicParamSlabs, string.Empty, mClyAll);
 
                 dSurChrg = (dl_TaxSurc - dl_Tax).Rounding(0);
                 sAxHd2 = "(" + L_Slb3 + "+Diffce.[" + dl_MRelief + "] - Normal Tax on " + mGti288A + ")";
