@@ -79,7 +79,7 @@ namespace BrileNex.ITax0809.Services
 			}
 
 			Anx_Tax_Pd_Ast[] tds = TdsRetrievalByPfixcd(exe, 
-				pCustId, pPrmPFxCd, Compare.LessEqual);
+				pCustId, pPrmPFxCd, Compare.Equal);
 			// A row is inserted only when the lookup finds none. Without the delete above, a row
 			// from an earlier save keeps its old amount.
 			if (tds.Length == 0)
@@ -102,7 +102,7 @@ namespace BrileNex.ITax0809.Services
 		{
 			if (pNscInt == 0) return;
 			Anx_D6a_Mn[] nscs = NscRetrievalByPfixcd(exe, pCustId,
-				pPrmRet, Compare.LessEqual);
+				pPrmRet, Compare.Equal);
 			// There is no update path here. Once a row is found, a new accrued-interest amount is
 			// never written over it.
 			if (nscs.Length == 0)
