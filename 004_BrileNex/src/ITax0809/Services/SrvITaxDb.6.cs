@@ -27,9 +27,9 @@ namespace BrileNex.ITax0809.Services
         {
             iTable vAnxFnlValsTb = exe.TableMgr.Table( typeof( Anx_Fnl_Vals ) );
             iDelete vFnlValsDltr = GetDeleteByCustIdDeletor<Anx_Fnl_Vals>( exe, pInfo.Cust_Id );
-            // Every delete condition is ANDed, so the module test always applies along with the
-            // customer filter.
-            Conditions vMdlOperation = new Conditions( Logic.And );
+            // The module conditions form one group, and that group is ANDed with the customer
+            // filter.
+            Conditions vMdlOperation = new Conditions( Logic.Or );
             vMdlOperation.Add( new Condition( vAnxFnlValsTb.TableColumns["Module"], Compare.Equal, pInfo.Module ) );
             switch ( pInfo.Module )
             {
@@ -51,10 +51,10 @@ namespace BrileNex.ITax0809.Services
                 case eModules.ITDDeduct:
                 case eModules.ITTxTdsThisYr:
                 case eModules.ITTaxRelief:
-                // For these modules the delete is narrowed further. A row must also be in the
-                // Parameters module or have key SI_LATEST, and that OR group is ANDed with the
-                // module test above.
-                Conditions vKym = new Conditions( Logic.Or );
+                // For these modules the delete is widened. A row in the Parameters module with
+                // key SI_LATEST is also removed, and that AND group is ORed with the module test
+                // above.
+                Conditions vKym = new Conditions( Logic.And );
                 vKym.Add( new Condition( vAnxFnlValsTb.TableColumns["Module"], Compare.Equal, eModules.Parameters ) );
                 vKym.Add( new Condition( vAnxFnlValsTb.TableColumns["Kiy"], Compare.Equal, "SI_LATEST" ) );
                 vMdlOperation.Add( vKym );
@@ -136,9 +136,10 @@ namespace BrileNex.ITax0809.Services
                 {
                     vCustIdColl.Add( vClient.Cust_Id );
                 }
-                // If the filter matched no clients, no Cust_Id restriction is added, so the key
-                // filter below is the only condition.
-                if ( vCustIdColl.Count > 0 ) vFnlVlsSlctr.Where.Add( new InCondition( vFnlVlsTbl.TableColumns[Anx_Fnl_Vals._.Cust_Id], vCustIdColl.ToArray() ) );
+                // If the filter matched no clients, no final values are read and RetrievedFinalValues
+                // stays as the constructor left it.
+                if ( vCustIdColl.Count == 0 ) return vTotalIncomeInfo;
+                vFnlVlsSlctr.Where.Add( new InCondition( vFnlVlsTbl.TableColumns[Anx_Fnl_Vals._.Cust_Id], vCustIdColl.ToArray() ) );
             }
 
 
