@@ -500,6 +500,7 @@ namespace BrileNex.ITax0809.Services
         /// <param name="pParam"></param>
         protected internal SrvcTaxRetInfo SrvcTaxRetSave(iExecutor exe, SrvcTaxRetInfo pInfo)
         {
+            DeleteByCustId<SrvcTax_Ret_Othr>(exe, pInfo.CustId);
             DeleteByCustId<SrvcTax_Ret_Mn>(exe, pInfo.CustId);
 
             List<SrvcTax_Ret_Mn> insList = new List<SrvcTax_Ret_Mn>();
