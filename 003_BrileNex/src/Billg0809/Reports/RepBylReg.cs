@@ -287,12 +287,17 @@ namespace BrileNex.Billg0809.Reports
                     }
 
                     // Receipt lines fill cells 5 to 8 of the bill's existing rows, one line per
-                    // row. Only min(body rows, receipt lines) are placed: a bill with 2 body rows
-                    // and 3 receipt lines shows the first 2. The totals above already include
-                    // every adjustment, placed or not.
+                    // row. Lines beyond the bill's body rows get blank rows of their own, so a
+                    // bill with 2 body rows and 3 receipt lines shows all 3.
                     eJJ = Math.Min(lBdyRows.Count, lValsEachCh.Count);
-                    for (jj = 0; jj < eJJ; jj++)
+                    for (jj = 0; jj < lValsEachCh.Count; jj++)
                     {
+                        if (jj >= eJJ)
+                        {
+                            rValues = new string[] { "", "", "", "", "", "", "", "", "" };
+                            rr = AddRowToTable(rValues, lBylTable);
+                            lBdyRows.Add(rr);
+                        }
                         rr = lBdyRows[jj];
                         lBTblRow = lValsEachCh[jj];
                         // The double lTempAmt1 is reused as the cell counter 0 to 3 and cast to
