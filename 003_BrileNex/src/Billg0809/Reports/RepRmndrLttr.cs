@@ -73,8 +73,8 @@ namespace BrileNex.Billg0809.Reports
         }
         public override void DefineLogic()
         {
-            // -1 means no company was chosen, so the first company's counter is used. Bill and
-            // receipt filtering below still read the raw BlFRL_CoCtr, which may be -1.
+            // -1 means no company was chosen, so the first company's counter is used. Bill
+            // filtering below still reads the raw BlFRL_CoCtr, which may be -1.
             this.mCoCtr = this.mRepOptions.BlFRL_CoCtr == -1 ?
                 this.mRepOptions.BylCoColl.Get1stCo().Co_Ctr :
                 this.mRepOptions.BlFRL_CoCtr;
@@ -300,7 +300,7 @@ namespace BrileNex.Billg0809.Reports
                     // no bill is available but advance amount is there,
                     // the full amount of advance will be shown.
                     // 
-                    RcptsColl thisClntRcptColl = this.mRcptsColl.FilterByClientId(drCo.Cust_Id)[this.mRepOptions.BlFRL_CoCtr];
+                    RcptsColl thisClntRcptColl = this.mRcptsColl.FilterByClientId(drCo.Cust_Id)[this.mCoCtr];
 
                     // A client with neither bills nor receipts contributes nothing and gets no
                     // table.
@@ -423,7 +423,7 @@ namespace BrileNex.Billg0809.Reports
                 // for the chosen company instead.
                 if (thisClntBlCol.Count == 0)
                 {
-                    RcptsColl rcptColl = this.mRcptsColl.FilterByClientId(drCo.Cust_Id)[this.mRepOptions.BlFRL_CoCtr];
+                    RcptsColl rcptColl = this.mRcptsColl.FilterByClientId(drCo.Cust_Id)[this.mCoCtr];
                     AdjColl adjColl = this.mAdjColl[rcptColl.ToArray()];
 
                     dbAdvTot += rcptColl.Total - adjColl.RcptsTotal;
