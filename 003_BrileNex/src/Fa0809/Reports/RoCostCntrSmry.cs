@@ -55,6 +55,7 @@ namespace BrileNex.Fa0809.Reports
         public RoCostCntrSmry(iClientInterface pClientInterface, Mst_Cly_Off pClientInfo, bool pDisplayReport, FaClyAccInfo pCurr, FaClyAccInfo pNext)
             : base(pClientInfo, eModules.FACostSummary, pDisplayReport)
         {
+            mClientInterface = pClientInterface;
             mCurrAccInfo=pCurr;
             mNextAccInfo=pNext;
         }
