@@ -284,7 +284,28 @@ namespace BrileNex.Fa0809.Forms {
 		} // End of DblClickLviMstGrp . . .
 		
 		void ChkChngdYear(object sender, EventArgs e) {
+			if (ControlsChanged) {
+				DialogResult ldrSaveChanges = MessageBox.Show(
+					Messages.Gui_MsgSaveChanges,
+					Messages.Gui_HdgSaveChanges,
+					MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+					MessageBoxDefaultButton.Button1);
+				if (ldrSaveChanges.Equals(DialogResult.Yes)) {
+					// The edits belong to the year shown before the toggle, so they are saved under it.
+					cbxNextYear.CheckedChanged -= ChkChngdYear;
+					cbxNextYear.Checked = !cbxNextYear.Checked;
+					bool lbSaved = DoSave();
+					if (lbSaved) {
+						cbxNextYear.Checked = !cbxNextYear.Checked;
+					}
+					cbxNextYear.CheckedChanged += ChkChngdYear;
+					if (!lbSaved) {
+						return;
+					}
+				}
+			}
 			RetrieveData();
+			if (mCloseThisForm) { Close(); }
 		} // End of ChkChngdYear . . .
 		
 		void ItemDragListView(object sender, ItemDragEventArgs e) {

@@ -243,6 +243,22 @@ namespace BrileNex.Fa0809.Forms {
       /// year.
       /// </summary>
       private void ChkChngNextYear(object sender, EventArgs e) {
+         if (ControlsChanged) {
+            DialogResult dres = MessageBox.Show(Messages.Gui_MsgSaveChanges, Messages.Gui_HdgSaveChanges, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+            if (dres.Equals(DialogResult.Yes)) {
+               // The edits belong to the year shown before the toggle, so they are saved under it.
+               cbxNextYear.CheckedChanged -= ChkChngNextYear;
+               cbxNextYear.Checked = !cbxNextYear.Checked;
+               bool saved = DoSave();
+               if (saved) {
+                  cbxNextYear.Checked = !cbxNextYear.Checked;
+               }
+               cbxNextYear.CheckedChanged += ChkChngNextYear;
+               if (!saved) {
+                  return;
+               }
+            }
+         }
          if (cbxNextYear.Checked) {
             mdtFromDt = UtilsDate.NextFinStart;
             mdtToDt = UtilsDate.NextFinEnd;
@@ -251,6 +267,9 @@ namespace BrileNex.Fa0809.Forms {
             mdtToDt = UtilsDate.CurrFinEnd;
          }
          RetrieveData();
+         if (mCloseThisForm) {
+            Close();
+         }
       }
 
       private void EnterDate(object sender, EventArgs e) { UtilsDate.EnterDate(sender, e); }
