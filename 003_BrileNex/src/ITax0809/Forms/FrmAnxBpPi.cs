@@ -548,13 +548,12 @@ namespace BrileNex.ITax0809.Forms {
             DataGridViewColumn tColumn = null;
 
 
-            // One handler serves both grids. It picks the grid and its slab keys by the selected
-            // tab rather than by sender. On any other tab tDgv stays null and nothing is checked.
-            if (tabControl.SelectedTab == tp44AD) {
+            // One handler serves both grids; the sender picks the grid and its slab keys.
+            if (sender == dgv44AD) {
                 tDgv = dgv44AD;
                 tSlab = mDicParamSlabs["03PI_44ADMax"].IntValue;
                 tPerC = mDicParamSlabs["03PI_44ADPc"].DblValue;
-            } else if (tabControl.SelectedTab == tp44AF) {
+            } else if (sender == dgv44AF) {
                 tDgv = dgv44AF;
                 tSlab = mDicParamSlabs["03PI_44AFMax"].IntValue;
                 tPerC = mDicParamSlabs["03PI_44AFPc"].DblValue;
