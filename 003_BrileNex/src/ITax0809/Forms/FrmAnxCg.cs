@@ -480,6 +480,7 @@ namespace BrileNex.ITax0809.Forms
                 mblCgCmnExps.Clear();
                 mblStDmdGn.Clear();
                 mblLtDmdGn.Clear();
+                ControlsChanged = true;
             }
         }
         #endregion

@@ -363,6 +363,7 @@ namespace BrileNex.ITax0809.Forms
 			{
 				npcIfos.ClearParamAmounts(mPrmIncm);
 				npcIfosDed.ClearParamAmounts(mPrmDed);
+				ControlsChanged = true;
 			}
 		}
 

@@ -268,6 +268,7 @@ namespace BrileNex.ITax0809.Forms
 		private void ClickBtnClear(object sender, EventArgs e)
 		{
 			npcXmptIncm.ClearParamAmounts(mParams);
+			ControlsChangedHandler(sender, e);
 		}
 
 		private void FrmClosing(object sender, FormClosingEventArgs e)

@@ -317,6 +317,7 @@ namespace BrileNex.ITax0809.Forms
         {
             npcXI_11.ClearParamAmounts(mParams);
             npcXI_DmdI.ClearParamAmounts(MasterParams.Instance["074", 6]);
+            ControlsChangedHandler(sender, e);
         }
 
 
