@@ -46,8 +46,8 @@ namespace BrileNex.ITax0809.Library
             mDtOfIncorprn = pDtOfIncorprn;
 
             // In the N year the due dates move one year forward.
-            iStartYr = mYear_CN == YCN.N ? ConstantsYears.NYr : ConstantsYears.PYr;
-            iEndYr = mYear_CN == YCN.N ? ConstantsYears.EYr : ConstantsYears.NYr;
+            iStartYr = mYear_CN == YCN.N ? ConstantsYears.SYr : ConstantsYears.PYr;
+            iEndYr = mYear_CN == YCN.N ? ConstantsYears.EYr : ConstantsYears.SYr;
 
             d234Bamt = 0; d234cAmt = new double[4];
             alWrkg_Wj5 = new ArrayList();
