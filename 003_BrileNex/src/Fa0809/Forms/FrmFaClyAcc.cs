@@ -993,7 +993,7 @@ namespace BrileNex.Fa0809.Forms {
         FileStream fileStream = null;
         try {
           fileStream
-              = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+              = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
           CsvSerializer<Data.Fa_Cly_Acc> csvDeserializer
               = new CsvSerializer<Data.Fa_Cly_Acc>();
           Data.Fa_Cly_Acc[] accounts

@@ -440,7 +440,7 @@ namespace BrileNex.ITax0809.Forms
 				FileStream lFStream = null;
 				try
 				{
-					lFStream = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+					lFStream = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 					CsvSerializer<Anx_Cg_Mn> lSerializer = new CsvSerializer<Anx_Cg_Mn>();
 					Anx_Cg_Mn[] lImportedRows = lSerializer.DeSerialize(lFStream);
 

@@ -259,7 +259,7 @@ namespace BrileNex.ITax0809.Forms {
       if(DialogResult.OK == ofdCsvImport.ShowDialog()) {
         FileStream lFileStream = null;
         try {
-          lFileStream = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+          lFileStream = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
           CsvSerializer<Fbt_Anex> lCsvSerializer = new CsvSerializer<Fbt_Anex>();
 
           Fbt_Anex[] lFbtFiles = lCsvSerializer.DeSerialize(lFileStream);

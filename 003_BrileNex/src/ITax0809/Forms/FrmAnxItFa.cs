@@ -782,7 +782,7 @@ namespace BrileNex.ITax0809.Forms
 					// FileMode.Open with the default read-write access fails on a missing or
 					// read-only file, or on one held open elsewhere. The error is shown and no row
 					// changes.
-					lFileStream = new FileStream( ofdCsvImport.FileName, FileMode.Open );
+					lFileStream = new FileStream( ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite );
 					CsvSerializer< Anx_ItFa > lCsvSrlzr = new CsvSerializer< Anx_ItFa >( );
 					Anx_ItFa[ ] lImported = lCsvSrlzr.DeSerialize( lFileStream );
 					MessageBox.Show( "FOUND Entries : " + lImported.Length, "Imported Entries . . .", MessageBoxButtons.OK, MessageBoxIcon.Asterisk );
@@ -951,7 +951,7 @@ namespace BrileNex.ITax0809.Forms
 				FileStream lFileStream = null;
 				try
 				{
-					lFileStream = new FileStream( ofdCsvImport.FileName, FileMode.Open );
+					lFileStream = new FileStream( ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite );
 					CsvSerializer< Anx_ItFa > lCsvSrlzr = new CsvSerializer< Anx_ItFa >( );
 					Anx_ItFa[ ] lImported = lCsvSrlzr.DeSerialize( lFileStream );
 					MessageBox.Show( "FOUND Entries : " + lImported.Length, "Imported Entries . . .", MessageBoxButtons.OK, MessageBoxIcon.Asterisk );
@@ -1038,7 +1038,7 @@ namespace BrileNex.ITax0809.Forms
 				FileStream lFileStream = null;
 				try
 				{
-					lFileStream = new FileStream( ofdCsvImport.FileName, FileMode.Open );
+					lFileStream = new FileStream( ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite );
 					CsvSerializer< Anx_ItFa > lCsvSrlzr = new CsvSerializer< Anx_ItFa >( );
 					Anx_ItFa[ ] lImported = lCsvSrlzr.DeSerialize( lFileStream );
 					MessageBox.Show( "FOUND Entries : " + lImported.Length, "Imported Entries . . .", MessageBoxButtons.OK, MessageBoxIcon.Asterisk );
@@ -1099,7 +1099,7 @@ namespace BrileNex.ITax0809.Forms
 				FileStream lFileStream = null;
 				try
 				{
-					lFileStream = new FileStream( ofdCsvImport.FileName, FileMode.Open );
+					lFileStream = new FileStream( ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite );
 					CsvSerializer< Anx_ItFa_Qd > lCsvSrlzr = new CsvSerializer< Anx_ItFa_Qd >( );
 					Anx_ItFa_Qd[ ] lImported = lCsvSrlzr.DeSerialize( lFileStream, "CSV-TRDG" );
 					MessageBox.Show( "FOUND Entries : " + lImported.Length, "Imported Entries . . .", MessageBoxButtons.OK, MessageBoxIcon.Asterisk );
@@ -1144,7 +1144,7 @@ namespace BrileNex.ITax0809.Forms
 				FileStream lFileStream = null;
 				try
 				{
-					lFileStream = new FileStream( ofdCsvImport.FileName, FileMode.Open );
+					lFileStream = new FileStream( ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite );
 					CsvSerializer< Anx_ItFa_Qd > lCsvSrlzr = new CsvSerializer< Anx_ItFa_Qd >( );
 					Anx_ItFa_Qd[ ] lImported = lCsvSrlzr.DeSerialize( lFileStream, "CSV-RM" );
 					MessageBox.Show( "FOUND Entries : " + lImported.Length, "Imported Entries . . .", MessageBoxButtons.OK, MessageBoxIcon.Asterisk );
@@ -1185,7 +1185,7 @@ namespace BrileNex.ITax0809.Forms
 				FileStream lFileStream = null;
 				try
 				{
-					lFileStream = new FileStream( ofdCsvImport.FileName, FileMode.Open );
+					lFileStream = new FileStream( ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite );
 					CsvSerializer< Anx_ItFa_Qd > lCsvSrlzr = new CsvSerializer< Anx_ItFa_Qd >( );
 					Anx_ItFa_Qd[ ] lImported = lCsvSrlzr.DeSerialize( lFileStream, "CSV-FG" );
 					MessageBox.Show( "FOUND Entries : " + lImported.Length, "Imported Entries . . .", MessageBoxButtons.OK, MessageBoxIcon.Asterisk );

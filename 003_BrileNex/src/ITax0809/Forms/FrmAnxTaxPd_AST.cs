@@ -844,7 +844,7 @@ namespace BrileNex.ITax0809.Forms {
               {
                   // FileMode.Open throws when the file is gone. The catch shows the error and the
                   // finally still closes any stream that was opened.
-                  lFstrCsv = new FileStream(this.ofdCsvImport.FileName, FileMode.Open);
+                  lFstrCsv = new FileStream(this.ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                   CsvSerializer<Anx_Tax_Pd_Ast> lSerializerTcs = new CsvSerializer<Anx_Tax_Pd_Ast>(lCsvConfig);
                   Anx_Tax_Pd_Ast[] lImportedTdsRowsTcs = lSerializerTcs.DeSerialize(lFstrCsv, "CSV-Tcs");
@@ -902,7 +902,7 @@ namespace BrileNex.ITax0809.Forms {
 
             FileStream lFstrCsv  = null;
             try {
-               lFstrCsv          = new FileStream( this.ofdCsvImport.FileName, FileMode.Open );
+               lFstrCsv          = new FileStream( this.ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite );
 
                CsvSerializer<Anx_Tax_Pd_Ast> lSerializerTds = new CsvSerializer<Anx_Tax_Pd_Ast>( lCsvConfig );
                Anx_Tax_Pd_Ast[] lImportedTdsRows   = lSerializerTds.DeSerialize( lFstrCsv, "CSV-Tds" );

@@ -674,7 +674,7 @@ namespace BrileNex.eTds0809.Forms
 
                 try
                 {
-                    fs = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+                    fs = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     CsvSerializer<Tds_DataNtry> deserializer = new CsvSerializer<Tds_DataNtry>();
 
                     // The row count is reported before filtering, so it includes rows that

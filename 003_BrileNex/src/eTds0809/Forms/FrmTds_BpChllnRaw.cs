@@ -712,7 +712,7 @@ namespace BrileNex.eTds0809.Forms
         System.IO.FileStream lCsvStrm = null;
         try
         {
-          lCsvStrm = new System.IO.FileStream(ofdCsvImport.FileName, System.IO.FileMode.Open);
+          lCsvStrm = new System.IO.FileStream(ofdCsvImport.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
 
           CsvSerializer<Tds_DataNtry> lCsvSrlzr = new CsvSerializer<Tds_DataNtry>(lCsvCfg);
 

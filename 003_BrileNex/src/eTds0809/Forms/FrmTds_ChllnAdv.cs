@@ -639,7 +639,7 @@ namespace BrileNex.eTds0809.Forms {
             if (DialogResult.OK == ofdCsvImport.ShowDialog()) {
                 FileStream lFileStrm = null;
                 try {
-                    lFileStrm = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+                    lFileStrm = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                     CsvSerializer<Tds_Challan> lSrlTdsChallan= new CsvSerializer<Tds_Challan>();
                     Tds_Challan[] lImportedRows = lSrlTdsChallan.DeSerialize(lFileStrm);

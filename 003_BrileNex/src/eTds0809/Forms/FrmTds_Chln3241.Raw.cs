@@ -415,7 +415,7 @@ namespace BrileNex.eTds0809.Forms
         try
         {
           //------Deserialize to Memory
-          lFileStrm      = new FileStream(ofdCsvImport.FileName, FileMode.Open);
+          lFileStrm      = new FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
           CsvSerializer<Tds_Challan> lCsvImpt = new CsvSerializer<Tds_Challan>();
           Tds_Challan[]               lImport = lCsvImpt.DeSerialize(lFileStrm);
           int lNoFound    = lImport.Length;

@@ -416,7 +416,7 @@ namespace BrileNex.eTds0809.Forms
 
         try
           {
-          lFs = new System.IO.FileStream(ofdCsvImport.FileName, FileMode.Open);
+          lFs = new System.IO.FileStream(ofdCsvImport.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
           CsvSerializer<Tds_Data_Int> lLtec = new CsvSerializer<Tds_Data_Int>();
           Tds_Data_Int[] lArray = lLtec.DeSerialize(lFs);
           int lCntRows = lArray.Length;
