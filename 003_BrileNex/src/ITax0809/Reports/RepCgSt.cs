@@ -255,7 +255,7 @@ namespace BrileNex.ITax0809.Reports
             #region To Save List
 
             System.Collections.ArrayList alArchvKeys = new System.Collections.ArrayList();
-            alArchvKeys.Add("FnlOrg_ST");
+            alArchvKeys.Add("FnlOrg_ST" + mStrYr_CN);
 
             // Only the exact key "FnlOrg_ST" is saved with archiving off. Every other key,
             // including "FnlOrg_STN" when the suffix is "N", is saved with archiving on.
