@@ -243,6 +243,10 @@ namespace BrileNex.eTds0809.Library
 				{
 					lData.Cum_Bal = dOpngBal1 - lData.Cr_Pay_Amt;
 				}
+				else
+				{
+					lData.Cum_Bal = dOpngBal1;
+				}
 				dOpngBal1 = lData.Cum_Bal;
                 lOldData = lData;
             }

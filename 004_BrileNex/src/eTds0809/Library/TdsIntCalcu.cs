@@ -92,14 +92,15 @@ namespace BrileNex.eTds0809.Library
                     TotIntAmt += pntry.Amt_Int;
                     mProcessedIntDatas.Add(pntry);
                 }
-                // Other entry types keep their existing Cum_Bal, which then becomes the running
-                // balance.
+                // Other entry types carry the running balance unchanged.
                 if (ntry.Ntry_Type == BrileNex.busTypes.Ntry_Type.OPNGCR ||
                         ntry.Ntry_Type == BrileNex.busTypes.Ntry_Type.CREDIT)
                     ntry.Cum_Bal = cum_bal + ntry.Cr_Pay_Amt;
                 else if (ntry.Ntry_Type == BrileNex.busTypes.Ntry_Type.OPNGDR ||
                         ntry.Ntry_Type == BrileNex.busTypes.Ntry_Type.PAYMENT)
                     ntry.Cum_Bal = cum_bal - ntry.Cr_Pay_Amt;
+                else
+                    ntry.Cum_Bal = cum_bal;
                 cum_bal = ntry.Cum_Bal;
                 pntry = ntry;
             }
