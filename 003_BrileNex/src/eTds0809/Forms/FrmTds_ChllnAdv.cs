@@ -277,11 +277,11 @@ namespace BrileNex.eTds0809.Forms {
 
                 Tds_ChllnInfo lChllnInfo = new Tds_ChllnInfo(mChllnMode);
                 lChllnInfo.Chln_Module = mChllnMode;
-                // mMstDedctr is read from the request object built here, before the retrieve call
-                // replaces lChllnInfo.
-                mMstDedctr = lChllnInfo.MstDedctr;
 
                 lChllnInfo = mTdsDataMngr.TdsChllnsRetrieve(lChllnInfo);
+                // mMstDedctr is read from the retrieve result; with no deductor master it keeps
+                // the default deductor.
+                mMstDedctr = lChllnInfo.MstDedctr ?? mMstDedctr;
                 // The next free counter is kept for SetCustId_Ctr on save. A stored value of 41
                 // gives 42.
                 mLastChllnCtr = lChllnInfo.LastChllnCtr + 1;
