@@ -285,7 +285,7 @@ namespace BrileNex.eTds0809.Reports
             lRow = new string[] { "Section under which payment made", lTds_MstSectn.Tds_GovtSectn };
             rr = AddRowToTable(lRow, iTbl);
             lRow = new string[] { "Total TDS to be allocated among deductees as in the vertical total of col. 323"
-                , FormatHelper.Num2Pic(pChlln.Tot_TaxDepostd, 2) };
+                , FormatHelper.Num2Pic(pChlln.Tot_TaxDepostd - pChlln.Amt_Int - pChlln.Amt_Others, 2) };
             rr = AddRowToTable(lRow, iTbl);
             lRow = new string[] { "Interest", FormatHelper.Num2Pic(pChlln.Amt_Int, 2) };
             rr = AddRowToTable(lRow, iTbl);

@@ -228,7 +228,7 @@ namespace BrileNex.eTds0809.Reports
             Tds_MstSectn lMstSectn = new Tds_MstSectn().GetBySectnCd(pChlln.Tds_SectnCd);
             lRowContent = new Str[] { "Collection code under which payment made", lMstSectn.Tds_GovtSectn };
             rr = AddRowToTable(lRowContent, iTbl);
-            lRowContent = new Str[] { "Total TCS to be allocated among parties as in the vertical total of col. 676", FormatHelper.Num2Pic(pChlln.Tot_TaxDepostd, 2) };
+            lRowContent = new Str[] { "Total TCS to be allocated among parties as in the vertical total of col. 676", FormatHelper.Num2Pic(pChlln.Tot_TaxDepostd - pChlln.Amt_Int - pChlln.Amt_Others, 2) };
             rr = AddRowToTable(lRowContent, iTbl);
             lRowContent = new Str[] { "Interest", FormatHelper.Num2Pic(pChlln.Amt_Int, 2) };
             rr = AddRowToTable(lRowContent, iTbl);
