@@ -125,7 +125,7 @@ namespace BrileNex.eTds0809.Reports
             mChllnColl.AddRange(mRepOptions.TdsDataInfo.TdsChlns);
             mDeColl.AddRange(mRepOptions.TdsDataInfo.TdsNtrys);
             // The previous file is parsed here, and every later comparison depends on it.
-            // ParseFvuFile logs parse errors instead of throwing.
+            // ParseFvuFile logs parse errors and passes them on.
             mPrvs_Hdr = this.ParseFvuFile(mRepOptions.Fvu_FileName);
             mCurr_Hdr = new File_Hdr();
             AllBHdr = new List<Batch_Hdr>();
@@ -1295,9 +1295,8 @@ namespace BrileNex.eTds0809.Reports
                 lFileHdr = this.ReadRecord<File_Hdr>(lCsvReader, lCstFileHdr, lCsvCfg, 1)[0];
 
                 List<Batch_Hdr> lAllBHdr = new List<Batch_Hdr>();
-                // A blank count throws FormatException; null gives 0. Any exception is logged, and
-                // the file header is returned without BatchHdr, or null if the header itself could
-                // not be read.
+                // A blank count throws FormatException; null gives 0. Any exception is logged and
+                // passed on to the caller.
                 int lBthCount = Convert.ToInt32(lFileHdr.TotNo_Batch);
                 for (int b = 0; b < lBthCount; b++)
                 {
@@ -1325,6 +1324,7 @@ namespace BrileNex.eTds0809.Reports
             catch (Exception e)
             {
                 UtilsGeneral.Logger.Error("--- Error Parsing Tds fuv file...\n" + e.Message, e);
+                throw;
             }
             return lFileHdr;
         }
