@@ -581,7 +581,7 @@ namespace BrileNex.Apps0809.Library
         private static Regex sPanRegex = new Regex("^[A-Z]{5,5}[\\d]{4,4}[A-Z]{1,1}$");
         private static Regex sTanRegex = new Regex("^[A-Z]{4,4}[\\d]{5,5}[A-Z]{1,1}$");
         private static Regex sPinRegex = new Regex("^[\\d]{6,6}$");
-        private static Regex sBsrCdRegex = new Regex("[\\d]{7,7}");
+        private static Regex sBsrCdRegex = new Regex("^[\\d]{7,7}$");
 
         public static bool IsPanNoValid(string pPanNo)
         {
