@@ -334,11 +334,11 @@ namespace BrileNex.ITax0809.Library
                 }
 
                 dBala = dBasicTaxExmpLmt - (this.dBasicBal + this.dBalBasic4ST);
-                // dBalBasic4LT is the whole remainder, not capped at dNetLtI.
+                // dBalBasic4LT is the remainder, capped at dNetLtI.
                 if (dBala > 0 && cNetI_Cg.dNetLtI > 0)
                 {
                     //All balance of dBasicBal and dBalBasic4ST is eligible for Ltg/Stg 
-                    this.dBalBasic4LT = dBala;
+                    this.dBalBasic4LT = Math.Min(cNetI_Cg.dNetLtI, dBala);
                 }
             }
         }
