@@ -100,7 +100,10 @@ namespace BrileNex.Tests
 		void Close(Form pFrm) { mCl.On(() => { if (!pFrm.IsDisposed) pFrm.Close(); }); }
 
 		/// <summary>C9.31 and C9.32: the deductor master and two deductees, through their menu items.</summary>
-		void Masters(string pCd, params string[] pDdctees)
+		void Masters(string pCd, params string[] pDdctees) { Masters(2, pCd, pDdctees); }
+
+		/// <summary>The same, for a deductor of the type pType (1 government, 2 others).</summary>
+		void Masters(int pType, string pCd, params string[] pDdctees)
 		{
 			NewDeductor(pCd);
 			FrmTds_MstDdctr lDdctr = Menu<FrmTds_MstDdctr>("mni_eTdsMstDdctr");
@@ -113,6 +116,7 @@ namespace BrileNex.Tests
 				lMst.RDdctr_Addrs1 = "12 MG ROAD";
 				lMst.RDdctr_City = "BANGALORE";
 				lMst.RDdctr_Pin = "560001";
+				lMst.Ddctr_Type = pType;
 				typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", BindingFlags.Instance | BindingFlags.NonPublic)
 					.Invoke(lPg, new object[] { new PropertyValueChangedEventArgs(null, null) });
 			});
@@ -340,6 +344,15 @@ namespace BrileNex.Tests
 			Assert.Equal(new[] { 2.0, 10.0 }, lNtrys.Select(n => n.Pc_Tds));
 			Assert.Equal(new[] { 0.0, 0.0 }, lNtrys.Select(n => n.Pc_Surchrg));
 			Assert.Equal(new[] { 2.06, 10.3 }, lNtrys.Select(n => n.Pc_TotTds));
+			// a dividend (194) to the individual: 10 % + 3 % cess, as typed in the form (closed unsaved)
+			FrmTds_BPentry lFrm = Menu<FrmTds_BPentry>("mni_eTds26Q_DeBylsPys");
+			DataGridView lDgv = Grid(lFrm, "dgvBPntry");
+			int lRow = NewRow(lDgv);
+			Type(lDgv, lRow, "dgvcDdee_Cd", "PROFI");
+			Type(lDgv, lRow, "dgvcTds_Sectn", "194a");
+			Tds_DataNtry lDiv = mCl.On(() => (Tds_DataNtry)lDgv.Rows[lRow].DataBoundItem);
+			Close(lFrm);
+			Assert.Equal(new[] { 10.0, 10.3 }, new[] { lDiv.Pc_Tds, lDiv.Pc_TotTds });
 		}
 
 		[Fact]
@@ -496,11 +509,15 @@ namespace BrileNex.Tests
 			// C9.33: the employee master
 			FrmTds_MstEmplyee lEmp = Menu<FrmTds_MstEmplyee>("mni_eTdsMstEmplyee");
 			DataGridView lMst = Grid(lEmp, "dgvMst");
-			int lERow = NewRow(lMst);
-			Type(lMst, lERow, "dgvcDdee_Cd", "EMP01");
-			Type(lMst, lERow, "dgvcDe_Name", "SUNIL SHARMA");
-			Type(lMst, lERow, "dgvcDe_PAN", "ABCPS5555G");
-			Type(lMst, lERow, "dgvcDe_Type", 3);
+			foreach (string lDef in new[] { "EMP01|SUNIL SHARMA|ABCPS5555G", "EMP02|ANIL RAO|ABCPR6666H" })
+			{	// the second with no deductions
+				string[] lF = lDef.Split('|');
+				int lERow = NewRow(lMst);
+				Type(lMst, lERow, "dgvcDdee_Cd", lF[0]);
+				Type(lMst, lERow, "dgvcDe_Name", lF[1]);
+				Type(lMst, lERow, "dgvcDe_PAN", lF[2]);
+				Type(lMst, lERow, "dgvcDe_Type", 3);
+			}
 			mCl.Click(lEmp, "btnSave");
 			Close(lEmp);
 			Tds_MstDdctee lEmployee = mCl.All<Tds_MstDdctee>().Single(d => d.Cust_Id == Cust && d.Ddee_Cd == "EMP01");
@@ -555,9 +572,9 @@ namespace BrileNex.Tests
 			string lRet = Report(() => mCl.Click(mCl.Shell, "mni_eTds24Q_FormRet"));
 			Assert.True(lRet.Contains("SUNIL SHARMA") && lRet.Contains("30001"), lRet);
 
-			// C9.30: Form 16 of the employee, with the same figures
+			// C9.30: Form 16 of each employee, with the same figures
 			FrmTds_F16 lF16 = Menu<FrmTds_F16>("mni_eTds24QForm16");
-			mCl.On(() => ((ListView)lF16.Controls.Find("lvEmplyees", true)[0]).Items[0].Checked = true);
+			mCl.Click(lF16, "btnTickAll");
 			string l16 = Report(() => mCl.Click(lF16, "btnGenerate16"));
 			Close(lF16);
 			// the deductor, the challan and the tax deducted in words (1500 + 45)
@@ -568,6 +585,17 @@ namespace BrileNex.Tests
 			Assert.Matches(@"Tds_DataNtry\.Tot_TaxSurEcss_Ddctd\.1 +: 927", l16);
 			Assert.Matches(@"Tds_DataNtry\.Amt_ECss\.1 +: 27", l16);
 			Assert.Matches(@"Chln_SrlTvNo\.1 +: 30001", l16);
+			// the employee with no deductions too, for the whole year
+			Assert.True(l16.Contains("ANIL RAO") && System.Text.RegularExpressions.Regex.Matches(l16, @"Prd_From +: 01/04/2008").Count == 2, l16);
+		}
+
+		[Fact]
+		public void SalaryChallan_OfAGovernmentDeductor_IsUnder92A()
+		{
+			Masters(1, "TDSGOV");
+			Bank("0510308");
+			ChallanRow("mni_eTds24Q_ChllnPayRaw", null, "31001", "07/07/2008", "1500", "45");
+			Assert.Equal("92A", mCl.All<Tds_Challan>().Single(c => c.Cust_Id == Cust).Tds_SectnCd);
 		}
 
 		[Fact]
@@ -729,6 +757,11 @@ namespace BrileNex.Tests
 			Assert.Equal(36.16, lDed.Amt_Int);
 			Assert.Equal(0.0, lPaid.Amt_Int);
 			Assert.Equal(36.16, lInt.TotIntAmt);
+			// a Misc.Cr entry carries the balance on: 10000 from 15/06 to 30/06 = 1200 / 365 * 16 = 52.60
+			Tds_Data_Int lCr = new Tds_Data_Int(); lCr.Ntry_Type = 1; lCr.Cr_Pay_Date = new DateTime(2008, 6, 10); lCr.Cr_Pay_Amt = 10000;
+			Tds_Data_Int lMisc = new Tds_Data_Int(); lMisc.Ntry_Type = 9; lMisc.Cr_Pay_Date = new DateTime(2008, 6, 15); lMisc.Cr_Pay_Amt = 500;
+			new BrileNex.eTds0809.Library.TdsIntCalcu(new[] { lCr, lMisc }, 12, new DateTime(2008, 6, 1), new DateTime(2008, 6, 30), false);
+			Assert.Equal(new[] { 10000.0, 52.6 }, new[] { lMisc.Cum_Bal, lMisc.Amt_Int });
 			// rounded to rupees, and an earlier balance is the opening balance: 5000 from 1 April
 			Tds_Data_Int lOld = new Tds_Data_Int(); lOld.Ntry_Type = 1; lOld.Cr_Pay_Date = new DateTime(2008, 4, 1); lOld.Cr_Pay_Amt = 5000;
 			Tds_Data_Int lMid = new Tds_Data_Int(); lMid.Ntry_Type = 1; lMid.Cr_Pay_Date = new DateTime(2008, 6, 1); lMid.Cr_Pay_Amt = 0;
