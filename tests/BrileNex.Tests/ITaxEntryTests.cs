@@ -139,8 +139,8 @@ namespace BrileNex.Tests
 			});
 		}
 
-		/// <summary>In a NewPrmCtrl: picks parameter pFixCd, adds a row with pText in column pProp of its data grid,
-		/// then moves to parameter pLeaveTo so the control takes the rows in.</summary>
+		/// <summary>In a NewPrmCtrl: picks parameter pFixCd, adds a row with pText in column pProp of its data grid
+		/// (several: "Prop|Prop", "Text|Text"), then moves to parameter pLeaveTo so the control takes the rows in.</summary>
 		void NpcRow(Form pFrm, string pNpc, string pFixCd, string pProp, string pText, string pLeaveTo)
 		{
 			Control lNpc = mCl.On(() => Ctl(pFrm, pNpc));
@@ -152,13 +152,17 @@ namespace BrileNex.Tests
 				lDgv.AllowUserToAddRows = false;
 				((IBindingList)lDgv.DataSource).AddNew();
 				lDgv.AllowUserToAddRows = lAdd;
-				DataGridViewColumn lCol = lDgv.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == pProp && c.Visible);
-				lDgv.Focus();
-				lDgv.CurrentCell = lDgv[lCol.Index, lDgv.Rows.Count - (lAdd ? 2 : 1)];
-				lDgv.BeginEdit(true);
-				lDgv.EditingControl.Text = pText;
-				lDgv.NotifyCurrentCellDirty(true);
-				lDgv.EndEdit();
+				string[] lProps = pProp.Split('|'), lTexts = pText.Split('|');
+				for (int i = 0; i < lProps.Length; i++)
+				{
+					DataGridViewColumn lCol = lDgv.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == lProps[i] && c.Visible);
+					lDgv.Focus();
+					lDgv.CurrentCell = lDgv[lCol.Index, lDgv.Rows.Count - (lAdd ? 2 : 1)];
+					lDgv.BeginEdit(true);
+					lDgv.EditingControl.Text = lTexts[i];
+					lDgv.NotifyCurrentCellDirty(true);
+					lDgv.EndEdit();
+				}
 			});
 			Param(lNpc, pLeaveTo);
 		}
@@ -320,16 +324,21 @@ namespace BrileNex.Tests
 			Close(lFrm);
 		}
 
-		/// <summary>C2.12: bank interest entered in Income From Other Sources is saved, shown again and taxed as other sources.</summary>
+		/// <summary>C2.12: bank interest entered in Income From Other Sources is saved, shown again and taxed as other sources;
+		/// the TDS on it and on other interest, updated in the TDS module, gives a taxes-paid row for each.</summary>
 		[Fact]
 		public void C2_12_BankInterest_IsSaved_AndTaxedUnderOtherSources()
 		{
 			Mst_Cly_Off lCly = UseClient("OS1", "I");
 			FrmAnxIfos lFrm = mCl.Menu<FrmAnxIfos>("mniAnxIfos");
-			NpcRow(lFrm, "npcIfos", "051BnkInt", "Os_Amt", "12000", "051NscAcc");
-			mCl.Click(lFrm, "btnSave");
+			NpcRow(lFrm, "npcIfos", "051BnkInt", "Os_Amt|Os_Tds", "12000|1000", "051NscAcc");
+			NpcRow(lFrm, "npcIfos", "051OthrInt", "Os_Amt|Os_Tds", "5000|500", "051NscAcc");
+			mCl.Answer = DialogResult.Yes;
+			try { mCl.Click(lFrm, "btnSave"); } finally { mCl.Answer = DialogResult.OK; }
 			Close(lFrm);
-			Assert.Equal(12000, FnlVal(lCly.Cust_Id, "FnlOrg_OS"));
+			Assert.Equal(17000, FnlVal(lCly.Cust_Id, "FnlOrg_OS"));
+			Assert.Equal(new[] { "051BnkInt=1000", "051OthrInt=500" }, mCl.All<Anx_Tax_Pd_Ast>().Where(t => t.Cust_Id == lCly.Cust_Id)
+				.Select(t => t.P_Fix_Cd + "=" + t.Rs_Tax).OrderBy(t => t));
 
 			lFrm = mCl.Menu<FrmAnxIfos>("mniAnxIfos");
 			Param(mCl.On(() => Ctl(lFrm, "npcIfos")), "051BnkInt");
@@ -438,6 +447,26 @@ namespace BrileNex.Tests
 			Close(lFrm);
 		}
 	
+		/// <summary>A company's advance tax: a quarter's long-term loss taxed at 10% is set against its long-term gain taxed at
+		/// 20%, so the report's tax is 20% of the net gain (20% of 100,000 - 50,000).</summary>
+		[Fact]
+		public void AdvanceTax_LongTermLoss_IsSetAgainstTheGainTaxedAt20Pc()
+		{
+			mCl.ITax.ClientUpdate(new ReqSsnObj<Mst_Cly_Off>(mCl.Key, UseClient("ATX", "L")));
+			Form lFrm = mCl.Menu<Form>("mniAnxMoAdvTxCal");
+			DataGridView lDgv = mCl.On(() => (DataGridView)Ctl(lFrm, "dgvAdvTxCal"));
+			Func<string, int> lRow = c => mCl.On(() => lDgv.Rows.Cast<DataGridViewRow>().First(r => ((Anx_AdvTx_Cal)r.DataBoundItem).P_Fix_Cd == c).Index);
+			mCl.On(() => lDgv.AllowUserToAddRows = false);
+			Cell(lFrm, "dgvAdvTxCal", lRow("ATC_LT10"), "C_Q2Amt", "-50000");
+			Cell(lFrm, "dgvAdvTxCal", lRow("ATC_LT20"), "C_Q2Amt", "100000");
+			mCl.On(() => lDgv.CurrentCell = null);
+			mCl.Click(lFrm, "btnSave");
+			int lShown = mCl.Dialogs.Count;
+			mCl.Click(lFrm, "btnReport");
+			Close(lFrm);
+			Assert.Matches(@"^ Tax Calculated +0 +10,000 ", string.Join("\n", mCl.Dialogs.Skip(lShown)).Split('\n').FirstOrDefault(l => l.Contains("Tax Calculated")));
+		}
+
 		/// <summary>C2.8: a share-of-profit row is saved for the current client under the form's module and shown again
 		/// when the job is reopened (the form, the gateway and the server read and write one module name).</summary>
 		[Fact]
