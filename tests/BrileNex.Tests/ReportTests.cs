@@ -118,6 +118,30 @@ namespace BrileNex.Tests
 			Assert.Equal(1148, lFnl.First(v => v.Kiy == "SI_234A").Amt);
 		}
 
+		// Salary 1,00,000 - prof.tax 2,400 = 97,600. 80CCD is the least of the 5,000 paid, 10% of salary (9,760) and the 50,000 that
+		// 80C's 50,000 leaves of the 1,00,000 cap: VI-A 55,000. Total income 62,600 bears no tax, so relief u/s 89 has none to reduce
+		// and only the advance tax of 50,000 is refunded.
+		[Fact]
+		public void StatementOfIncome_Allows80CcdUpToThePaymentAndRelief89UpToTheTax()
+		{
+			Mst_Cly_Off lCly = IndividualWithAnnexures("RRL", 100000);
+			mCl.On(() =>
+			{
+				D6aInfo lDed = new D6aInfo();
+				lDed.D80cMn = new[] { new Anx_D6a_Mn { P_Fix_Cd = "061_80cLIP", D_Ctr = 1, D_Desc1 = "LIC", D_Amt1 = 50000 } };
+				lDed.D6aMn = new[] { new Anx_D6a_Mn { P_Fix_Cd = "062_80CCD", D_Ctr = 1, D_Amt1 = 5000 } };
+				lDed.Rlf89 = new[] { new Anx_D6a_Mn { D_Desc1 = "ARREARS", D_Amt1 = 5000 } };
+				lDed.CustId = lCly.Cust_Id;
+				lDed.SetCustId_Ctr(lCly.Cust_Id);
+				mCl.Mdi.ITax.D6aSave(lDed);
+				mCl.Mdi.RepManager.Duc6a(false);
+			});
+			RunWith(null, () => mCl.Click(mCl.Shell, "mniRepSofI"));
+			Anx_Fnl_Vals[] lFnl = mCl.ITax.FnlValsRetrieve(lCly.Cust_Id);
+			Assert.Equal(55000, lFnl.First(v => v.Kiy == "FnlOrg_D6A").Amt);
+			Assert.Equal(50000, lFnl.First(v => v.Kiy == "SI_FnlTaxRfndbl").Amt);
+		}
+
 		/// <summary>Prints ITR-1 as a text document with page 1 ticked too (the acknowledgement is ticked already).</summary>
 		string PrintForm1WithPage1()
 		{
@@ -345,9 +369,10 @@ namespace BrileNex.Tests
 			mCl.On(() =>
 			{
 				FbtInfo lFbt = mCl.Mdi.ITax.FbtRetrieve(1);
-				lFbt.FbtMn = new[] { new Fbt_Anex { P_Fix_Cd = "FbtEntrtnmt", F_Ctr = 3, F_Desc = "ENTERTAINMENT", F_GrossQ1 = 100000 } };
+				lFbt.FbtMn = new[] { new Fbt_Anex { P_Fix_Cd = "FbtEntrtnmt", F_Ctr = 3, F_Desc = "ENTERTAINMENT", F_PerCent = 20, F_GrossQ1 = 100000 } };
 				lFbt.FbtReturnDtls.FRet_Rcpt_No = "RCPT-77";
 				lFbt.FbtReturnDtls.FRet_Rcpt_Dt = new DateTime(2008, 10, 31);
+				lFbt.FbtReturnDtls.Dt_115WJ = new DateTime(2008, 10, 31);
 				lFbt.SetDefaults(lCly.Cust_Id);
 				mCl.Mdi.ITax.FbtSave(lFbt);
 				mCl.Mdi.RepManager.FBTax(false, 1);
@@ -356,6 +381,8 @@ namespace BrileNex.Tests
 			Assert.True(lRet.Contains("R e p o r t     V i e w") && !lRet.Contains("Exception"), lRet);
 			string lReg = RunWith(null, () => mCl.Click(mCl.Shell, "mniFbtRetFiledReg"));
 			Assert.Contains(lReg.Split('\n'), l => l.Contains("RFB") && l.Contains("RCPT-77"));
+			// no advance FBT paid: 115WJ(5) charges 1% a month, April to October 2008, on the tax of 6,180 (30% of 20% of 1,00,000, cess 3%)
+			Assert.Equal(433, mCl.ITax.FnlValsRetrieve(lCly.Cust_Id).First(v => v.Kiy == "FBT_115WK").Amt);
 
 			mCl.Click(mCl.Shell, "mniRepOtherForms");
 			var lFrm = mCl.Open<BrileNex.ITax0809.Reports.FrmRepOtherForm>();
