@@ -462,10 +462,17 @@ namespace BrileNex.Tests
 			Assert.True(mCl.Dialogs.Any(d => d.Contains("TIME SHEET REGISTER")), string.Join(" | ", mCl.Dialogs));
 
 			Press(lFrm, "btnDelSession");
-			Close(lFrm);
 			Session[] lLeft = mCl.All<Session>();
 			Assert.DoesNotContain(lLeft, r => r.Cust_Id == lA);
 			Assert.Contains(lLeft, r => r.Cust_Id == lB);
+
+			// A filter that shows no session deletes none.
+			mCl.On(() => ((DateTimePicker)Ctl(lFrm, "dtpSsnTo")).Value = new DateTime(2008, 4, 2));
+			Press(lFrm, "btnSsnFilter");
+			Assert.Equal(0, mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvSessionHistory")).Rows.Count));
+			Press(lFrm, "btnDelSession");
+			Close(lFrm);
+			Assert.Equal(lLeft.Length, mCl.All<Session>().Length);
 		}
 
 		// C10.10

@@ -10,6 +10,7 @@ using Xunit;
 
 using BrileNex.Billg0809.Data;
 using BrileNex.Billg0809.Forms;
+using BrileNex.Fa0809.Forms;
 using BrileNex.ITax0809.Data;
 
 namespace BrileNex.Tests
@@ -62,6 +63,13 @@ namespace BrileNex.Tests
 			IBindingList lList = (IBindingList)pDgv.DataSource;
 			lList.AddNew();
 			return lList.Count - 1;
+		}
+
+		/// <summary>Chooses the named firm in the form's firm box.</summary>
+		static void Firm(Form pFrm, string pFirm)
+		{
+			ComboBox lCmb = (ComboBox)Ctl(pFrm, "cmbCo_Ctr");
+			lCmb.SelectedIndex = lCmb.FindStringExact(pFirm);
 		}
 
 		static int RowOf(DataGridView pDgv, Func<object, bool> pIs)
@@ -145,12 +153,13 @@ namespace BrileNex.Tests
 			BillInfo.SetBylItems(new[] { sBill }, mCl.All<Bill_Othr>());
 		}
 
-		/// <summary>Saves such a bill of the client on the date through the Billing form.</summary>
-		void SaveBill(Mst_Cly_Off pCly, string pDate)
+		/// <summary>Saves such a bill of the client on the date through the Billing form (of the firm named, else the first).</summary>
+		void SaveBill(Mst_Cly_Off pCly, string pDate, string pFirm = null)
 		{
 			FrmBillg lFrm = Opened<FrmBillg>("mniBillg");
 			mCl.On(() =>
 			{
+				if (pFirm != null) Firm(lFrm, pFirm);
 				Ctl(lFrm, "tbCust_Cd").Text = pCly.Cust_Cd;
 				Ctl(lFrm, "tbBl_Dt_Str").Text = pDate;
 				((Button)Ctl(lFrm, "btnMaxBillNo")).PerformClick();
@@ -183,18 +192,25 @@ namespace BrileNex.Tests
 		{
 			if (sRcpt != null) return;
 			MakeBill();
+			SaveReceipt(sCly, "8000");
+			sRcpt = mCl.All<Rcpt_Mn>().Single(r => r.Cust_Id == sCly.Cust_Id);
+		}
+
+		/// <summary>Saves a receipt of pAmt from the client on 20/07/2008 through the Receipts form (of the firm named, else the first).</summary>
+		void SaveReceipt(Mst_Cly_Off pCly, string pAmt, string pFirm = null)
+		{
 			FrmReceipt lFrm = Opened<FrmReceipt>("mniReceipt");
 			mCl.On(() =>
 			{
+				if (pFirm != null) Firm(lFrm, pFirm);
 				DataGridView lDgv = (DataGridView)Ctl(lFrm, "dgvRcpts");
 				int lNew = NewRow(lDgv);
 				EditCell(lDgv, lNew, "dgvcRcpt_Dt_Str", "20/07/2008");
-				EditCell(lDgv, lNew, "dgvcCust_Cd", sCly.Cust_Cd);
-				EditCell(lDgv, lNew, "dgvcRcpt_Amt", "8000");
+				EditCell(lDgv, lNew, "dgvcCust_Cd", pCly.Cust_Cd);
+				EditCell(lDgv, lNew, "dgvcRcpt_Amt", pAmt);
 			});
 			mCl.Click(lFrm, "btnSave");
 			Close(lFrm);
-			sRcpt = mCl.All<Rcpt_Mn>().Single(r => r.Cust_Id == sCly.Cust_Id);
 		}
 
 		/// <summary>C6.3: the receipt set off against the bill (7,000 of the bill, 840 service tax, 160 cess).</summary>
@@ -336,6 +352,71 @@ namespace BrileNex.Tests
 			lBill.TotalSetoff = new AdjColl(lInfo.AdjMn)[lBill].BillsTotal;
 			Assert.Equal(sBill.Tot_Net - 8000, lBill.Balance);
 		}
+
+		[Fact]
+		public void CashSystemFirm_PostsTheTdsOfAReceiptToItsBooks()
+		{
+			// A firm on the cash system keeping the books of its own File #, with this year's and next year's accounts
+			MakeItems();
+			Mst_Cly_Off lWas = mCl.Mdi.ITax.CurrentClient, lCly = mCl.ITax.ClientRetrieve(mCl.NewClient(mCl.Key, "W5CSH"));
+			mCl.On(() => mCl.Mdi.ITax.CurrentClient = lCly);
+			try
+			{
+				mCl.Answer = DialogResult.Yes;		// copied from the master accounts
+				FrmFaClyAcc lAccs = Opened<FrmFaClyAcc>("mniFaClyAccs");
+				mCl.On(() => ((CheckBox)Ctl(lAccs, "cbxNextYear")).Checked = true);
+				mCl.Answer = DialogResult.No;
+				Close(lAccs);
+				mCl.Answer = DialogResult.OK;
+				FrmMstBylCo lCo = Opened<FrmMstBylCo>("mniMstBylCo");
+				mCl.Click(lCo, "btnNew");
+				mCl.On(() =>
+				{
+					Ctl(lCo, "tbCo_Name").Text = "W5 CASH FIRM";
+					Ctl(lCo, "tbCo_Addr").Text = "3, Third Road";
+					Ctl(lCo, "tbCo_Tel").Text = "(000) 3";
+					Ctl(lCo, "tbCust_Cd").Text = lCly.Cust_Cd;
+					((ComboBox)Ctl(lCo, "cmbCash_Merc")).SelectedIndex = 1;	// Cash
+				});
+				mCl.Click(lCo, "btnSave");
+				Close(lCo);
+
+				// its bill, a receipt of 9,000 and the receipt set off against the bill with 1,000 of TDS
+				SaveBill(lCly, "15/06/2008", "W5 CASH FIRM");
+				SaveReceipt(lCly, "9000", "W5 CASH FIRM");
+				FrmBillRcptAdj lFrm = Opened<FrmBillRcptAdj>("mniBillRcptAdj");
+				mCl.On(() =>
+				{
+					Firm(lFrm, "W5 CASH FIRM");
+					foreach (DataGridView lDgv in new[] { "dgvReceipts", "dgvBills" }.Select(n => (DataGridView)Ctl(lFrm, n)))
+					{
+						lDgv.CurrentCell = lDgv.Rows[0].Cells[0];
+						Raise(lDgv, "OnDoubleClick");
+					}
+					DataGridView lAdj = (DataGridView)Ctl(lFrm, "dgvAdj");
+					EditCell(lAdj, lAdj.CurrentCell.RowIndex, "dgvcAdjSetoff_Amt", "9000");
+					EditCell(lAdj, lAdj.CurrentCell.RowIndex, "dgvcAdjTds_Dedctd", "1000");
+				});
+				mCl.Click(lFrm, "btnSave");
+				Close(lFrm);
+
+				// the trial balance of next year, the billing year
+				int lShown = mCl.Dialogs.Count;
+				mCl.OnDialog = f =>
+				{
+					Control[] lNext = f.Controls.Find("rbTB_YearNext", true);
+					if (lNext.Length > 0) ((RadioButton)lNext[0]).Checked = true;
+					return false;
+				};
+				try { mCl.Click(mCl.Shell, "mniFaRepTrialBal"); }
+				finally { mCl.OnDialog = null; }
+				string lTb;
+				lock (mCl.Dialogs) lTb = string.Join("\n", mCl.Dialogs.Skip(lShown));
+				Assert.Matches(@"TDS Collected +1,000\.00 +--", lTb);
+				Assert.Matches(@"Professional Fees +-- +10,000\.00", lTb);
+			}
+			finally { if (lWas != null) mCl.On(() => mCl.Mdi.ITax.CurrentClient = lWas); }
+		}
 		#endregion
 
 		#region reports
@@ -395,6 +476,11 @@ namespace BrileNex.Tests
 			FrmBillg lFrm = Opened<FrmBillg>("mniBillg");
 			int lShown = mCl.Dialogs.Count;
 			mCl.On(() => Ctl(lFrm, "tbBl_Dt_Str").Text = "15/06/2008");
+			mCl.Click(lFrm, "btnSave");
+			Assert.Contains(mCl.Dialogs.Skip(lShown), d => d.StartsWith("Validation Error"));
+			// a blank financial year is reported the same way
+			lShown = mCl.Dialogs.Count;
+			mCl.On(() => Ctl(lFrm, "tbBl_Fin_Yr").Text = "");
 			mCl.Click(lFrm, "btnSave");
 			Close(lFrm);
 			Assert.Contains(mCl.Dialogs.Skip(lShown), d => d.StartsWith("Validation Error"));
