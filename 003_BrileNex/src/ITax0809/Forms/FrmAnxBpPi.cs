@@ -408,6 +408,7 @@ namespace BrileNex.ITax0809.Forms {
                 mblPiMn_AD.Clear();
                 mblPiMn_AE.Clear();
                 mblPiMn_AF.Clear();
+                ControlsChanged = true;
             }
         }//End of ClickBtnClear
 
@@ -547,13 +548,12 @@ namespace BrileNex.ITax0809.Forms {
             DataGridViewColumn tColumn = null;
 
 
-            // One handler serves both grids. It picks the grid and its slab keys by the selected
-            // tab rather than by sender. On any other tab tDgv stays null and nothing is checked.
-            if (tabControl.SelectedTab == tp44AD) {
+            // One handler serves both grids; the sender picks the grid and its slab keys.
+            if (sender == dgv44AD) {
                 tDgv = dgv44AD;
                 tSlab = mDicParamSlabs["03PI_44ADMax"].IntValue;
                 tPerC = mDicParamSlabs["03PI_44ADPc"].DblValue;
-            } else if (tabControl.SelectedTab == tp44AF) {
+            } else if (sender == dgv44AF) {
                 tDgv = dgv44AF;
                 tSlab = mDicParamSlabs["03PI_44AFMax"].IntValue;
                 tPerC = mDicParamSlabs["03PI_44AFPc"].DblValue;
@@ -593,12 +593,12 @@ namespace BrileNex.ITax0809.Forms {
             DataGridViewColumn tColumn = null;
             BindingList<Anx_Bp_Pi_Mn> tMnBinding = null;
 
-            if (tabControl.SelectedTab == tp44AD) {
+            if (sender == dgv44AD) {
                 tDgv = dgv44AD;
                 tSlab = mDicParamSlabs["03PI_44ADMax"].IntValue;
                 tPerC = mDicParamSlabs["03PI_44ADPc"].DblValue;
                 tMnBinding = mblPiMn_AD;
-            } else if (tabControl.SelectedTab == tp44AF) {
+            } else if (sender == dgv44AF) {
                 tDgv = dgv44AF;
                 tSlab = mDicParamSlabs["03PI_44AFMax"].IntValue;
                 tPerC = mDicParamSlabs["03PI_44AFPc"].DblValue;
@@ -692,6 +692,9 @@ namespace BrileNex.ITax0809.Forms {
                 tHdg = " 44AF";
             }
 
+            if (e.RowIndex < 0) {
+                return;
+            }
             DataGridViewColumn tColumn = tDgvMain.Columns[e.ColumnIndex];
             DataGridViewRow tRow = tDgvMain.Rows[e.RowIndex];
 

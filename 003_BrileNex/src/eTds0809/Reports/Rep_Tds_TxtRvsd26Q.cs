@@ -125,7 +125,7 @@ namespace BrileNex.eTds0809.Reports
             mChllnColl.AddRange(mRepOptions.TdsDataInfo.TdsChlns);
             mDeColl.AddRange(mRepOptions.TdsDataInfo.TdsNtrys);
             // The previous file is parsed here, and every later comparison depends on it.
-            // ParseFvuFile logs parse errors instead of throwing.
+            // ParseFvuFile logs parse errors and passes them on.
             mPrvs_Hdr = this.ParseFvuFile(mRepOptions.Fvu_FileName);
             mCurr_Hdr = new File_Hdr();
             AllBHdr = new List<Batch_Hdr>();
@@ -573,7 +573,7 @@ namespace BrileNex.eTds0809.Reports
                         // Every current entry, matched or not, is recorded under its
                         // amount/date/tax key for AnyNtryDeletion. A later entry with the same key
                         // replaces an earlier one.
-                        mDicNtrysCurrChkDel[lKey] = lNtry;
+                        mDicNtrysCurrChkDel[lMstDdctee.De_Name + lKey] = lNtry;
                         lDeKey++;
                     }
                     // Runs after all entries of the challan so the deductee totals are complete.
@@ -1073,7 +1073,7 @@ namespace BrileNex.eTds0809.Reports
                     string lPrvsCUpdtn_ChlnInd = AnyC2 ? "1" : "0";
 
                     lCurrCHdr.ChllnUpdtn_Indctr = lPrvsCUpdtn_ChlnInd;
-                    lCurrCHdr.Bnk_ChllnNo = (lPrvsCUpdtn_ChlnInd == "1") ? pCurrChlln.Chln_SrlNo : pPrvs_CHdr.LastBnk_ChllnNo;
+                    lCurrCHdr.Bnk_ChllnNo = (lPrvsCUpdtn_ChlnInd == "1") ? pCurrChlln.Chln_SrlNo : lCurrCHdr.LastBnk_ChllnNo;
                     lCurrCHdr.Tv_No = (lPrvsCUpdtn_ChlnInd == "1") ? lCurrCHdr.Tv_No : lCurrCHdr.LastTv_No;
                     lCurrCHdr.Bsr_Cd = (lPrvsCUpdtn_ChlnInd == "1") ? lCurrCHdr.Bsr_Cd : lCurrCHdr.LastBsr_Cd;
                     lCurrCHdr.BnkChlln_Date = (lPrvsCUpdtn_ChlnInd == "1") ? pCurrChlln.TaxPd_toCG_Dt : lCurrCHdr.LastBnkChlln_Date;
@@ -1295,9 +1295,8 @@ namespace BrileNex.eTds0809.Reports
                 lFileHdr = this.ReadRecord<File_Hdr>(lCsvReader, lCstFileHdr, lCsvCfg, 1)[0];
 
                 List<Batch_Hdr> lAllBHdr = new List<Batch_Hdr>();
-                // A blank count throws FormatException; null gives 0. Any exception is logged, and
-                // the file header is returned without BatchHdr, or null if the header itself could
-                // not be read.
+                // A blank count throws FormatException; null gives 0. Any exception is logged and
+                // passed on to the caller.
                 int lBthCount = Convert.ToInt32(lFileHdr.TotNo_Batch);
                 for (int b = 0; b < lBthCount; b++)
                 {
@@ -1325,6 +1324,7 @@ namespace BrileNex.eTds0809.Reports
             catch (Exception e)
             {
                 UtilsGeneral.Logger.Error("--- Error Parsing Tds fuv file...\n" + e.Message, e);
+                throw;
             }
             return lFileHdr;
         }
