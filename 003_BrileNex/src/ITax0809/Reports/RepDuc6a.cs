@@ -82,12 +82,12 @@ namespace BrileNex.ITax0809.Reports {
 			//Added on 5/5/09
 			iecCh6aItems.AddRange(this.Report.Elements);
 			int iRIts = iecCh6aItems.Count;
-			ArrayList ay = new ArrayList();
+			ArrayList alArchvKeys = new ArrayList();
 			foreach (string key in mDic2Save.Keys) {
-				bool bbb = !ay.Contains(key);
+				bool bArchive = !alArchvKeys.Contains(key);
 				// Each collected figure is written to the final-value store after formatting
 				// through GiveDbl.
-				SaveAsFinalValue(key, FormatHelper.GiveDbl(mDic2Save[key]), bbb);
+				SaveAsFinalValue(key, FormatHelper.GiveDbl(mDic2Save[key]), bArchive);
 			}
 		}
 		private void Chapter6A(iTable iTbl, int[] ia, RHAlignment[] lrc) {

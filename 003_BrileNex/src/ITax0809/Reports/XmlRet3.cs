@@ -754,21 +754,21 @@ namespace BrileNex.ITax0809.Reports
 			// keys such as "UL.Hp_L.3.0".
 			for (int i=8; i>0; i--)
 			{
-				string yorx = GetSafeDicValue(mDicReplacements, "UL.Rtrn_Filed_Dt."+i);
-				string xyz = UtilsDate.DateToXml (UtilsDate.StringToDate(yorx),true);
+				string lFiledDtStr = GetSafeDicValue(mDicReplacements, "UL.Rtrn_Filed_Dt."+i);
+				string lFiledDtXml = UtilsDate.DateToXml (UtilsDate.StringToDate(lFiledDtStr),true);
 
 				// A year appears only when its filing date converts to a non-empty XML date. A
 				// year with no usable date is left out completely, even if loss amounts are stored
 				// under its index.
-				if (xyz!=null && xyz!=string.Empty)
+				if (lFiledDtXml!=null && lFiledDtXml!=string.Empty)
 				{
 					string part4_1 = "ITRForm:LossCFFromPrev" + yearG[i];
 					mWriter.WriteStartElement (part4_1);
 					mWriter.WriteStartElement ("ITRForm:CarryFwdLossDetail");
 
 					// This converts the same date again, giving the same text already tested in
-					// xyz.
-					mWriter.WriteElementString ("ITRForm:DateOfFiling", UtilsDate.DateToXml (UtilsDate.StringToDate(yorx),true));
+					// lFiledDtXml.
+					mWriter.WriteElementString ("ITRForm:DateOfFiling", UtilsDate.DateToXml (UtilsDate.StringToDate(lFiledDtStr),true));
 					mWriter.WriteElementString ("ITRForm:HPLossCF", GetSomeDicValue(mDicReplacements, "UL.Hp_L."+i+".0"));
 					mWriter.WriteElementString ("ITRForm:BusLossOthThanSpecLossCF", GetSomeDicValue(mDicReplacements, "UL.Busns_L."+i+".0"));
 					mWriter.WriteElementString ("ITRForm:STCGLossCF", GetSomeDicValue(mDicReplacements, "UL.S_Term_L."+i+".0"));

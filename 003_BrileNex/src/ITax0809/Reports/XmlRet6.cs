@@ -1375,8 +1375,8 @@ namespace BrileNex.ITax0809.Reports
             for (int j = 0; j < lnSz; j++)
             {
                 mWriter.WriteStartElement("ITRForm:DDT");
-                string xxx = GetSafeDicValue(mDicReplacements, @"CoDp.Chq_Dt_Str." + j);
-                mWriter.WriteElementString("ITRForm:DateOfDeclareDividProfDomesComp", UtilsDate.DateToXml(UtilsDate.StringToDate(xxx), true));
+                string lDclrDtStr = GetSafeDicValue(mDicReplacements, @"CoDp.Chq_Dt_Str." + j);
+                mWriter.WriteElementString("ITRForm:DateOfDeclareDividProfDomesComp", UtilsDate.DateToXml(UtilsDate.StringToDate(lDclrDtStr), true));
                 mWriter.WriteElementString("ITRForm:RateDividPrevYrType", GetSafeDicValue(mDicReplacements, @"CoDp.I_F." + j));
                 // The rate key ends in ".10" where the amount keys end in ".0". Both suffixes are
                 // part of the key text.

@@ -60,12 +60,12 @@ namespace BrileNex.eTds0809.Reports
          mBindingForm         = new FormBinding<T>(this);
 
 
-         ToolTip      zzzTip  = new ToolTip();
+         ToolTip      lToolTip  = new ToolTip();
 
 
-         zzzTip.SetToolTip(btnTxtR_SelectFvu, "Select the last prepared '.fvu' File for Revised '.Txt' Generation . . .");
+         lToolTip.SetToolTip(btnTxtR_SelectFvu, "Select the last prepared '.fvu' File for Revised '.Txt' Generation . . .");
 
-         zzzTip.SetToolTip(rbOutputFormatText, "Prepares the REPORT in .Txt format  as required by NSDL . . .");
+         lToolTip.SetToolTip(rbOutputFormatText, "Prepares the REPORT in .Txt format  as required by NSDL . . .");
          
 
 
@@ -74,8 +74,8 @@ namespace BrileNex.eTds0809.Reports
          // Tab colouring is applied only when a client interface was supplied.
          if (mClientInterface != null)
          {            
-            TabPage[]   zzzTpgs        = new TabPage[] { tpDefault, tpTdsTxt };
-            Utils_Gui.SetTabPgKlr(zzzTpgs, ConstantsGui.KlrScrn_DE, "");
+            TabPage[]   lTabPages        = new TabPage[] { tpDefault, tpTdsTxt };
+            Utils_Gui.SetTabPgKlr(lTabPages, ConstantsGui.KlrScrn_DE, "");
          }
 
          PreBindingCustomInit();
@@ -119,8 +119,8 @@ namespace BrileNex.eTds0809.Reports
 
       private void PreBindingCustomInit()
       {
-         TabPage  zzzPg          = tpDefault;
-         string   zzzCustCd      = mClientInterface != null ? mClientInterface.ITax.CurrentClient.Cust_Cd : string.Empty;
+         TabPage  lTabPage          = tpDefault;
+         string   lCustCd      = mClientInterface != null ? mClientInterface.ITax.CurrentClient.Cust_Cd : string.Empty;
 
          // The CSV modules pick no page of their own. They keep tpDefault, which only shows the
          // no-options label.
@@ -130,14 +130,14 @@ namespace BrileNex.eTds0809.Reports
             case eModules.Tds_Txt      :                  // Module-126
             case eModules.Tcs_Txt      :                  // Module-159
             {
-               zzzPg                    = tpTdsTxt;
+               lTabPage                    = tpTdsTxt;
 
-               RoTds_Txt   zzzOpts      = (RoTds_Txt)mRepOptions;
+               RoTds_Txt   lOptions      = (RoTds_Txt)mRepOptions;
                
                // The default file name is at most the first 4 characters of the client code. For
                // example, "ABCDEF" gives "ABCD" and "AB" stays "AB". The text box allows up to 5
                // characters.
-               zzzOpts.Txt_FileName     = zzzCustCd.Length > 4 ? zzzCustCd.Substring(0, 4) : zzzCustCd;
+               lOptions.Txt_FileName     = lCustCd.Length > 4 ? lCustCd.Substring(0, 4) : lCustCd;
 
                // The tags pair the radios named with this prefix with the eTdsQrtr values.
                // GetCheckedRadioValue depends on the same names to read the choice back.
@@ -148,11 +148,11 @@ namespace BrileNex.eTds0809.Reports
             case eModules.Tds_TxtRvsd  :                  // Module-128
             case eModules.Tcs_TxtRvsd  :                  // Module-160
             {
-               zzzPg                      = tpRvsdTxt;
+               lTabPage                      = tpRvsdTxt;
 
-               RoTds_Txt_Rvsd   zzzOpts   = (RoTds_Txt_Rvsd)mRepOptions;
+               RoTds_Txt_Rvsd   lOptions   = (RoTds_Txt_Rvsd)mRepOptions;
                
-               zzzOpts.TxtR_FileName      = zzzCustCd.Length > 4 ? zzzCustCd.Substring(0, 4) : zzzCustCd;
+               lOptions.TxtR_FileName      = lCustCd.Length > 4 ? lCustCd.Substring(0, 4) : lCustCd;
 
                FormsUtils.AssignRadioTags(this, "TxtR_Qrtr", Enum.GetNames(typeof(eTdsQrtr)), Enum.GetValues(typeof(eTdsQrtr)));
             }  break;
@@ -160,11 +160,11 @@ namespace BrileNex.eTds0809.Reports
             //   TDS-TXT-24Q GENERATION
             case eModules.Tds_Txt24Q   :                  // Module-162
             {
-               zzzPg                      = tpTdsTxt;
+               lTabPage                      = tpTdsTxt;
 
-               RoTds_Txt24Q   zzzOpts     = (RoTds_Txt24Q)mRepOptions;
+               RoTds_Txt24Q   lOptions     = (RoTds_Txt24Q)mRepOptions;
 
-               zzzOpts.Txt_FileName       = zzzCustCd.Length > 4 ? zzzCustCd.Substring(0, 4) : zzzCustCd;
+               lOptions.Txt_FileName       = lCustCd.Length > 4 ? lCustCd.Substring(0, 4) : lCustCd;
 
                FormsUtils.AssignRadioTags(this, "Txt_Qrtr", Enum.GetNames(typeof(eTdsQrtr)), Enum.GetValues(typeof(eTdsQrtr)));
             }  break;
@@ -181,7 +181,7 @@ namespace BrileNex.eTds0809.Reports
 
          // Every other page is removed, so only the page for this module is ever visible.
          tabControl.TabPages.Clear();
-         tabControl.TabPages.Add(zzzPg);
+         tabControl.TabPages.Add(lTabPage);
 
 
          FormsUtils.AssignRadioTags(gbxOutputFormat, "OutputFormat", Enum.GetNames(typeof(eReportOutputFormat)), Enum.GetValues(typeof(eReportOutputFormat)));
@@ -208,13 +208,13 @@ namespace BrileNex.eTds0809.Reports
                case eModules.Tds_TxtRvsd  :                  // Module-128
                case eModules.Tcs_TxtRvsd  :                  // Module-160
                {
-                  RoTds_Txt_Rvsd zzzOptions     = (RoTds_Txt_Rvsd)mRepOptions;
+                  RoTds_Txt_Rvsd lRvsdOptions     = (RoTds_Txt_Rvsd)mRepOptions;
 
-                  zzzOptions.TxtR_Qrtr          =  FormsUtils.GetCheckedRadioValue<eTdsQrtr>(this, "TxtR_Qrtr", Enum.GetNames(typeof(eTdsQrtr)));
+                  lRvsdOptions.TxtR_Qrtr          =  FormsUtils.GetCheckedRadioValue<eTdsQrtr>(this, "TxtR_Qrtr", Enum.GetNames(typeof(eTdsQrtr)));
 
-                  zzzOptions.Fvu_FileName       = tbTxtR_FvuFileName.Text;
+                  lRvsdOptions.Fvu_FileName       = tbTxtR_FvuFileName.Text;
 
-                  zzzOptions.TxtR_Cancel        = cbxTxtR_Cancel.Checked;
+                  lRvsdOptions.TxtR_Cancel        = cbxTxtR_Cancel.Checked;
 
                } break;
             }
@@ -241,7 +241,7 @@ namespace BrileNex.eTds0809.Reports
       /// </summary>
       private bool DataEntryValid()
       {
-         bool  zzzValid = true;
+         bool  lValid = true;
 
          switch (mModule)
          {
@@ -254,7 +254,7 @@ namespace BrileNex.eTds0809.Reports
                if (!tbTxt_FileName.Text.HasContent())
                {
                   MessageBox.Show("FILE NAME characters cannot be Blank !!", "Empty FILE NAME  ? ? ?", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                  zzzValid = false;
+                  lValid = false;
                }
             }  break;
 
@@ -265,13 +265,13 @@ namespace BrileNex.eTds0809.Reports
                if (!tbTxtR_FvuFileName.Text.HasContent())
                {
                   MessageBox.Show("FVU FILE Not Selected for Revision !!", "'.fvu' File Not Selected  ? ? ?", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                  zzzValid = false;
+                  lValid = false;
                }
 
                if (!tbTxtR_FileName.Text.HasContent())
                {
                   MessageBox.Show("FILE NAME characters cannot be Blank !!", "Empty FILE NAME  ? ? ?", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                  zzzValid = false;
+                  lValid = false;
                }
             }  break;
 
@@ -284,14 +284,14 @@ namespace BrileNex.eTds0809.Reports
                 break;
          }
 
-         return zzzValid;
+         return lValid;
       }
 
 
       
       private bool  ValidFromToDates(string sFrom, string sTo)
       {
-         bool  zzzSuccess  = true;
+         bool  lSuccess  = true;
 
          // The mask text "dd/mm/yyyy" counts as an empty date.
          if (sFrom.Equals(@"dd/mm/yyyy") || sTo.Equals(@"dd/mm/yyyy"))
@@ -299,31 +299,31 @@ namespace BrileNex.eTds0809.Reports
             MessageBox.Show("From / To - Dates cannot be Empty !!", "Empty Dates . . .",
                   MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-            zzzSuccess     = false;
+            lSuccess     = false;
          }
          else if (UtilsDate.StringToDate(sTo) < UtilsDate.StringToDate(sFrom))
          {
             MessageBox.Show("To Date should be >= From Date !!\n\nPlease correct & Proceed . . .", "Invalid Date . . .",
                   MessageBoxButtons.OK, MessageBoxIcon.Error);
-            zzzSuccess     = false;
+            lSuccess     = false;
          }
 
-         return zzzSuccess;
+         return lSuccess;
       }
 
       private bool  ValidToDates(string sTo)
       {
-         bool  zzzSuccess  = true;
+         bool  lSuccess  = true;
 
          if (sTo.Equals(@"dd/mm/yyyy"))
          {
             MessageBox.Show("Upto - Date cannot be Empty !!", "Empty Date . . .",
                   MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-            zzzSuccess     = false;
+            lSuccess     = false;
          }
 
-         return zzzSuccess;
+         return lSuccess;
       }
 
 
@@ -351,16 +351,16 @@ namespace BrileNex.eTds0809.Reports
 
       private void ClickBtnSelectFvu(object sender, EventArgs e)
       {
-         string   zzzPath     = ConstantsPath.PathTds26Q;
+         string   lPath     = ConstantsPath.PathTds26Q;
          // Only Tcs_TxtRvsd starts in the 27EQ folder. Every other module starts in the 26Q
          // folder.
-         if (mModule == eModules.Tcs_TxtRvsd) zzzPath = ConstantsPath.PathTds27EQ;
+         if (mModule == eModules.Tcs_TxtRvsd) lPath = ConstantsPath.PathTds27EQ;
 
          // The path is cleared first, so cancelling the file dialog leaves it empty and
          // DataEntryValid then refuses Ok.
          tbTxtR_FvuFileName.Text    = string.Empty;
 
-         ofd_Rvsd.InitialDirectory  = zzzPath;
+         ofd_Rvsd.InitialDirectory  = lPath;
          if (ofd_Rvsd.ShowDialog() == DialogResult.OK)
          {
             tbTxtR_FvuFileName.Text = ofd_Rvsd.FileName;

@@ -192,7 +192,7 @@ namespace BrileNex.eTds0809.Reports {
 				Set_BatchHdr_24Q ( lchlnForReport.Count, lTot );
 
 				// ---> Challan per Batch
-				int lllchlnCtr = 1;
+				int lChllnSrl = 1;
 
 				List<CC_Hdr>					lCHdrs			= new List<CC_Hdr>();
 				List<DD_Hdr>					lDHdrs			= null;
@@ -208,14 +208,14 @@ namespace BrileNex.eTds0809.Reports {
 
 					lEntriesForFile.AddRange ( lNtrysFor1Chln );
 
-					lCdHdr = Set_CD_Hdr ( lChln, lNtrysFor1Chln, lllchlnCtr );
+					lCdHdr = Set_CD_Hdr ( lChln, lNtrysFor1Chln, lChllnSrl );
 					lCHdrs.Add ( lCdHdr );
 
-					lDHdrs.AddRange ( Set_DD_Hdr ( lNtrysFor1Chln, lChln, lllchlnCtr));
+					lDHdrs.AddRange ( Set_DD_Hdr ( lNtrysFor1Chln, lChln, lChllnSrl));
 
 					lCdHdr.Deductees = lDHdrs.ToArray ();
 
-					lllchlnCtr++;
+					lChllnSrl++;
 				}
 
 
