@@ -210,7 +210,7 @@ namespace BrileNex.Fa0809.Forms {
          }
       }
 
-      private int GetYearCN() { return cbxNextYear.Checked ? (int) iYearMode.Next : (int) iYearMode.Current; }
+      private int GetYearCN() { return cbxNextYear.Checked ? iYearMode.Next : iYearMode.Current; }
 
       private void ShownFrmAnxTran(object sender, EventArgs e) {
          RetrieveData();

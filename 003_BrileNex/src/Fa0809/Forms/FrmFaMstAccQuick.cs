@@ -25,7 +25,7 @@ namespace BrileNex.Fa0809.Forms
         private Button btnSave;
         private Button btnCancel;
         private iClientInterface mClientInterface = null;
-        private int mYearCN = 1;
+        private int mYearCN = iYearMode.Current;
         private Fa_Cly_Acc mNewFaClyAcc = null;
 
         public FrmFaMstAccQuick(string pAccName, iClientInterface pClientInterface, Fa_Cly_Group[] pGroups, int pYearCN)

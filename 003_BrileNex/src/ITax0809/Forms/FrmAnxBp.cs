@@ -234,7 +234,7 @@ namespace BrileNex.ITax0809.Forms
 						return false;
 					}
 					BpInfo info = new BpInfo();
-					((ReqSsnKey)info).CustId = mDataMngr.CurrentClient.Cust_Id;
+					info.CustId = mDataMngr.CurrentClient.Cust_Id;
 					List<Anx_BP_Mn> lMns = new List<Anx_BP_Mn>();
 					List<Anx_BP_Othr> lOthrs = new List<Anx_BP_Othr>();
 					int lCoCtr = 1;

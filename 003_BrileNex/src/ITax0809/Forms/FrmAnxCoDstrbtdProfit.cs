@@ -95,7 +95,7 @@ namespace BrileNex.ITax0809.Forms
 					mDataMngr.CheckReturnFinalised(true);
 					dgvDP.EndEdit();
 					DstrbtProfInfo info = new DstrbtProfInfo();
-					((ReqSsnKey)info).CustId = mDataMngr.CurrentClient.Cust_Id;
+					info.CustId = mDataMngr.CurrentClient.Cust_Id;
 					List<Anx_Tax_Pd_Ast> lRows = new List<Anx_Tax_Pd_Ast>();
 					foreach (Anx_Tax_Pd_Ast lRow in mRows)
 					{

@@ -188,7 +188,7 @@ namespace BrileNex.ITax0809.Forms
 						return false;
 					}
 					HpInfo info = new HpInfo(mSop ? 1 : 2);
-					((ReqSsnKey)info).CustId = mDataMngr.CurrentClient.Cust_Id;
+					info.CustId = mDataMngr.CurrentClient.Cust_Id;
 					List<Anx_Hp_Mn> lMns = new List<Anx_Hp_Mn>();
 					foreach (Anx_Hp_Mn lMn in mHpMn)
 					{

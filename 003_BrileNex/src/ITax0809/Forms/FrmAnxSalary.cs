@@ -190,7 +190,7 @@ namespace BrileNex.ITax0809.Forms
 						return false;
 					}
 					SalaryInfo info = new SalaryInfo();
-					((ReqSsnKey)info).CustId = mDataMngr.CurrentClient.Cust_Id;
+					info.CustId = mDataMngr.CurrentClient.Cust_Id;
 					List<Anx_Sal_Mn> lMns = new List<Anx_Sal_Mn>();
 					List<Anx_Sal_Othr> lOthrs = new List<Anx_Sal_Othr>();
 					int lCoCtr = 1;

@@ -122,10 +122,8 @@ namespace BrileNex.ITax0809.Reports {
             iTable iCTL = t;
             // The closing separator needs a single full-width column, so this must run after all
             // client rows are added.
-            int[] tempVar = new int[] { 0 };
-            int[] iKSzClose = tempVar;
-            RHAlignment[] tempVar2 = new RHAlignment[1];
-            RHAlignment[] lrcClose = tempVar2;
+            int[] iKSzClose = new int[] { 0 };
+            RHAlignment[] lrcClose = new RHAlignment[1];
             iCTL.ConstructColumns(iKSzClose, lrcClose);
             rr = AddRowToTable(t, 1);
             rr[0].SetLineSepMode('=');
@@ -141,7 +139,7 @@ namespace BrileNex.ITax0809.Reports {
             rr[4].Text = "Received";
             rr[5].Text = "Recd. Date";
             rr[6].Text = "Due";
-            rr.Borders = (RBorders)(31 + 32);
+            rr.Borders = RBorders.CBTLRA;
         }  // void RetFylgHdg(iTable iTbl) {
     }
 }

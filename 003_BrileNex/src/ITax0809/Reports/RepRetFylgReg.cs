@@ -121,10 +121,8 @@ namespace BrileNex.ITax0809.Reports {
             iTable iCTL = t;
             // The closing separator needs a single full-width column, so this must run after all
             // client rows are added.
-            int[] tempVar = new int[] { 0 };
-            int[] iKSzClose = tempVar;
-            RHAlignment[] tempVar2 = new RHAlignment[1];
-            RHAlignment[] lrcClose = tempVar2;
+            int[] iKSzClose = new int[] { 0 };
+            RHAlignment[] lrcClose = new RHAlignment[1];
             iCTL.ConstructColumns(iKSzClose, lrcClose);
             rr = AddRowToTable(t, 1);
             rr[0].SetLineSepMode('=');
@@ -154,7 +152,7 @@ namespace BrileNex.ITax0809.Reports {
             rr[3].Text = "Recpt.#";
             rr[4].Text = (mRepOptions.RFR_RDate == eMisRetDate.DueDate) ? "Due Date" : "Recpt.Date";
             rr[5].Text = "Section";
-            rr.Borders = (RBorders)(31 + 32);
+            rr.Borders = RBorders.CBTLRA;
         }  // void RetFylgHdg(iTable iTbl) {
     }
 }

@@ -265,8 +265,7 @@ namespace BrileNex.Apps0809.Library
         }
         public static DateTime PrvsMonthEnd(int pYear, int pMonth)
         {
-            int lYear = pYear;
-            DateTime retDate = new DateTime(lYear, pMonth, 1);
+            DateTime retDate = new DateTime(pYear, pMonth, 1);
             return retDate.AddDays(-1);
         }
 
