@@ -156,7 +156,7 @@ namespace BrileNex.ITax0809.Forms
 				mSiMain.AddRange(lSiList.MainItems);
 				// Seeds the serial counter from the highest stored serial. For example, with
 				// serials 1, 2 and 5 loaded the next new row gets Cg_Ctr 6.
-				mDgvMainRowCount = lSiList.MainItems.Select(x => (int)x.Cg_Ctr).DefaultIfEmpty(0).Max();
+				mDgvMainRowCount = lSiList.MainItems.Select(x => x.Cg_Ctr).DefaultIfEmpty(0).Max();
 
 				mblSiMain = new BindingList<Anx_Cg_Mn>(mSiMain);
 				// Subscribed after the loaded rows are wrapped, so existing rows keep their stored

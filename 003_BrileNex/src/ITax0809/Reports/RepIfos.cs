@@ -568,7 +568,6 @@ namespace BrileNex.ITax0809.Reports {
             double lYr1, lPlyAmt2 = 0;
             double lLDE;
             if (pCollSub.Count > 0) {
-                Anx_Ifos_Mn lIn = pCollSub[0];
                 lIE = pCollSub.TotalAmount;
                 lYr1 = mDicParamSlabs["051UtiMf1"].DblValue;
                 rValues = new string[] { ++bulletCtr + ".", lValueMst.P_Items, "", "", "", FormatHelper.Num2Pic(lIE, 2) };

@@ -624,14 +624,7 @@ namespace BrileNex.Apps0809.Library
         public static void ValidatingNumeric(object sender, CancelEventArgs e)
         {
             Control ctl = (Control)sender;
-            if (!FormatHelper.isValidString(ctl.Text, FormatHelper.numeric))
-            {
-                e.Cancel = !CommonLib.ValidatingNumeric(ctl.Text);
-            }
-            else
-            {
-                e.Cancel = !CommonLib.ValidatingNumeric(ctl.Text);
-            }
+            e.Cancel = !CommonLib.ValidatingNumeric(ctl.Text);
         }
         /// <summary>
         /// Blank text is valid, and iDecimals of 0 or less skips the decimals check. Errors are
