@@ -79,7 +79,7 @@ namespace BrileNex.Apps0809.Forms
             }
             catch (Exception ex)
             {
-                // A last-year server that is down (or any failure) is shown, as the report jobs do.
+                // A last-year server that is down (or any failure) is shown, as the reports do.
                 mServices.DisplayException(ex);
             }
         }
