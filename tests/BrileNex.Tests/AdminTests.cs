@@ -14,7 +14,7 @@ using BrileNex.eTds0809.Forms;
 
 namespace BrileNex.Tests
 {
-	/// <summary>Jobs C4.1-C4.14 (Utilities, less C4.12) and C10.1-C10.11 (Admin), and the rights and locks they rest on.</summary>
+	/// <summary>The Utilities menu (less picking up a client from last year) and the Admin menu, and the rights and locks they rest on.</summary>
 	[Collection("Client")]
 	public class AdminTests : IDisposable
 	{
@@ -112,9 +112,8 @@ namespace BrileNex.Tests
 		bool Enabled(string pMni) { return mCl.On(() => ShellTests.Item(mCl, pMni).Enabled); }
 		#endregion
 
-		// C4.1
 		[Fact]
-		public void C4_1_InOut_SavesTheInwardDocumentsOfTheFileNo()
+		public void InOut_SavesTheInwardDocumentsOfTheFileNo()
 		{
 			mCl.Dialogs.Clear();
 			Mst_Cly_Off lCly = UseClient("UIO01");
@@ -128,9 +127,8 @@ namespace BrileNex.Tests
 			Assert.Equal("ITO WARD 2", lRow.Doc_Source);
 		}
 
-		// C4.2
 		[Fact]
-		public void C4_2_Appointments_SavesAnAppointmentWithAFileNo()
+		public void Appointments_SavesAnAppointmentWithAFileNo()
 		{
 			mCl.Dialogs.Clear();
 			Mst_Cly_Off lCly = UseClient("UAP01");
@@ -145,9 +143,8 @@ namespace BrileNex.Tests
 			Assert.Equal(2, lRow.Staff_Id);
 		}
 
-		// C4.3
 		[Fact]
-		public void C4_3_Library_SavesABookAndSkipsARowWithoutTitle()
+		public void Library_SavesABookAndSkipsARowWithoutTitle()
 		{
 			FrmUtlLibrary lFrm = mCl.Menu<FrmUtlLibrary>("mniUtlLibrary");
 			AddRow(lFrm, "dgvLibrry", "dgvcBook_Cd", "B101", "dgvcBook_Title", "TAXMANN 2008", "dgvcAuthor", "SINGHANIA");
@@ -158,17 +155,15 @@ namespace BrileNex.Tests
 			Assert.DoesNotContain(lBooks, b => b.Book_Cd == "B102");
 		}
 
-		// C4.10
 		[Fact]
-		public void C4_10_KillMyExtraSessions_LeavesThisSessionAlive()
+		public void KillMyExtraSessions_LeavesThisSessionAlive()
 		{
 			mCl.Click(mCl.Shell, "mniUtlKillMySsn");
 			Assert.True(mCl.Access.IsSessionValid(mCl.Key));
 		}
 
-		// C4.13, C4.14
 		[Fact]
-		public void C4_13_Shortcuts_ArePutOnTheDesktop()
+		public void Shortcuts_ArePutOnTheDesktop()
 		{
 			string lDesk = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
 			mCl.Dialogs.Clear();
@@ -213,9 +208,8 @@ namespace BrileNex.Tests
 
 		string[] InOutRefs(long pCustId) { return mCl.All<Anx_InOut>().Where(r => r.Cust_Id == pCustId).Select(r => r.Ref_No).ToArray(); }
 
-		// C4.4
 		[Fact]
-		public void C4_4_OutputFiles_AreListedShownAndDeleted()
+		public void OutputFiles_AreListedShownAndDeleted()
 		{
 			mCl.Service.SaveFileWithServer("w1-op.txt", System.Text.Encoding.ASCII.GetBytes("SAVED OUTPUT"), true);
 			FrmUtlOpMntnc lFrm = mCl.Menu<FrmUtlOpMntnc>("mniUtOpFileM");
@@ -232,9 +226,8 @@ namespace BrileNex.Tests
 			Close(lFrm);
 		}
 
-		// C4.5, C4.6, C4.7
 		[Fact]
-		public void C4_5_MailingLabellingEmail_RunForTheCheckedClients()
+		public void MailingLabellingEmail_RunForTheCheckedClients()
 		{
 			Mst_Cly_Off lCly = mCl.ITax.ClientRetrieve(mCl.NewClient(mCl.Key, "UML01"));
 			FrmMlLblEml lFrm = mCl.Menu<FrmMlLblEml>("mniUtlMailLabel");
@@ -256,9 +249,8 @@ namespace BrileNex.Tests
 			Close(lFrm);
 		}
 
-		// C4.8, C10.8
 		[Fact]
-		public void C4_8_BackupAll_ThenRestore_BringsBackADeletedClient()
+		public void BackupAll_ThenRestore_BringsBackADeletedClient()
 		{
 			Mst_Cly_Off lCly = mCl.ITax.ClientRetrieve(mCl.NewClient(mCl.Key, "UBK01"));
 			string lBk = Scratch("all.bk");
@@ -283,9 +275,8 @@ namespace BrileNex.Tests
 			Assert.Contains(mCl.ITax.ClientsRetrieve(), c => c.Cust_Cd == "UBK01");
 		}
 
-		// C4.9, C10.9
 		[Fact]
-		public void C4_9_SingleFileBackup_RestoredAsANewFileNo_HasTheSameData()
+		public void SingleFileBackup_RestoredAsANewFileNo_HasTheSameData()
 		{
 			Mst_Cly_Off lCly = mCl.ITax.ClientRetrieve(mCl.NewClient(mCl.Key, "UFB01"));
 			SeedInOut(lCly.Cust_Id, "FB-1");
@@ -306,9 +297,8 @@ namespace BrileNex.Tests
 			Assert.Equal(new[] { "FB-1" }, InOutRefs(Client("UFB02").Cust_Id));
 		}
 
-		// C4.11
 		[Fact]
-		public void C4_11_CopyFileNo_ToANewNumber_CopiesItsAnnexures()
+		public void CopyFileNo_ToANewNumber_CopiesItsAnnexures()
 		{
 			Mst_Cly_Off lCly = mCl.ITax.ClientRetrieve(mCl.NewClient(mCl.Key, "UCP01"));
 			SeedInOut(lCly.Cust_Id, "CP-1");
@@ -325,9 +315,8 @@ namespace BrileNex.Tests
 			Assert.Equal(new[] { "CP-1" }, InOutRefs(lCly.Cust_Id));
 		}
 
-		// C10.1
 		[Fact]
-		public void C10_1_Users_ANewUserLogsInWithTheRightsGivenAndNoMore()
+		public void Users_ANewUserLogsInWithTheRightsGivenAndNoMore()
 		{
 			FrmMstStaff lFrm = mCl.Menu<FrmMstStaff>("mniAdmin_CsUsers");
 			Press(lFrm, "btnNew");
@@ -371,9 +360,8 @@ namespace BrileNex.Tests
 			Close(mCl.Menu<FrmUtlLibrary>("mniUtlLibrary"));
 		}
 
-		// C10.2
 		[Fact]
-		public void C10_2_ChangeFileNo_GivesTheClientItsNewNumber()
+		public void ChangeFileNo_GivesTheClientItsNewNumber()
 		{
 			long lId = mCl.NewClient(mCl.Key, "ADC01");
 			FrmAdminUtils lFrm = mCl.Menu<FrmAdminUtils>("mniAdmin_Utils");
@@ -386,9 +374,9 @@ namespace BrileNex.Tests
 			Assert.Equal("ADC02", mCl.ITax.ClientRetrieve(lId).Cust_Cd);
 		}
 
-		// C10.3 and the File # password it sets
+		// Lock File # and the File # password it sets
 		[Fact]
-		public void C10_3_LockFileNo_SetsItsPassword_WhichFileNoThenAsksFor()
+		public void LockFileNo_SetsItsPassword_WhichFileNoThenAsksFor()
 		{
 			long lId = mCl.NewClient(mCl.Key, "ADL01");
 			FrmAdminUtils lFrm = mCl.Menu<FrmAdminUtils>("mniAdmin_Utils");
@@ -417,9 +405,8 @@ namespace BrileNex.Tests
 			Assert.Throws<BrileNexBaseException>(() => mCl.Mdi.ITax.CheckReturnFinalised());
 		}
 
-		// C10.4
 		[Fact]
-		public void C10_4_DeleteFileNo_RemovesTheClientAndItsData()
+		public void DeleteFileNo_RemovesTheClientAndItsData()
 		{
 			long lId = mCl.NewClient(mCl.Key, "ADD01");
 			SeedInOut(lId, "DL-1");
@@ -433,9 +420,8 @@ namespace BrileNex.Tests
 			Assert.Empty(InOutRefs(lId));
 		}
 
-		// C10.5, C10.6, C10.7
 		[Fact]
-		public void C10_5_SessionMonitor_ShowsFiltersReportsAndPurgesTheHistoryOfAFileNo()
+		public void SessionMonitor_ShowsFiltersReportsAndPurgesTheHistoryOfAFileNo()
 		{
 			long lA = mCl.NewClient(mCl.Key, "ASM01"), lB = mCl.NewClient(mCl.Key, "ASM02");
 			foreach (long lId in new[] { lA, lB })
@@ -475,9 +461,8 @@ namespace BrileNex.Tests
 			Assert.Equal(lLeft.Length, mCl.All<Session>().Length);
 		}
 
-		// C10.10
 		[Fact]
-		public void C10_10_ResetETdsEntries_AsksForTheChallanToDelink()
+		public void ResetETdsEntries_AsksForTheChallanToDelink()
 		{
 			UseClient("ATD01");
 			FrmTds_Intlz lFrm = mCl.Menu<FrmTds_Intlz>("mniAdmin_eTds");
@@ -488,9 +473,9 @@ namespace BrileNex.Tests
 			Assert.Contains(mCl.Dialogs, d => d.StartsWith("CHALLAN  Not  Selected"));
 		}
 
-		// C10.11 (the maker's public key is not in the code: the request ends in its own error)
+		// the maker's public key is not in the code: the request ends in its own error
 		[Fact]
-		public void C10_11_LicenceRequest_EndsWithoutTheMakersKey()
+		public void LicenceRequest_EndsWithoutTheMakersKey()
 		{
 			FrmLicenseReq lFrm = mCl.Menu<FrmLicenseReq>("mniAdmin_LicenseReq");
 			Type(lFrm, "tbFirmName", "SHAH AND CO");

@@ -16,13 +16,13 @@ using BrileNex.ITax0809.Data;
 namespace BrileNex.Tests
 {
 	/// <summary>
-	/// Jobs C6.1-C6.15 (billing): the masters, a bill, a receipt and their adjustment made through the
+	/// Billing: the masters, a bill, a receipt and their adjustment made through the
 	/// program's own forms, then the nine billing reports; and the rules they rest on.
 	/// </summary>
 	[Collection("Client")]
 	public class BillingTests
 	{
-		const string cItemTaxed = "W5 AUDIT FEES", cItemFree = "W5 OUT OF POCKET", cCateg = "W5AUD";
+		const string cItemTaxed = "BL AUDIT FEES", cItemFree = "BL OUT OF POCKET", cCateg = "BLAUD";
 		// Made once, in this order, by the first test that needs them (the forms' own paths).
 		static Mst_Cly_Off sCly;
 		static Bill_Mn sBill;
@@ -111,7 +111,7 @@ namespace BrileNex.Tests
 			return mCl.Mdi.ITax.UserParamRetrieve(new UserParamInfo()).UserPrm.First(p => p.P_Fix_Cd == pFixCd).U_Value;
 		}
 
-		/// <summary>C6.13 + C6.14: a category, then two bill items of it (one with service tax), through the masters.</summary>
+		/// <summary>A category, then two bill items of it (one with service tax), through the masters.</summary>
 		void MakeItems()
 		{
 			if (mCl.All<Mst_Byl_Partic>().Any(p => p.Bl_Desc == cItemFree)) return;
@@ -121,7 +121,7 @@ namespace BrileNex.Tests
 				DataGridView lDgv = (DataGridView)Ctl(lCat, "dgvMstCatgry");
 				int lNew = NewRow(lDgv);
 				EditCell(lDgv, lNew, "dgvcCatgory_Code", cCateg);
-				EditCell(lDgv, lNew, "dgvcCatgory_Desc", "W5 Audit");
+				EditCell(lDgv, lNew, "dgvcCatgory_Desc", "BL Audit");
 			});
 			mCl.Click(lCat, "btnSave");
 			Close(lCat);
@@ -142,12 +142,12 @@ namespace BrileNex.Tests
 			Close(lItm);
 		}
 
-		/// <summary>C6.1: a bill of 10,000 taxed and 500 not, numbered by the Next-Bill-# button, for a new client.</summary>
+		/// <summary>A bill of 10,000 taxed and 500 not, numbered by the Next-Bill-# button, for a new client.</summary>
 		void MakeBill()
 		{
 			if (sBill != null) return;
 			MakeItems();
-			sCly = mCl.ITax.ClientRetrieve(mCl.NewClient(mCl.Key, "W5BYL"));
+			sCly = mCl.ITax.ClientRetrieve(mCl.NewClient(mCl.Key, "BLBYL"));
 			SaveBill(sCly, "15/06/2008");
 			sBill = mCl.All<Bill_Mn>().Single(b => b.Cust_Id == sCly.Cust_Id);
 			BillInfo.SetBylItems(new[] { sBill }, mCl.All<Bill_Othr>());
@@ -187,7 +187,7 @@ namespace BrileNex.Tests
 			finally { Close(lFrm); }
 		}
 
-		/// <summary>C6.2: a receipt of 8,000 from the bill's client.</summary>
+		/// <summary>A receipt of 8,000 from the bill's client.</summary>
 		void MakeReceipt()
 		{
 			if (sRcpt != null) return;
@@ -213,7 +213,7 @@ namespace BrileNex.Tests
 			Close(lFrm);
 		}
 
-		/// <summary>C6.3: the receipt set off against the bill (7,000 of the bill, 840 service tax, 160 cess).</summary>
+		/// <summary>The receipt set off against the bill (7,000 of the bill, 840 service tax, 160 cess).</summary>
 		void MakeAdjustment()
 		{
 			if (sAdj != null) return;
@@ -252,21 +252,21 @@ namespace BrileNex.Tests
 			FrmMstBylCo lFrm = Opened<FrmMstBylCo>("mniMstBylCo");
 			Assert.Equal(mCl.Mdi.AccessMgmt.Info.License.IsModuleLicensed(BrileNex.License.Data.LicenseModule.MultiCoBillg),
 				mCl.On(() => Ctl(lFrm, "btnNew").Visible));
-			mCl.On(() => Ctl(lFrm, "tbSrvc_Tax_No").Text = "W5STX0001");
+			mCl.On(() => Ctl(lFrm, "tbSrvc_Tax_No").Text = "BLSTX0001");
 			mCl.Click(lFrm, "btnSave");		// saves the firm on screen and closes
-			Assert.Equal("W5STX0001", mCl.All<Mst_Byl_Co>().Single(c => c.Co_Ctr == 1).Srvc_Tax_No);
+			Assert.Equal("BLSTX0001", mCl.All<Mst_Byl_Co>().Single(c => c.Co_Ctr == 1).Srvc_Tax_No);
 
 			lFrm = Opened<FrmMstBylCo>("mniMstBylCo");
 			mCl.Click(lFrm, "btnNew");
 			mCl.On(() =>
 			{
-				Ctl(lFrm, "tbCo_Name").Text = "W5 SECOND FIRM";
+				Ctl(lFrm, "tbCo_Name").Text = "BL SECOND FIRM";
 				Ctl(lFrm, "tbCo_Addr").Text = "2, Second Road";
 				Ctl(lFrm, "tbCo_Tel").Text = "(000) 2";
 			});
 			mCl.Click(lFrm, "btnSave");
 			Close(lFrm);
-			Mst_Byl_Co lNew = mCl.All<Mst_Byl_Co>().Single(c => c.Co_Name == "W5 SECOND FIRM");
+			Mst_Byl_Co lNew = mCl.All<Mst_Byl_Co>().Single(c => c.Co_Name == "BL SECOND FIRM");
 			Assert.True(lNew.Co_Ctr > 1);
 		}
 
@@ -308,7 +308,7 @@ namespace BrileNex.Tests
 		public void Billg_PrintsTheDuesOfTheClientsEarlierUnpaidBill()
 		{
 			MakeBill();		// the shared bill takes the first number
-			Mst_Cly_Off lCly = mCl.ITax.ClientRetrieve(mCl.NewClient(mCl.Key, "W5DUE"));
+			Mst_Cly_Off lCly = mCl.ITax.ClientRetrieve(mCl.NewClient(mCl.Key, "BLDUE"));
 			SaveBill(lCly, "15/06/2008");
 			SaveBill(lCly, "01/08/2008");
 			string lShown = PrintBill(mCl.All<Bill_Mn>().Single(b => b.Cust_Id == lCly.Cust_Id && b.Bl_Dt.Month == 8));
@@ -358,7 +358,7 @@ namespace BrileNex.Tests
 		{
 			// A firm on the cash system keeping the books of its own File #, with this year's and next year's accounts
 			MakeItems();
-			Mst_Cly_Off lWas = mCl.Mdi.ITax.CurrentClient, lCly = mCl.ITax.ClientRetrieve(mCl.NewClient(mCl.Key, "W5CSH"));
+			Mst_Cly_Off lWas = mCl.Mdi.ITax.CurrentClient, lCly = mCl.ITax.ClientRetrieve(mCl.NewClient(mCl.Key, "BLCSH"));
 			mCl.On(() => mCl.Mdi.ITax.CurrentClient = lCly);
 			try
 			{
@@ -372,7 +372,7 @@ namespace BrileNex.Tests
 				mCl.Click(lCo, "btnNew");
 				mCl.On(() =>
 				{
-					Ctl(lCo, "tbCo_Name").Text = "W5 CASH FIRM";
+					Ctl(lCo, "tbCo_Name").Text = "BL CASH FIRM";
 					Ctl(lCo, "tbCo_Addr").Text = "3, Third Road";
 					Ctl(lCo, "tbCo_Tel").Text = "(000) 3";
 					Ctl(lCo, "tbCust_Cd").Text = lCly.Cust_Cd;
@@ -382,12 +382,12 @@ namespace BrileNex.Tests
 				Close(lCo);
 
 				// its bill, a receipt of 9,000 and the receipt set off against the bill with 1,000 of TDS
-				SaveBill(lCly, "15/06/2008", "W5 CASH FIRM");
-				SaveReceipt(lCly, "9000", "W5 CASH FIRM");
+				SaveBill(lCly, "15/06/2008", "BL CASH FIRM");
+				SaveReceipt(lCly, "9000", "BL CASH FIRM");
 				FrmBillRcptAdj lFrm = Opened<FrmBillRcptAdj>("mniBillRcptAdj");
 				mCl.On(() =>
 				{
-					Firm(lFrm, "W5 CASH FIRM");
+					Firm(lFrm, "BL CASH FIRM");
 					foreach (DataGridView lDgv in new[] { "dgvReceipts", "dgvBills" }.Select(n => (DataGridView)Ctl(lFrm, n)))
 					{
 						lDgv.CurrentCell = lDgv.Rows[0].Cells[0];
@@ -438,7 +438,7 @@ namespace BrileNex.Tests
 			Assert.Matches(lNet + " +500 +10,000 +" + sBill.ServiceTax.ToString("N0") + " +36", lShown["mniBylRepSrvcTxByld"]);
 			Assert.DoesNotContain(sCly.Cust_Nm, lShown["mniBylRepClyNotByld"]);
 			Assert.Contains("TST", lShown["mniBylRepClyNotByld"]);
-			Assert.Matches(cCateg + " +W5 Audit +10,500", lShown["mniBylRepCatgryWise"]);
+			Assert.Matches(cCateg + " +BL Audit +10,500", lShown["mniBylRepCatgryWise"]);
 			Assert.Matches(sCly.Cust_Nm + " +Cash +8,000", lShown["mniBylRepRcptReg"]);
 			Assert.Matches("1,236 +1,000", lShown["mniBylRepSrvcTxCollctd"]);
 			Assert.Matches(lNet + " +1,236 " + sCly.Cust_Nm + " +" + sRcpt.Rcpt_No + " +8,000 +840 +160", lShown["mniBylRepAdjstmnts"]);

@@ -13,7 +13,7 @@ using BrileNex.Apps0809.Data;
 
 namespace BrileNex.Tests
 {
-	/// <summary>Jobs C9.1 to C9.40 of eTds, on a deductor client made for the try.</summary>
+	/// <summary>The eTds menus, on a deductor client made for the try.</summary>
 	[Collection("Client")]
 	public class EtdsTests : IDisposable
 	{
@@ -29,7 +29,7 @@ namespace BrileNex.Tests
 
 		// ---------- helpers: the deductor client and data entry through the forms ----------
 
-		/// <summary>A new client with TAN, PAN and e-mail typed into the client master (C1.2), made current.</summary>
+		/// <summary>A new client with TAN, PAN and e-mail typed into the client master, made current.</summary>
 		Mst_Cly_Off NewDeductor(string pCd)
 		{
 			BrileNex.ITax0809.Forms.FrmMstCly lFrm = Menu<BrileNex.ITax0809.Forms.FrmMstCly>("mniMstClients");
@@ -99,7 +99,7 @@ namespace BrileNex.Tests
 
 		void Close(Form pFrm) { mCl.On(() => { if (!pFrm.IsDisposed) pFrm.Close(); }); }
 
-		/// <summary>C9.31 and C9.32: the deductor master and two deductees, through their menu items.</summary>
+		/// <summary>The deductor master and two deductees, through their menu items.</summary>
 		void Masters(string pCd, params string[] pDdctees) { Masters(2, pCd, pDdctees); }
 
 		/// <summary>The same, for a deductor of the type pType (1 government, 2 others).</summary>
@@ -139,7 +139,7 @@ namespace BrileNex.Tests
 			Close(lDdctee);
 		}
 
-		/// <summary>C9.1 / C9.14: bills entered in the entry form of the menu item; each bill is date|code|section|amount.</summary>
+		/// <summary>Bills entered in the entry form of the menu item; each bill is date|code|section|amount.</summary>
 		void Bills(string pMenu, params string[] pBills)
 		{
 			FrmTds_BPentry lFrm = Menu<FrmTds_BPentry>(pMenu);
@@ -160,7 +160,7 @@ namespace BrileNex.Tests
 			Close(lFrm);
 		}
 
-		/// <summary>C9.34: a bank of the (common) bank master, once.</summary>
+		/// <summary>A bank of the (common) bank master, once.</summary>
 		void Bank(string pBsr)
 		{
 			if (mCl.All<Tds_MstBank>().Any(b => b.Bnk_BSR_Cd == pBsr)) return;
@@ -179,7 +179,7 @@ namespace BrileNex.Tests
 			((ComboBox)pFrm.Controls.Find(pCombo, true)[0]).SelectedValue = pValue;
 		}
 
-		/// <summary>C9.2 / C9.15: "Process" of the computation form for a section, up to the end of a month.</summary>
+		/// <summary>"Process" of the computation form for a section, up to the end of a month.</summary>
 		void Compute(string pMenu, string pSectn, int pMonth)
 		{
 			FrmTds_Calcu lFrm = Menu<FrmTds_Calcu>(pMenu);
@@ -188,7 +188,7 @@ namespace BrileNex.Tests
 			Close(lFrm);
 		}
 
-		/// <summary>C9.3 / C9.16: a challan for the section's deductions up to the month, paid on pDate at bank pBsr.</summary>
+		/// <summary>A challan for the section's deductions up to the month, paid on pDate at bank pBsr.</summary>
 		void Challan(string pMenu, string pSectn, int pMonth, bool pCo, string pBsr, string pDate, string pSrl)
 		{
 			FrmTds_ChllnWrkg lFrm = Menu<FrmTds_ChllnWrkg>(pMenu);
@@ -239,7 +239,7 @@ namespace BrileNex.Tests
 				System.IO.File.Copy(lFile, System.IO.Path.Combine(lTo, System.IO.Path.GetFileName(lFile)), true);
 		}
 
-		/// <summary>C9.9 / C9.21 / C9.27: "Generate" of the TXT && FVU form of quarter 1; returns the text file kept on the server.</summary>
+		/// <summary>"Generate" of the TXT && FVU form of quarter 1; returns the text file kept on the server.</summary>
 		string TxtFvu(string pMenu, string pServerDir)
 		{
 			InstallFvu();
@@ -306,7 +306,7 @@ namespace BrileNex.Tests
 			Challan("mni_eTds26Q_ChllnGenrtn", "194C1", 6, true, "0510308", "07/06/2008", "10001");
 			Challan("mni_eTds26Q_ChllnGenrtn", "194J1", 6, false, "0510308", "07/07/2008", "10002");
 			s26QTxt = TxtFvu("mni_eTds26Q_TxtFvu", BrileNex.Apps0809.Library.ConstantsPath.PathTds26Q);
-			// C9.13: the certificate of the professional, numbered in the form's grid
+			// the certificate of the professional, numbered in the form's grid
 			FrmTds_F16a lFrm = Menu<FrmTds_F16a>("mni_eTds26Q_Form16a");
 			DataGridView lDgv = Grid(lFrm, "dgv16a");
 			mCl.On(() => { Pick(lFrm, "cmbSelctdMnth", 6); Pick(lFrm, "cmbSelctdSectn", "194J1"); });	// the listed bills come ticked
@@ -321,7 +321,7 @@ namespace BrileNex.Tests
 		long Cust { get { return mCl.Mdi.ITax.CurrentClient.Cust_Id; } }
 
 		[Fact]
-		public void C9_31_32_34_Masters_StoreTheDeductorItsDeducteesAndTheBank()
+		public void Masters_StoreTheDeductorItsDeducteesAndTheBank()
 		{
 			Deductor26Q();
 			Assert.Equal("RAMESH KUMAR", mCl.All<Tds_MstDdctr>().Single(d => d.Cust_Id == Cust).RspnsblDdctr_Nm);
@@ -332,7 +332,7 @@ namespace BrileNex.Tests
 		}
 
 		[Fact]
-		public void C9_1_Bills_TakeTheRatesOfTheSectionForTheDeducteesStatus()
+		public void Bills_TakeTheRatesOfTheSectionForTheDeducteesStatus()
 		{
 			Deductor26Q();
 			Tds_DataNtry[] lNtrys = Entries(1);
@@ -356,7 +356,7 @@ namespace BrileNex.Tests
 		}
 
 		[Fact]
-		public void C9_2_Compute_WorksTheTaxAndCessOfEachBill()
+		public void Compute_WorksTheTaxAndCessOfEachBill()
 		{
 			Deductor26Q();
 			Tds_DataNtry[] lNtrys = Entries(1);
@@ -367,7 +367,7 @@ namespace BrileNex.Tests
 		}
 
 		[Fact]
-		public void C9_3_ChallanGeneration_MakesAChallanPerSectionAndLinksTheBills()
+		public void ChallanGeneration_MakesAChallanPerSectionAndLinksTheBills()
 		{
 			Deductor26Q();
 			Tds_Challan[] lChllns = mCl.All<Tds_Challan>().Where(c => c.Cust_Id == Cust).OrderBy(c => c.Ctr).ToArray();
@@ -379,7 +379,7 @@ namespace BrileNex.Tests
 		}
 
 		[Fact]
-		public void C9_9_TxtFvu_WritesTheQuarterFileWithBothDeducteesAndKeepsTheValidation()
+		public void TxtFvu_WritesTheQuarterFileWithBothDeducteesAndKeepsTheValidation()
 		{
 			Deductor26Q();
 			string[] lLines = s26QTxt.Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
@@ -393,7 +393,7 @@ namespace BrileNex.Tests
 		}
 
 		[Fact]
-		public void C9_11_12_13_Forms27A26Q16A_PrintTheFiguresOfTheQuarter()
+		public void Forms27A26Q16A_PrintTheFiguresOfTheQuarter()
 		{
 			Deductor26Q();
 			Quarter1();
@@ -411,7 +411,7 @@ namespace BrileNex.Tests
 		}
 
 		[Fact]
-		public void C9_14_15_16_21_22_23_Tcs27EQ_BillsComputeChallansAndTheQuarterFile()
+		public void Tcs27EQ_BillsComputeChallansAndTheQuarterFile()
 		{
 			Masters("TCS27", "SCRAP|SCRAP TRADERS LTD|AAACS3333E|1|1", "TIMBR|RAVI TIMBERS|ABCPT4444F|8|2");
 			// scrap 206C(e) 1 % + 3 % cess; timber 206C(b) 2.5 % + 3 % cess
@@ -430,7 +430,7 @@ namespace BrileNex.Tests
 			Assert.Contains("Form_No             : 27EQ", l27A);
 			string lRet = Report(() => mCl.Click(mCl.Shell, "mni_eTds27EQ_FormRet"));
 			Assert.True(lRet.Contains("SCRAP TRADERS LTD") && lRet.Contains("RAVI TIMBERS"), lRet);
-			// C9.24: Form 27D of the timber buyer (1000 + 30 cess)
+			// Form 27D of the timber buyer (1000 + 30 cess)
 			FrmTds_F16a l27D = Menu<FrmTds_F16a>("mni_eTds27EQ_Form27D");
 			DataGridView l27Dg = Grid(l27D, "dgv16a");
 			mCl.On(() => { Pick(l27D, "cmbSelctdMnth", 6); Pick(l27D, "cmbSelctdSectn", "206Cb"); });
@@ -443,7 +443,7 @@ namespace BrileNex.Tests
 			Assert.Equal(new long[] { 0, 2701 }, Entries(5).Select(n => n.Crtfct_No));
 		}
 
-		/// <summary>C9.5 / C9.7 / C9.25: one challan of quarter 1 typed in the challan form of the menu item.</summary>
+		/// <summary>One challan of quarter 1 typed in the challan form of the menu item.</summary>
 		void ChallanRow(string pMenu, string pSectn, string pSrl, string pDate, string pTax, string pCess)
 		{
 			FrmTds_ChllnAdv lFrm = Menu<FrmTds_ChllnAdv>(pMenu);
@@ -461,7 +461,7 @@ namespace BrileNex.Tests
 		}
 
 		[Fact]
-		public void C9_5_7_ChallanAdvanceAndRaw_StoreTheChallansEachInItsModule()
+		public void ChallanAdvanceAndRaw_StoreTheChallansEachInItsModule()
 		{
 			Masters("TDSADV");
 			Bank("0510308");
@@ -475,7 +475,7 @@ namespace BrileNex.Tests
 		}
 
 		[Fact]
-		public void C9_35_to_40_Reports_ListTheQuartersChallansAndDeductions()
+		public void Reports_ListTheQuartersChallansAndDeductions()
 		{
 			Deductor26Q();
 			string lReg = Report(() => mCl.Click(mCl.Shell, "mni_eTdsRepChllnReg"));
@@ -503,10 +503,10 @@ namespace BrileNex.Tests
 		}
 
 		[Fact]
-		public void C9_25_to_30_33_Salary24Q_ChallanEmployeeSalaryTxtAndForm16()
+		public void Salary24Q_ChallanEmployeeSalaryTxtAndForm16()
 		{
 			Masters("TDS24");
-			// C9.33: the employee master
+			// the employee master
 			FrmTds_MstEmplyee lEmp = Menu<FrmTds_MstEmplyee>("mni_eTdsMstEmplyee");
 			DataGridView lMst = Grid(lEmp, "dgvMst");
 			foreach (string lDef in new[] { "EMP01|SUNIL SHARMA|ABCPS5555G", "EMP02|ANIL RAO|ABCPR6666H" })
@@ -523,13 +523,13 @@ namespace BrileNex.Tests
 			Tds_MstDdctee lEmployee = mCl.All<Tds_MstDdctee>().Single(d => d.Cust_Id == Cust && d.Ddee_Cd == "EMP01");
 			Assert.Equal(2, lEmployee.Ddee_Of);
 
-			// C9.25: the challan of quarter 1 (tax 1500 + cess 45)
+			// the challan of quarter 1 (tax 1500 + cess 45)
 			Bank("0510308");
 			ChallanRow("mni_eTds24Q_ChllnPayRaw", null, "30001", "07/07/2008", "1500", "45");
 			Tds_Challan lChallan = mCl.All<Tds_Challan>().Single(c => c.Cust_Id == Cust);
 			Assert.Equal(new object[] { "30001", 1545.0, 1 }, new object[] { lChallan.Chln_SrlNo, lChallan.Tot_TaxDepostd, lChallan.Quartr });
 
-			// C9.26: the salary of the year and its deductions
+			// the salary of the year and its deductions
 			FrmTds_SalChllnRaw lSal = Menu<FrmTds_SalChllnRaw>("mni_eTds24Q_RawDdctees");
 			SelectChallan(lSal);
 			DataGridView lDd = Grid(lSal, "dgvDdctee");
@@ -564,7 +564,7 @@ namespace BrileNex.Tests
 			Tds_Sal_Mn lSalMn = mCl.All<Tds_Sal_Mn>().Single(m => m.Cust_Id == Cust);
 			Assert.Equal(new[] { 300000.0, 15450.0 }, new[] { lSalMn.Sal_Amt, lSalMn.Amt_Tds });
 
-			// C9.27: the quarter's text file; C9.28 / C9.29: Form 27A and the statement
+			// the quarter's text file, Form 27A and the statement
 			string lTxt = TxtFvu("mni_eTds24Q_TxtFvu", BrileNex.Apps0809.Library.ConstantsPath.PathTds24Q);
 			Assert.True(lTxt.Contains("^24Q^") && lTxt.Contains("^ABCPS5555G^") && lTxt.Contains("1500.00^0.00^45.00^1545.00^"), lTxt);
 			string l27A = Report(() => mCl.Click(mCl.Shell, "mni_eTds24Q_Form27A"));
@@ -572,7 +572,7 @@ namespace BrileNex.Tests
 			string lRet = Report(() => mCl.Click(mCl.Shell, "mni_eTds24Q_FormRet"));
 			Assert.True(lRet.Contains("SUNIL SHARMA") && lRet.Contains("30001"), lRet);
 
-			// C9.30: Form 16 of each employee, with the same figures
+			// Form 16 of each employee, with the same figures
 			FrmTds_F16 lF16 = Menu<FrmTds_F16>("mni_eTds24QForm16");
 			mCl.Click(lF16, "btnTickAll");
 			string l16 = Report(() => mCl.Click(lF16, "btnGenerate16"));
@@ -599,7 +599,7 @@ namespace BrileNex.Tests
 		}
 
 		[Fact]
-		public void C9_6_BillAdjustment_LinksABillToAnAdvanceChallan()
+		public void BillAdjustment_LinksABillToAnAdvanceChallan()
 		{
 			Masters("TDSADJ", "CONTR|BUILDERS LTD|AAACB6666H|1|1");
 			Bills("mni_eTds26Q_DeBylsPys", "15/05/2008|CONTR|194C1|100000");
@@ -617,7 +617,7 @@ namespace BrileNex.Tests
 		}
 
 		[Fact]
-		public void C9_32_DeducteeMaster_BeforeTheDeductorMaster_AsksForTheDeductorFirst()
+		public void DeducteeMaster_BeforeTheDeductorMaster_AsksForTheDeductorFirst()
 		{
 			NewDeductor("TDSNOD");
 			int lShown = mCl.Dialogs.Count;
@@ -643,7 +643,7 @@ namespace BrileNex.Tests
 		}
 
 		[Fact]
-		public void C9_8_DeducteesRawData_StoresTheEntryUnderTheSelectedChallan()
+		public void DeducteesRawData_StoresTheEntryUnderTheSelectedChallan()
 		{
 			Masters("TDSRAW", "CONRW|RAW CONTRACTS LTD|AAACR7777J|1|1");
 			Bank("0510308");
@@ -670,7 +670,7 @@ namespace BrileNex.Tests
 		}
 
 		[Fact]
-		public void C9_4_InterestEntries_AreStoredForTheDeductor()
+		public void InterestEntries_AreStoredForTheDeductor()
 		{
 			Masters("TDSINT", "CONIN|LATE PAYERS LTD|AAACL8888K|1|1");
 			Tds_MstDdctee lDdctee = mCl.All<Tds_MstDdctee>().Single(d => d.Cust_Id == Cust);

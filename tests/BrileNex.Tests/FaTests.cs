@@ -15,7 +15,7 @@ using BrileNex.ITax0809.Data;
 namespace BrileNex.Tests
 {
 	/// <summary>
-	/// Jobs C8.1-C8.4, C8.6-C8.12, C8.14-C8.16 (financial accounting) on books made for the try through the
+	/// Financial accounting on books made for the try through the
 	/// client's own menus and forms: groups and accounts copied from the master template, opening balances
 	/// Cash 10,000 Dr / Capital 10,000 Cr, Capital's profit ratio 100 %, then voucher 1 (10/05/2007) Cash Dr /
 	/// Sales Cr 5,000 and voucher 2 (01/05/2007) Rent Dr (cost centre Godown Rent) / Cash Cr 1,200.
@@ -75,7 +75,7 @@ namespace BrileNex.Tests
 
 		List<string> DialogsFrom(int pFrom) { lock (mCl.Dialogs) return mCl.Dialogs.Skip(pFrom).ToList(); }
 
-		/// <summary>C8.2: the accounts copied (all of them) on opening "Client Accounts", then opening balances and the profit ratio.</summary>
+		/// <summary>The accounts copied (all of them) on opening "Client Accounts", then opening balances and the profit ratio.</summary>
 		void OpenAccounts(Dictionary<string, double> pOpngBals)
 		{
 			mCl.Answer = DialogResult.Yes;
@@ -101,7 +101,7 @@ namespace BrileNex.Tests
 			mCl.On(() => lFrm.Close());
 		}
 
-		/// <summary>C8.3: one voucher typed into a new "Client Transactions" window (debit line, credit line).</summary>
+		/// <summary>One voucher typed into a new "Client Transactions" window (debit line, credit line).</summary>
 		void Voucher(string pDate, string pDr, string pCr, double pDrAmt, double pCrAmt, string pCostCentre = null)
 		{
 			mCl.Answer = DialogResult.No;
@@ -171,7 +171,7 @@ namespace BrileNex.Tests
 		static string[] Words(string pLine) { return pLine.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries); }
 		#endregion
 
-		#region C8.1 C8.2 C8.3 C8.4: the client's books
+		#region the client's books
 		[Fact]
 		public void ClientGroups_AreCopiedFromTheMasterTemplate_AndAGroupIsAddedAndDeletedThroughTheForm()
 		{
@@ -361,7 +361,7 @@ namespace BrileNex.Tests
 		}
 		#endregion
 
-		#region C8.6 - C8.12: the reports
+		#region the reports
 		[Fact]
 		public void TrialBalance_ListsTheAccountsWithTheirClosingBalances_AndBalances()
 		{
@@ -433,11 +433,11 @@ namespace BrileNex.Tests
 		}
 		#endregion
 
-		#region C8.14 C8.15 C8.16: the masters
+		#region the masters
 		[Fact]
 		public void MasterGroupsAccountsAndNarrations_AreKeptThroughTheirForms()
 		{
-			// C8.14: a master group added, then deleted
+			// a master group added, then deleted
 			mCl.Answer = DialogResult.Yes;
 			mCl.Click(mCl.Shell, "mniFaMstGroup");
 			FrmFaMstGrp lGrp = mCl.Open<FrmFaMstGrp>();
@@ -451,7 +451,7 @@ namespace BrileNex.Tests
 			Fa_Mst_Group lNewGrp = mCl.All<Fa_Mst_Group>().Single(g => g.Grp_Name == "FA TEST MASTER GROUP");
 			Assert.Equal(6, lNewGrp.Grp_Catgory);
 
-			// C8.15: a master account in it, then deleted
+			// a master account in it, then deleted
 			mCl.Click(mCl.Shell, "mniFaMstAccs");
 			Assert.True(mCl.On(() => lGrp.IsDisposed));
 			FrmFaMstAccs lAcc = mCl.Open<FrmFaMstAccs>();
@@ -485,7 +485,7 @@ namespace BrileNex.Tests
 			mCl.Click(lGrp, "btnDelete");
 			Assert.DoesNotContain(mCl.All<Fa_Mst_Group>(), g => g.Grp_Name == "FA TEST MASTER GROUP");
 
-			// C8.16: a narration typed on the grid's new row; Save stores the list and closes
+			// a narration typed on the grid's new row; Save stores the list and closes
 			mCl.Click(mCl.Shell, "mniFaMstNrrtns");
 			FrmFaMstNrrtn lNrr = mCl.Open<FrmFaMstNrrtn>();
 			int lBefore = mCl.All<Fa_Mst_Nrrtn>().Length;

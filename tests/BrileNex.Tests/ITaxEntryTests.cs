@@ -13,7 +13,7 @@ using BrileNex.ITax0809.Forms;
 
 namespace BrileNex.Tests
 {
-	/// <summary>Jobs C1.1-C1.6, C2.1-C2.25, C5.1-C5.3, C7.1-C7.3: income-tax masters, annexures, FBT and service-tax entry.</summary>
+	/// <summary>Income-tax masters, annexures, FBT and service-tax entry.</summary>
 	[Collection("Client")]
 	public class ITaxEntryTests : IDisposable
 	{
@@ -172,7 +172,7 @@ namespace BrileNex.Tests
 		void Close(Form pFrm) { mCl.On(() => pFrm.Close()); }
 
 		[Fact]
-		public void C1_2_NewClient_IsSaved_AndListedInFileNo()
+		public void NewClient_IsSaved_AndListedInFileNo()
 		{
 			FrmMstCly lFrm = mCl.Menu<FrmMstCly>("mniMstClients");
 			mCl.Click(lFrm, "btnNew");
@@ -202,9 +202,9 @@ namespace BrileNex.Tests
 			return mCl.ITax.FnlValsRetrieve(pCustId).Where(v => v.Kiy == pKiy).Select(v => v.Amt).SingleOrDefault();
 		}
 
-		/// <summary>C2.1: an employer's salary with HRA (metro, rent paid) is saved, shown again, and reaches the SofI salary head with the HRA exemption.</summary>
+		/// <summary>An employer's salary with HRA (metro, rent paid) is saved, shown again, and reaches the SofI salary head with the HRA exemption.</summary>
 		[Fact]
-		public void C2_1_SalaryWithHra_IsSaved_AndTaxedAfterTheHraExemption()
+		public void SalaryWithHra_IsSaved_AndTaxedAfterTheHraExemption()
 		{
 			Mst_Cly_Off lCly = UseClient("SAL1", "I");
 			FrmAnxSalary lFrm = mCl.Menu<FrmAnxSalary>("mniAnxSalary");
@@ -235,10 +235,10 @@ namespace BrileNex.Tests
 			Close(lFrm);
 		}
 
-		/// <summary>C2.1: a conveyance allowance without its months is refused by the row check, and the save stops
+		/// <summary>A conveyance allowance without its months is refused by the row check, and the save stops
 		/// there: the salary rows on the server stay as they were.</summary>
 		[Fact]
-		public void C2_1_RefusedConveyanceRow_IsNotSaved()
+		public void RefusedConveyanceRow_IsNotSaved()
 		{
 			Mst_Cly_Off lCly = UseClient("SCV", "I");
 			FrmAnxSalary lFrm = mCl.Menu<FrmAnxSalary>("mniAnxSalary");
@@ -253,7 +253,7 @@ namespace BrileNex.Tests
 			Assert.DoesNotContain(mCl.All<Anx_Sal_Mn>(), m => m.Cust_Id == lCly.Cust_Id);
 		}
 
-		/// <summary>C2.1-C2.4: the salary, house property and business forms, opened on a saved row, one of their
+		/// <summary>The salary, house property and business forms, opened on a saved row, one of their
 		/// parameters looked at and closed untouched, ask nothing.</summary>
 		[Theory]
 		[InlineData("mniAnxSalary", "dgvSalMn", "Co_Name", "prmSal")]
@@ -274,12 +274,12 @@ namespace BrileNex.Tests
 			Assert.Empty(mCl.Dialogs.Skip(lShown));
 		}
 
-		/// <summary>C2.2/C2.3: a house entered in House Property is saved and shown again; a self-occupied one has a nil
+		/// <summary>A house entered in House Property is saved and shown again; a self-occupied one has a nil
 		/// annual value, a let-out one is taxed on its rent less municipal tax less the 30% repairs deduction.</summary>
 		[Theory]
 		[InlineData("mniAnxHpSop", "HPS", "FnlOrg_HpS", 0)]
 		[InlineData("mniAnxHpOhp", "HPO", "FnlOrg_HpO", 70000)]
-		public void C2_2_3_HouseProperty_IsSaved_AndTaxedAfterThe30PcDeduction(string pMni, string pCode, string pKiy, double pTaxable)
+		public void HouseProperty_IsSaved_AndTaxedAfterThe30PcDeduction(string pMni, string pCode, string pKiy, double pTaxable)
 		{
 			Mst_Cly_Off lCly = UseClient(pCode, "I");
 			FrmAnxHp lFrm = mCl.Menu<FrmAnxHp>(pMni);
@@ -297,10 +297,10 @@ namespace BrileNex.Tests
 			Close(lFrm);
 		}
 
-		/// <summary>C2.4: a business with its book profit and a depreciation block is saved, shown again, and its
+		/// <summary>A business with its book profit and a depreciation block is saved, shown again, and its
 		/// depreciation reduces the business income.</summary>
 		[Fact]
-		public void C2_4_Business_IsSaved_AndItsDepreciationDeducted()
+		public void Business_IsSaved_AndItsDepreciationDeducted()
 		{
 			Mst_Cly_Off lCly = UseClient("BP1", "I");
 			FrmAnxBp lFrm = mCl.Menu<FrmAnxBp>("mniAnxBp");
@@ -324,10 +324,10 @@ namespace BrileNex.Tests
 			Close(lFrm);
 		}
 
-		/// <summary>C2.12: bank interest entered in Income From Other Sources is saved, shown again and taxed as other sources;
+		/// <summary>Bank interest entered in Income From Other Sources is saved, shown again and taxed as other sources;
 		/// the TDS on it and on other interest, updated in the TDS module, gives a taxes-paid row for each.</summary>
 		[Fact]
-		public void C2_12_BankInterest_IsSaved_AndTaxedUnderOtherSources()
+		public void BankInterest_IsSaved_AndTaxedUnderOtherSources()
 		{
 			Mst_Cly_Off lCly = UseClient("OS1", "I");
 			FrmAnxIfos lFrm = mCl.Menu<FrmAnxIfos>("mniAnxIfos");
@@ -346,9 +346,9 @@ namespace BrileNex.Tests
 			Close(lFrm);
 		}
 
-		/// <summary>C2.13: a life insurance premium entered under 80C is saved, shown again and deducted.</summary>
+		/// <summary>A life insurance premium entered under 80C is saved, shown again and deducted.</summary>
 		[Fact]
-		public void C2_13_LifeInsurancePremium_IsSaved_AndDeductedUnder80C()
+		public void LifeInsurancePremium_IsSaved_AndDeductedUnder80C()
 		{
 			Mst_Cly_Off lCly = UseClient("D6A", "I");
 			FrmAnxDuc6A lFrm = mCl.Menu<FrmAnxDuc6A>("mniAnxDuc6A");
@@ -363,10 +363,10 @@ namespace BrileNex.Tests
 			Close(lFrm);
 		}
 
-		/// <summary>C2.23: for a company the menu is offered, and a dividend declared is saved with its additional tax
+		/// <summary>For a company the menu is offered, and a dividend declared is saved with its additional tax
 		/// and shown again.</summary>
 		[Fact]
-		public void C2_23_CompanyDividend_IsSaved_AndShownAgain()
+		public void CompanyDividend_IsSaved_AndShownAgain()
 		{
 			Mst_Cly_Off lCly = UseClient("COD", "L");
 			Form lFrm = mCl.Menu<FrmAnxCoDstrbtdProfit>("mniAnxMoCoDstrbtdProf");
@@ -406,24 +406,24 @@ namespace BrileNex.Tests
 		/// pRow -1 adds a row; otherwise the grid's fixed row pRow is filled in. "Prop!" sets the cell's value directly
 		/// where Mono's grid cannot end the edit (the form resets its bindings while it validates).</summary>
 		[Theory]
-		[InlineData("C2.6", "mniAnxBpPtnrBenf", "dgvPDetails", -1, "PName=RAM KUMAR|Prof_Pc=50", typeof(Anx_Ptnr_Benf_Mn))]
-		[InlineData("C2.10", "mniAnxCgDeemdIncm", "dgvDeemdIncm", -1, "Di_Desc=MACHINE|Di_SV_Amt=30000", typeof(Anx_CG_Deem))]
-		[InlineData("C2.18", "mniAnxTaxPd_TAS", "dgvAdvTax", -1, "Chln_Dt_Str=15/09/2008|Drawn_On=SBI|Rs_Tax=10000", typeof(Anx_Tax_Pd_Ast))]
-		[InlineData("C2.21", "mniAnxMoAdvTxCal", "dgvAdvTxCal", 0, "C_Q2Amt=1000", typeof(Anx_AdvTx_Cal))]
-		[InlineData("C2.24", "mniAnxUnAbsLoss", "dgvUnAbsLoss", 0, "Busns_L=25000", typeof(Anx_UAL_Mn))]
-		[InlineData("C2.25", "mniAnx_ItFa", "dgvFaBs", 0, "Fa_Amt=100000", typeof(Anx_ItFa))]
-		[InlineData("C2.5", "mniAnxBpSpecIncm", "dgvCgMain", -1, "Cg_Name!=SPEC SHARES|Sale_Date_Str!=15/07/2008|Cost_Date_Str!=15/07/2008|Cost_Value!=100000|Sale_Value!=120000", typeof(Anx_Cg_Mn))]
-		[InlineData("C2.7", "mniAnxBpPi", "dgv44AD", -1, "Co_Name!=KIRANA SHOP|Gross_Amt!=500000|Deemd_Incm!=40000", typeof(Anx_Bp_Pi_Mn))]
-		[InlineData("C2.11", "mniAnxCgNext", "dgvCgMain", -1, "Cg_Name!=NEXT SHARES|Sale_Date_Str!=15/07/2009|Cost_Date_Str!=10/01/2009|Cost_Value!=100000|Sale_Value!=130000", typeof(Anx_Cg_Mn))]
-		[InlineData("C2.19", "mniAnxMoChllnNtry", "dgvChallan", -1, "P_Fix_Cd=Advance Tax (Next|Chln_Dt_Str!=15/09/2008|Drawn_On!=SBI|Rs_Tax!=8000", typeof(Anx_Tax_Pd_Ast))]
-		[InlineData("C2.22", "mniAnxTdsSal", "dgvTdsS", -1, "Dedctr_Name!=ACME LTD|Amt_Pd_Rcvd!=200000|Rs_Int!=20000", typeof(Anx_Tax_Pd_Ast))]
-		[InlineData("C5.1", "mniFbtEntries", "dgvFbt", 0, "F_GrossQ1=10000|F_GrossQ2=5000", typeof(Fbt_Anex))]
-		[InlineData("C5.2", "mniFbtNextYrEntries", "dgvFbt", 0, "F_GrossQ2=20000|F_GrossQ3=7000", typeof(Fbt_Anex))]
-		[InlineData("C5.3", "mniFbtChllns", "dgvChallan", -1, "P_Fix_Cd=FBT (Curr|Chln_Dt_Str!=15/10/2008|Drawn_On!=SBI|Rs_Tax!=9000", typeof(Anx_Tax_Pd_Ast))]
-		[InlineData("C7.1", "mniSrvcTxChallan", "dgvChallan", -1, "Chln_Dt_Str=05/10/2008|Drawn_On=SBI|Rs_Tax=7000", typeof(SrvcTax_Chlln))]
+		[InlineData("PTNR", "mniAnxBpPtnrBenf", "dgvPDetails", -1, "PName=RAM KUMAR|Prof_Pc=50", typeof(Anx_Ptnr_Benf_Mn))]
+		[InlineData("CGDEEM", "mniAnxCgDeemdIncm", "dgvDeemdIncm", -1, "Di_Desc=MACHINE|Di_SV_Amt=30000", typeof(Anx_CG_Deem))]
+		[InlineData("TAXPD", "mniAnxTaxPd_TAS", "dgvAdvTax", -1, "Chln_Dt_Str=15/09/2008|Drawn_On=SBI|Rs_Tax=10000", typeof(Anx_Tax_Pd_Ast))]
+		[InlineData("ADVTX", "mniAnxMoAdvTxCal", "dgvAdvTxCal", 0, "C_Q2Amt=1000", typeof(Anx_AdvTx_Cal))]
+		[InlineData("UNABS", "mniAnxUnAbsLoss", "dgvUnAbsLoss", 0, "Busns_L=25000", typeof(Anx_UAL_Mn))]
+		[InlineData("ITFA", "mniAnx_ItFa", "dgvFaBs", 0, "Fa_Amt=100000", typeof(Anx_ItFa))]
+		[InlineData("SPEC", "mniAnxBpSpecIncm", "dgvCgMain", -1, "Cg_Name!=SPEC SHARES|Sale_Date_Str!=15/07/2008|Cost_Date_Str!=15/07/2008|Cost_Value!=100000|Sale_Value!=120000", typeof(Anx_Cg_Mn))]
+		[InlineData("BPPI", "mniAnxBpPi", "dgv44AD", -1, "Co_Name!=KIRANA SHOP|Gross_Amt!=500000|Deemd_Incm!=40000", typeof(Anx_Bp_Pi_Mn))]
+		[InlineData("CGNEXT", "mniAnxCgNext", "dgvCgMain", -1, "Cg_Name!=NEXT SHARES|Sale_Date_Str!=15/07/2009|Cost_Date_Str!=10/01/2009|Cost_Value!=100000|Sale_Value!=130000", typeof(Anx_Cg_Mn))]
+		[InlineData("CHLN", "mniAnxMoChllnNtry", "dgvChallan", -1, "P_Fix_Cd=Advance Tax (Next|Chln_Dt_Str!=15/09/2008|Drawn_On!=SBI|Rs_Tax!=8000", typeof(Anx_Tax_Pd_Ast))]
+		[InlineData("TDSSAL", "mniAnxTdsSal", "dgvTdsS", -1, "Dedctr_Name!=ACME LTD|Amt_Pd_Rcvd!=200000|Rs_Int!=20000", typeof(Anx_Tax_Pd_Ast))]
+		[InlineData("FBT", "mniFbtEntries", "dgvFbt", 0, "F_GrossQ1=10000|F_GrossQ2=5000", typeof(Fbt_Anex))]
+		[InlineData("FBTNXT", "mniFbtNextYrEntries", "dgvFbt", 0, "F_GrossQ2=20000|F_GrossQ3=7000", typeof(Fbt_Anex))]
+		[InlineData("FBTCHL", "mniFbtChllns", "dgvChallan", -1, "P_Fix_Cd=FBT (Curr|Chln_Dt_Str!=15/10/2008|Drawn_On!=SBI|Rs_Tax!=9000", typeof(Anx_Tax_Pd_Ast))]
+		[InlineData("STXCHL", "mniSrvcTxChallan", "dgvChallan", -1, "Chln_Dt_Str=05/10/2008|Drawn_On=SBI|Rs_Tax=7000", typeof(SrvcTax_Chlln))]
 		public void GridAnnexure_IsSaved_AndShownAgain(string pJob, string pMni, string pDgv, int pRow, string pCells, Type pTable)
 		{
-			Mst_Cly_Off lCly = UseClient("G" + pJob.Replace(".", ""), "I");
+			Mst_Cly_Off lCly = UseClient("G" + pJob, "I");
 			int lShown = mCl.Dialogs.Count;
 			Form lFrm = mCl.Menu<Form>(pMni);
 			// Mono's new-row line adds blank items to the list as the current cell moves: it is off from the start.
@@ -467,12 +467,12 @@ namespace BrileNex.Tests
 			Assert.Matches(@"^ Tax Calculated +0 +10,000 ", string.Join("\n", mCl.Dialogs.Skip(lShown)).Split('\n').FirstOrDefault(l => l.Contains("Tax Calculated")));
 		}
 
-		/// <summary>C2.8: a share-of-profit row is saved for the current client under the form's module and shown again
+		/// <summary>A share-of-profit row is saved for the current client under the form's module and shown again
 		/// when the job is reopened (the form, the gateway and the server read and write one module name).</summary>
 		[Fact]
-		public void C2_8_ShareOfProfitFromFirms_IsSaved_AndShownAgain()
+		public void ShareOfProfitFromFirms_IsSaved_AndShownAgain()
 		{
-			Mst_Cly_Off lCly = UseClient("GC28", "I");
+			Mst_Cly_Off lCly = UseClient("GSPF", "I");
 			Form lFrm = mCl.Menu<Form>("mniAnxBpSpf");
 			// Mono's grids fail in ResetBindings while they show their new-row lines: both are off from the start.
 			mCl.On(() => { ((DataGridView)Ctl(lFrm, "dgvSpf")).AllowUserToAddRows = false; ((DataGridView)Ctl(lFrm, "dgvSpfDed")).AllowUserToAddRows = false; });
@@ -492,7 +492,7 @@ namespace BrileNex.Tests
 		}
 
 		[Fact]
-		public void C2_9_CapitalGains_CsvImport_ReadsTheFileIntoRows()
+		public void CapitalGains_CsvImport_ReadsTheFileIntoRows()
 		{
 			UseClient("CSV1", "I");
 			string lCsv = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cg-import.csv");
@@ -512,33 +512,33 @@ namespace BrileNex.Tests
 			Close(lFrm);
 		}
 
-		/// <summary>C1.1: a new client group is saved and listed again when the job is reopened.</summary>
+		/// <summary>A new client group is saved and listed again when the job is reopened.</summary>
 		[Fact]
-		public void C1_1_Group_IsSaved_AndListedAgain()
+		public void Group_IsSaved_AndListedAgain()
 		{
 			FrmMstGroup lFrm = mCl.Menu<FrmMstGroup>("mniMstGroups");
 			mCl.Click(lFrm, "btnNew");
-			Type(lFrm, "tbGrp_Code", "GX2");
-			Type(lFrm, "tbGrp_Name", "X2 GROUP");
+			Type(lFrm, "tbGrp_Code", "GIT");
+			Type(lFrm, "tbGrp_Name", "IT GROUP");
 			mCl.Click(lFrm, "btnSave");
 			Close(lFrm);
-			Assert.Contains(mCl.All<Mst_Cly_Group>(), g => g.Grp_Code == "GX2" && g.Grp_Name == "X2 GROUP");
+			Assert.Contains(mCl.All<Mst_Cly_Group>(), g => g.Grp_Code == "GIT" && g.Grp_Name == "IT GROUP");
 
 			lFrm = mCl.Menu<FrmMstGroup>("mniMstGroups");
-			Assert.Contains(mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvGroupsList")).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)).ToList()), n => n == "X2 GROUP");
+			Assert.Contains(mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvGroupsList")).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)).ToList()), n => n == "IT GROUP");
 			Close(lFrm);
 		}
 
 		/// <summary>The text-box annexures and masters, each with its own form, server call and table: the text typed
 		/// is saved for the current client and shown again when the job is reopened.</summary>
 		[Theory]
-		[InlineData("C2.14", "mniAnxMiXmptIncm", "tbAnx_Note", "AGRI LAND RENT")]
-		[InlineData("C2.15", "mniAnxMiXmpt_11", "tbAnx_Note", "TRUST NOTE")]
-		[InlineData("C2.16", "mniAnxAopAgri", "tbAgrIncm", "45000")]
-		[InlineData("C2.20", "mniAnxMoList", "tbForm_10", "3")]
+		[InlineData("XMPT", "mniAnxMiXmptIncm", "tbAnx_Note", "AGRI LAND RENT")]
+		[InlineData("XMPT11", "mniAnxMiXmpt_11", "tbAnx_Note", "TRUST NOTE")]
+		[InlineData("AOPAGR", "mniAnxAopAgri", "tbAgrIncm", "45000")]
+		[InlineData("MOLIST", "mniAnxMoList", "tbForm_10", "3")]
 		public void TextAnnexure_IsSaved_AndShownAgain(string pJob, string pMni, string pTb, string pText)
 		{
-			UseClient("T" + pJob.Replace(".", ""), "I");
+			UseClient("T" + pJob, "I");
 			int lShown = mCl.Dialogs.Count;
 			Form lFrm = mCl.Menu<Form>(pMni);
 			Type(lFrm, pTb, pText);
@@ -550,19 +550,19 @@ namespace BrileNex.Tests
 			Close(lFrm);
 		}
 
-		/// <summary>C7.3 then C7.2: a registered premise is saved in the service-tax master and shown again; the
+		/// <summary>A registered premise is saved in the service-tax master and shown again; the
 		/// service-tax return then offers it, and a month's receipts entered there are saved and shown again.</summary>
 		[Fact]
-		public void C7_3_2_Premise_ThenItsServiceTaxReturn_AreSaved_AndShownAgain()
+		public void Premise_ThenItsServiceTaxReturn_AreSaved_AndShownAgain()
 		{
 			UseClient("STX", "L");
 			Form lFrm = mCl.Menu<Form>("mniSrvcTxMst");
-			Type(lFrm, "tbAssee_Name", "X2 SERVICES");
-			Type(lFrm, "tbRegNo_Premise", "AAAX2ST001");
+			Type(lFrm, "tbAssee_Name", "IT SERVICES");
+			Type(lFrm, "tbRegNo_Premise", "AAAITST001");
 			mCl.Click(lFrm, "btnSave");
 			Close(lFrm);
 			lFrm = mCl.Menu<Form>("mniSrvcTxMst");
-			Assert.Equal("AAAX2ST001", Text(lFrm, "tbRegNo_Premise"));
+			Assert.Equal("AAAITST001", Text(lFrm, "tbRegNo_Premise"));
 			Close(lFrm);
 
 			int lShown = mCl.Dialogs.Count;
@@ -575,11 +575,11 @@ namespace BrileNex.Tests
 			Close(lFrm);
 		}
 
-		/// <summary>C1.4/C1.5: the grid masters (standard particulars, standard annexure notes), each with its own
+		/// <summary>The grid masters (standard particulars, standard annexure notes), each with its own
 		/// form, server call and table: a row typed in is saved and shown again when the job is reopened.</summary>
 		[Theory]
-		[InlineData("particilarsToolStripMenuItem", "dgvMstPartic", "Modul_Categ", "Salary", "Partic_Desc", "X2 CONVEYANCE", typeof(Mst_Partic))]
-		[InlineData("mniMstAnexNotes", "dgvMstAnxNotes", "Anx_Module", "S of I", "Anx_Note", "X2 FIGURES ROUNDED", typeof(Mst_Anx_Notes))]
+		[InlineData("particilarsToolStripMenuItem", "dgvMstPartic", "Modul_Categ", "Salary", "Partic_Desc", "IT CONVEYANCE", typeof(Mst_Partic))]
+		[InlineData("mniMstAnexNotes", "dgvMstAnxNotes", "Anx_Module", "S of I", "Anx_Note", "IT FIGURES ROUNDED", typeof(Mst_Anx_Notes))]
 		public void GridMaster_IsSaved_AndShownAgain(string pMni, string pDgv, string pCombo, string pItem, string pProp, string pText, Type pTable)
 		{
 			int lShown = mCl.Dialogs.Count;
@@ -599,9 +599,9 @@ namespace BrileNex.Tests
 			Close(lFrm);
 		}
 
-		/// <summary>C1.6: a user parameter changed in the property grid (the reports' font) is saved and shown again.</summary>
+		/// <summary>A user parameter changed in the property grid (the reports' font) is saved and shown again.</summary>
 		[Fact]
-		public void C1_6_UserParameter_IsSaved_AndShownAgain()
+		public void UserParameter_IsSaved_AndShownAgain()
 		{
 			string lItem = MasterParams.Instance["UP"].First(p => p.P_Fix_Cd == "UpMc_RepoFont").P_Items;
 			Func<Form, PropertyDescriptor> lFont = f => mCl.On(() => TypeDescriptor.GetProperties(((PropertyGrid)Ctl(f, "pgUserPara")).SelectedObject)[lItem]);
@@ -632,30 +632,30 @@ namespace BrileNex.Tests
 			}
 		}
 
-		/// <summary>C1.3: the client's old name, typed in its general-information category, is saved and shown again.</summary>
+		/// <summary>The client's old name, typed in its general-information category, is saved and shown again.</summary>
 		[Fact]
-		public void C1_3_GeneralInfo_IsSaved_AndShownAgain()
+		public void GeneralInfo_IsSaved_AndShownAgain()
 		{
 			Mst_Cly_Off lCly = UseClient("GI1", "I");
 			Form lFrm = mCl.Menu<Form>("mniMstClyGenInfo");
 			Func<Form, int> lPick = f => mCl.On(() => { ListBox l = (ListBox)Ctl(f, "lbxMstGi"); return l.SelectedIndex = l.FindString("If change in Name"); });
 			lPick(lFrm);
-			Cell(lFrm, "dgvClyGi", 0, "Str1", "X2 OLDNAME");
+			Cell(lFrm, "dgvClyGi", 0, "Str1", "IT OLDNAME");
 			mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvClyGi")).CurrentCell = null);
 			mCl.Click(lFrm, "btnSave");
 			Close(lFrm);
-			Assert.Contains(mCl.All<Mst_Cly_Gi>(), g => g.Cust_Id == lCly.Cust_Id && g.Gi_Code == "ON" && g.Str1 == "X2 OLDNAME");
+			Assert.Contains(mCl.All<Mst_Cly_Gi>(), g => g.Cust_Id == lCly.Cust_Id && g.Gi_Code == "ON" && g.Str1 == "IT OLDNAME");
 
 			lFrm = mCl.Menu<Form>("mniMstClyGenInfo");
 			lPick(lFrm);
-			Assert.Equal("X2 OLDNAME", CellText(lFrm, "dgvClyGi", 0, "Str1"));
+			Assert.Equal("IT OLDNAME", CellText(lFrm, "dgvClyGi", 0, "Str1"));
 			Close(lFrm);
 		}
 
-		/// <summary>C2.17: a minor child's income is entered under the child's name, the child saved into the list and the
+		/// <summary>A minor child's income is entered under the child's name, the child saved into the list and the
 		/// module saved; reopened, the child's income is shown again.</summary>
 		[Fact]
-		public void C2_17_MinorsIncome_IsSaved_AndShownAgain()
+		public void MinorsIncome_IsSaved_AndShownAgain()
 		{
 			Mst_Cly_Off lCly = UseClient("MIN", "I");
 			int lShown = mCl.Dialogs.Count;

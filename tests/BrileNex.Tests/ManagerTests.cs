@@ -13,7 +13,7 @@ using BrileNex.Apps0809.Library;
 
 namespace BrileNex.Tests
 {
-	/// <summary>Jobs M1/M4 (what install and uninstall hand InstallUtil), M5 (server addresses and the client properties file) and M6 (desktop shortcut) of the server manager.</summary>
+	/// <summary>The server manager: what install and uninstall hand InstallUtil, the server addresses and the client properties file, and the desktop shortcut.</summary>
 	[Collection("Client")]
 	public class ManagerTests : IDisposable
 	{

@@ -15,7 +15,7 @@ using Old = cyraVel.Library0708;
 namespace BrileNex.Tests
 {
 	/// <summary>
-	/// Jobs C4.12 (Pick up a Client [From Last Year]) and the last-year line of C3.1, against last year's
+	/// Pick up a Client [From Last Year] and the last-year line of the Statement of Income, against last year's
 	/// server (the stand-in's exe, started here on its own port with a database filled here).
 	/// </summary>
 	[Collection("Client")]

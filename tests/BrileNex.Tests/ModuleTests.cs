@@ -12,8 +12,7 @@ using BrileNex.ITax0809.Data;
 
 namespace BrileNex.Tests
 {
-	/// <summary>Jobs whose module is set under one name and read under another (C2.5, C2.9, C2.11, C7.2, C9.4, C9.21,
-	/// C9.27, C9.35-C9.40, C10.5, C10.6): each gives the result from its own input.</summary>
+	/// <summary>Jobs whose module is set under one name and read under another: each gives the result from its own input.</summary>
 	[Collection("Client")]
 	public class ModuleTests : IDisposable
 	{
@@ -69,9 +68,9 @@ namespace BrileNex.Tests
 			return lMn;
 		}
 
-		/// <summary>C2.5: the speculation report lists the speculative sale and stores its gain.</summary>
+		/// <summary>The speculation report lists the speculative sale and stores its gain.</summary>
 		[Fact]
-		public void C2_5_SpeculationReport_ListsItsSales_AndStoresTheGain()
+		public void SpeculationReport_ListsItsSales_AndStoresTheGain()
 		{
 			Mst_Cly_Off lCly = UseClient("MSI");
 			mCl.On(() =>
@@ -87,13 +86,13 @@ namespace BrileNex.Tests
 			Assert.Equal(20000, FnlVal(lCly.Cust_Id, "FnlOrg_SI"));
 		}
 
-		/// <summary>C2.9, C2.11: of the year's sales the long-term report lists the long-term one, indexing its cost
+		/// <summary>Of the year's sales the long-term report lists the long-term one, indexing its cost
 		/// (cost index of 2001-02: 426; sale index of 2007-08: 551, of the next year 2008-09 the user parameter's 565), and the
 		/// exempt gain is stored as the exempt one.</summary>
 		[Theory]
 		[InlineData(1, "mniAnxCgCurr", "15/07/2007", "", 300000 - 129343)]
 		[InlineData(2, "mniAnxCgNext", "15/07/2008", "N", 300000 - 132629)]
-		public void C2_9_11_CapitalGainReports_ListEachItsOwnSales(int pYear, string pMni, string pSaleDt, string pN, double pIndexedGain)
+		public void CapitalGainReports_ListEachItsOwnSales(int pYear, string pMni, string pSaleDt, string pN, double pIndexedGain)
 		{
 			Mst_Cly_Off lCly = UseClient("MCG" + pYear);
 			mCl.On(() =>
@@ -114,9 +113,9 @@ namespace BrileNex.Tests
 			Assert.Equal(30000, FnlVal(lCly.Cust_Id, "FnlOrg_XLT" + pN));
 		}
 
-		/// <summary>C7.2: "Print" of the service-tax return opens its options (period and premise) and prints the return, every month.</summary>
+		/// <summary>"Print" of the service-tax return opens its options (period and premise) and prints the return, every month.</summary>
 		[Fact]
-		public void C7_2_ServiceTaxReturn_OpensItsOptions_AndPrints()
+		public void ServiceTaxReturn_OpensItsOptions_AndPrints()
 		{
 			UseClient("MST");
 			Form lMst = mCl.Menu<Form>("mniSrvcTxMst");
@@ -169,10 +168,10 @@ namespace BrileNex.Tests
 			};
 		}
 
-		/// <summary>C9.4: the interest report works at the rate and over the period given in its options: 10,000 deducted
+		/// <summary>The interest report works at the rate and over the period given in its options: 10,000 deducted
 		/// on 10/06 and paid on 20/06 at 12 % is 36.16, 36.00 rounded off; a deduction of May lies outside June and is left out.</summary>
 		[Fact]
-		public void C9_4_InterestReport_UsesTheRateAndPeriodGiven()
+		public void InterestReport_UsesTheRateAndPeriodGiven()
 		{
 			Mst_Cly_Off lCly = UseClient("MTI");
 			mCl.On(() =>
@@ -212,10 +211,10 @@ namespace BrileNex.Tests
 				&& lShown.Contains("36.00") && !lShown.Contains("MAY DEDUCTEE"), lShown);
 		}
 
-		/// <summary>C9.35-C9.40: each eTds register opens its own options page (month, section, deductee), not the page
+		/// <summary>Each eTds register opens its own options page (month, section, deductee), not the page
 		/// that says no more options are available.</summary>
 		[Fact]
-		public void C9_35_to_40_TdsRegisters_OpenTheirOwnOptions()
+		public void TdsRegisters_OpenTheirOwnOptions()
 		{
 			UseClient("MRG");
 			var lPages = new System.Collections.Generic.List<string>();
@@ -226,12 +225,12 @@ namespace BrileNex.Tests
 			Assert.Equal(new[] { "tpChllnReg", "tpChllnBpLnk", "tpTdsCalcuSmmry", "tpDdctdNotPd", "tp16aReg", "tpDisallw40a" }, lPages);
 		}
 
-		/// <summary>C9.21, C9.27: the quarter's text file of 27EQ (form 8) and of 24Q (form 1) is kept on the server in the
+		/// <summary>The quarter's text file of 27EQ (form 8) and of 24Q (form 1) is kept on the server in the
 		/// form's own folder, not in 26Q's.</summary>
 		[Theory]
 		[InlineData(8, "206Ce", "27EQ")]
 		[InlineData(1, "192B", "24Q")]
-		public void C9_21_27_QuarterTextFile_IsKeptInTheFormsFolder(int pForm, string pSectn, string pFolder)
+		public void QuarterTextFile_IsKeptInTheFormsFolder(int pForm, string pSectn, string pFolder)
 		{
 			UseClient("MTX" + pForm);
 			string lName = "MTX" + pForm + "1.txt";
@@ -251,9 +250,9 @@ namespace BrileNex.Tests
 			Assert.False(File.Exists(Path.Combine(ConstantsPath.PathTds26Q, lName)));
 		}
 
-		/// <summary>C10.5, C10.6: the session history names the module a menu locked by its description.</summary>
+		/// <summary>The session history names the module a menu locked by its description.</summary>
 		[Fact]
-		public void C10_5_SessionMonitor_NamesTheModuleLocked()
+		public void SessionMonitor_NamesTheModuleLocked()
 		{
 			UseClient("MSM");
 			Form lGrp = mCl.Menu<Form>("mniMstGroups");

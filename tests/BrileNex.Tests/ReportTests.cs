@@ -12,7 +12,7 @@ using BrileNex.ITax0809.Data;
 
 namespace BrileNex.Tests
 {
-	/// <summary>Jobs C3.1-C3.19, C5.4, C5.5 (income-tax reports and returns) and C11.1-C11.3 (the report viewer).</summary>
+	/// <summary>Income-tax reports and returns, the FBT register and return, and the report viewer.</summary>
 	[Collection("Client")]
 	public class ReportTests
 	{
@@ -151,7 +151,7 @@ namespace BrileNex.Tests
 			finally { mCl.OnDialog = null; }
 		}
 
-		/// <summary>Job C3.2: the printed return, and its XML on the server, where the salary's TDS is shown under salary only.</summary>
+		/// <summary>The printed return, and its XML on the server, where the salary's TDS is shown under salary only.</summary>
 		[Fact]
 		public void ReturnForm1_PrintsThePanAndTheSofIFiguresAndItsXmlHasTheSalaryTdsUnderSalaryOnly()
 		{
@@ -192,7 +192,7 @@ namespace BrileNex.Tests
 			Assert.Null(lDoc.SelectSingleNode("//f:TDSonOthThanSal", lNs));
 		}
 
-		/// <summary>Jobs C3.2-C3.7 (printed returns): page 1 of ITR-1 lists both employers and the bank that deducted tax, with their
+		/// <summary>Printed returns: page 1 of ITR-1 lists both employers and the bank that deducted tax, with their
 		/// TANs and amounts (the annexure takes rows only beyond three); the acknowledgement carries the PAN and the address.</summary>
 		[Fact]
 		public void ReturnForm1_Printed_ListsEveryDeductorAndTheAcknowledgementHasThePanAndAddress()
@@ -229,7 +229,7 @@ namespace BrileNex.Tests
 				Assert.Contains(lFig, lAck);
 		}
 
-		/// <summary>Job C3.3's XML: ITR-2's return is written, checked and uploaded to the server as the File #'s Form2.xml.</summary>
+		/// <summary>ITR-2's XML: the return is written, checked and uploaded to the server as the File #'s Form2.xml.</summary>
 		[Fact]
 		public void ReturnForm2_XmlIsAWellFormedReturnOnTheServer()
 		{
@@ -259,7 +259,7 @@ namespace BrileNex.Tests
 				Assert.Contains(lFig, lShown);
 		}
 
-		/// <summary>Jobs C3.3-C3.9, C5.5: every return form (as a document) and the annexure to the ITR forms open in the viewer.</summary>
+		/// <summary>Every return form (as a document) and the annexure to the ITR forms open in the viewer.</summary>
 		[Fact]
 		public void ReturnForms2To7_FbtReturnAndAnnexure_OpenInTheViewer()
 		{
@@ -272,7 +272,7 @@ namespace BrileNex.Tests
 			}
 		}
 
-		/// <summary>Jobs C3.11-C3.17 (Reports -> Client's Informations, pre-defined reports): each lists the database's clients
+		/// <summary>Reports -> Client's Informations, pre-defined reports: each lists the database's clients
 		/// (the challan register those of all groups); the File Index in Excel (Csv) writes the same rows to its file.</summary>
 		[Fact]
 		public void ClientInformationReports_ListTheClientsOfTheDatabase()
@@ -312,7 +312,7 @@ namespace BrileNex.Tests
 			finally { mCl.On(() => mCl.Mdi.CloseForms()); }
 		}
 
-		/// <summary>Jobs C11.1-C11.3 and C4.4's list: "O/p Save" stores the shown report on the server and O/p File Maintenance lists it;
+		/// <summary>"O/p Save" stores the shown report on the server and O/p File Maintenance lists it;
 		/// Print hands the text file to the printer dialog; eMail composes a mail to the client.</summary>
 		[Fact]
 		public void Viewer_SavesTheReportOnTheServer_PrintsAndMails()
@@ -357,7 +357,7 @@ namespace BrileNex.Tests
 			finally { mCl.On(() => mCl.Mdi.CloseForms()); }
 		}
 
-		/// <summary>Jobs C5.4, C5.5 and C3.10: for a client with FBT entries (and its return filed) the FBT return opens as a document,
+		/// <summary>For a client with FBT entries (and its return filed) the FBT return opens as a document,
 		/// the FBT return-filed register lists the client with its receipt, and an "Other Form" (3CA) prints the client's name and PAN.</summary>
 		[Fact]
 		public void FbtReturnAndRegister_ForAClientWithFbtEntries_AndOtherForms()
@@ -410,7 +410,7 @@ namespace BrileNex.Tests
 			}
 			finally { mCl.On(() => mCl.Mdi.CloseForms()); }
 		}
-		/// <summary>Job C3.18 (MIS): the client-master columns ticked on "Client Informations" are listed for the database's clients.</summary>
+		/// <summary>MIS: the client-master columns ticked on "Client Informations" are listed for the database's clients.</summary>
 		[Fact]
 		public void MisReport_ListsTheTickedColumnsOfTheClients()
 		{
@@ -436,7 +436,7 @@ namespace BrileNex.Tests
 			finally { mCl.On(() => mCl.Mdi.CloseForms()); }
 		}
 
-		/// <summary>Job C3.19: the Total Income Summary lists the chosen final values of the clients' statements of income.</summary>
+		/// <summary>The Total Income Summary lists the chosen final values of the clients' statements of income.</summary>
 		[Fact]
 		public void TotalIncomeSummary_ListsTheChosenFinalValuesOfTheClients()
 		{

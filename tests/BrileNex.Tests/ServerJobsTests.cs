@@ -19,7 +19,7 @@ using tattva2.sql;
 
 namespace BrileNex.Tests
 {
-	/// <summary>Jobs S4 to S13 of the server, each through RemoteServer over remoting, and the rules they rest on.</summary>
+	/// <summary>The server's jobs, each through RemoteServer over remoting, and the rules they rest on.</summary>
 	[Collection("Server")]
 	public class ServerJobsTests
 	{
@@ -104,7 +104,7 @@ namespace BrileNex.Tests
 			mSrv.Service.DeleteFileFromServer(new ReqSsnObj<string>(mSrv.Key, "bak.txt"));
 		}
 
-		#region S10: one client file
+		#region one client file
 
 		/// <summary>Tables a client file leaves out: the audit, depreciation, appointments, billing and (Tds_Fvu_*) TDS returns.</summary>
 		static readonly string[] sNotInFile = { "Session", "Fa_Cly_DprMn", "Fa_Cly_DprOthr", "Misc_Appntmnt", "Bill_Mn", "Rcpt_Mn", "Mst_Byl_Co" };

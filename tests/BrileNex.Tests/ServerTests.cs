@@ -10,7 +10,7 @@ using BrileNex.ITax0809.Data;
 
 namespace BrileNex.Tests
 {
-	/// <summary>Jobs S2 to S9: start, login and sessions, data kept, backup and restore.</summary>
+	/// <summary>The server: start, login and sessions, data kept, backup and restore.</summary>
 	[Collection("Server")]
 	public class ServerTests
 	{

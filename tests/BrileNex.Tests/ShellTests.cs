@@ -13,7 +13,7 @@ using BrileNex.ITax0809.Forms;
 
 namespace BrileNex.Tests
 {
-	/// <summary>Jobs C0.1-C0.10: the shell, its session and its toolbar.</summary>
+	/// <summary>The shell, its session and its toolbar.</summary>
 	[Collection("Client")]
 	public class ShellTests : IDisposable
 	{
@@ -48,7 +48,6 @@ namespace BrileNex.Tests
 			mCl.On(() => lFrm.Close());
 		}
 
-		// C0.1
 		[Fact]
 		public void LoginMenu_LogsOutThenInThroughTheLoginForm_MenusFollowTheSessionAndItsRights()
 		{
@@ -86,7 +85,6 @@ namespace BrileNex.Tests
 			finally { mCl.LoginAs("ADMIN", "admin"); }
 		}
 
-		// C0.2
 		[Fact]
 		public void FileNo_ListsTheClientsAndChoosingOneEnablesTheClientMenus()
 		{
@@ -120,7 +118,6 @@ namespace BrileNex.Tests
 			});
 		}
 
-		// C0.3
 		[Fact]
 		public void Logout_WithNewParticulars_AsksToSaveThem_YesKeepsTheSessionAndOpensTheMaster()
 		{
@@ -142,7 +139,7 @@ namespace BrileNex.Tests
 			finally { mCl.Answer = DialogResult.OK; mCl.On(() => mCl.Mdi.ITax.NewParticItemsList.Clear()); mCl.LoginAs("ADMIN", "admin"); }
 		}
 
-		// C0.4 (calc.exe is Windows' own: the call is made and its failure kept quiet)
+		// calc.exe is Windows' own: the call is made and its failure kept quiet
 		[Fact]
 		public void Calculator_StartsCalcAndStaysQuietWhereThereIsNone()
 		{
@@ -151,7 +148,6 @@ namespace BrileNex.Tests
 			Assert.Empty(mCl.Dialogs);
 		}
 
-		// C0.5
 		[Fact]
 		public void Calendar_ShowsAndHidesThePanel()
 		{
@@ -163,7 +159,6 @@ namespace BrileNex.Tests
 			Assert.Equal(lWas, mCl.On(() => lPnl.Visible));
 		}
 
-		// C0.6
 		[Fact]
 		public void References_OpensTheReferenceSheets()
 		{
@@ -173,7 +168,6 @@ namespace BrileNex.Tests
 			mCl.On(() => lFrm.Close());
 		}
 
-		// C0.7
 		[Fact]
 		public void ScribblingPad_ShowsTheSavedNotesAndKeepsThem()
 		{
@@ -185,7 +179,7 @@ namespace BrileNex.Tests
 			Assert.Equal("call the assessee", File.ReadAllText(lPad));
 		}
 
-		// C0.8 (a CHM file needs Windows' help viewer: here the platform says it has none)
+		// a CHM file needs Windows' help viewer: here the platform says it has none
 		[Fact]
 		public void Help_CallsTheHelpViewer()
 		{
@@ -194,7 +188,6 @@ namespace BrileNex.Tests
 			Assert.Single(mCl.Dialogs);
 		}
 
-		// C0.9, C0.10
 		[Fact]
 		public void About_ShowsTheSoftwareAndTheLicenceAgreement()
 		{
