@@ -8,6 +8,7 @@ using Xunit;
 
 using BrileNex.eTds0809.Data;
 using BrileNex.eTds0809.Forms;
+using BrileNex.eTds0809.Library;
 using BrileNex.ITax0809.Data;
 using BrileNex.Apps0809.Data;
 
@@ -150,7 +151,7 @@ namespace BrileNex.Tests
 				int lRow = NewRow(lDgv);
 				Type(lDgv, lRow, "dgvcCr_Pay_Date_Str", lF[0]);
 				Type(lDgv, lRow, "dgvcDdee_Cd", lF[1]);
-				Type(lDgv, lRow, "dgvcNtry_Type", 1);
+				Type(lDgv, lRow, "dgvcNtry_Type", TdsNtryType.Credit);
 				Type(lDgv, lRow, "dgvcCr_Pay_Amt", lF[3]);
 				Type(lDgv, lRow, "dgvcTds_Sectn", lF[2]);
 			}
@@ -690,7 +691,7 @@ namespace BrileNex.Tests
 			Close(lFrm);
 			Tds_Data_Int[] lInts = mCl.All<Tds_Data_Int>().Where(i => i.Cust_Id == Cust).OrderBy(i => i.Cr_Pay_Date).ToArray();
 			Assert.True(lInts.Length == 2, string.Join("\n", mCl.Dialogs));
-			Assert.Equal(new[] { 1, 2 }, lInts.Select(i => i.Ntry_Type));
+			Assert.Equal(new[] { TdsNtryType.Credit, TdsNtryType.Payment }, lInts.Select(i => i.Ntry_Type));
 			Assert.All(lInts, i => Assert.Equal(10000.0, i.Cr_Pay_Amt));
 		}
 
@@ -708,12 +709,12 @@ namespace BrileNex.Tests
 		public void TdsCalcu_SurchargeIsOnTheRoundedTaxAndCessOnTaxPlusSurcharge()
 		{
 			// 194J to a company above 1 Cr: 10 % + 10 % surcharge + 3 % cess on 30000 = 3000 + 300 + 99
-			Tds_DataNtry lN = Ntry(1, "10/05/2008", 30000, 10, 10, 3);
+			Tds_DataNtry lN = Ntry(TdsNtryType.Credit, "10/05/2008", 30000, 10, 10, 3);
 			BrileNex.eTds0809.Library.TdsCalcu lCalc = new BrileNex.eTds0809.Library.TdsCalcu(new[] { lN }, 5);
 			Assert.Equal(new[] { 3000.0, 300.0, 99.0 }, new[] { lN.Amt_Tds, lN.Amt_Surchrg, lN.Amt_ECss });
 			Assert.Equal(3399.0, lCalc.dTotTxDdctd);
 			// 2 % of 12345 = 246.90 -> 247; cess 3 % of 247 = 7.41 -> 7
-			Tds_DataNtry lSmall = Ntry(1, "10/05/2008", 12345, 2, 0, 3);
+			Tds_DataNtry lSmall = Ntry(TdsNtryType.Credit, "10/05/2008", 12345, 2, 0, 3);
 			new BrileNex.eTds0809.Library.TdsCalcu(new[] { lSmall }, 5);
 			Assert.Equal(new[] { 247.0, 0.0, 7.0 }, new[] { lSmall.Amt_Tds, lSmall.Amt_Surchrg, lSmall.Amt_ECss });
 		}
@@ -721,16 +722,16 @@ namespace BrileNex.Tests
 		[Fact]
 		public void TdsCalcu_TaxesOnlyTheBillsUpToTheMonthNotYetInAChallan_AndAPaymentOnlyBeyondTheCredits()
 		{
-			Tds_DataNtry lPaid = Ntry(1, "05/04/2008", 10000, 10, 0, 3, 1);	// in a challan already
-			Tds_DataNtry lMay = Ntry(1, "10/05/2008", 20000, 10, 0, 3);
-			Tds_DataNtry lJuly = Ntry(1, "10/07/2008", 50000, 10, 0, 3);	// after June
+			Tds_DataNtry lPaid = Ntry(TdsNtryType.Credit, "05/04/2008", 10000, 10, 0, 3, 1);	// in a challan already
+			Tds_DataNtry lMay = Ntry(TdsNtryType.Credit, "10/05/2008", 20000, 10, 0, 3);
+			Tds_DataNtry lJuly = Ntry(TdsNtryType.Credit, "10/07/2008", 50000, 10, 0, 3);	// after June
 			BrileNex.eTds0809.Library.TdsCalcu lCalc = new BrileNex.eTds0809.Library.TdsCalcu(new[] { lPaid, lMay, lJuly }, 6);
 			Assert.Equal(new[] { lMay }, lCalc.mProcessedTdsDatas);
 			Assert.Equal(2060.0, lCalc.dTotTxDdctd);
 			Assert.Equal(0.0, lJuly.Amt_Tds);
 			// an advance of 15000 against credits of 10000: tax on the 5000 beyond them only
-			Tds_DataNtry lCr = Ntry(1, "05/04/2008", 10000, 10, 0, 0);
-			Tds_DataNtry lPay = Ntry(2, "06/04/2008", 15000, 10, 0, 0);
+			Tds_DataNtry lCr = Ntry(TdsNtryType.Credit, "05/04/2008", 10000, 10, 0, 0);
+			Tds_DataNtry lPay = Ntry(TdsNtryType.Payment, "06/04/2008", 15000, 10, 0, 0);
 			new BrileNex.eTds0809.Library.TdsCalcu(new[] { lCr, lPay }, 4);
 			Assert.Equal(new[] { 1000.0, 500.0 }, new[] { lCr.Amt_Tds, lPay.Amt_Tds });
 		}
@@ -739,7 +740,7 @@ namespace BrileNex.Tests
 		public void TdsCalcu_ThresholdsAreNotApplied_ASmallBillIsTaxedToo()
 		{
 			// the thresholds of the section master (194C: 20000 a bill) are not used by the working
-			Tds_DataNtry lN = Ntry(1, "10/05/2008", 5000, 2, 0, 3);
+			Tds_DataNtry lN = Ntry(TdsNtryType.Credit, "10/05/2008", 5000, 2, 0, 3);
 			new BrileNex.eTds0809.Library.TdsCalcu(new[] { lN }, 5);
 			Assert.Equal(100.0, lN.Amt_Tds);
 			Assert.Equal(20000.0, Tds_MstSectn.MasterData.Single(m => m.Tds_SectnCd == "194C1").Threshold_M);
@@ -750,21 +751,21 @@ namespace BrileNex.Tests
 		{
 			// 12 % a year (1 % a month) on 10000 deducted 10/06/2008 and paid 20/06/2008:
 			// 10000 for 11 days (10..20 June) = 1200 / 365 * 11 = 36.16; then 0 up to 30/06
-			Tds_Data_Int lDed = new Tds_Data_Int(); lDed.Ntry_Type = 1; lDed.Cr_Pay_Date = new DateTime(2008, 6, 10); lDed.Cr_Pay_Amt = 10000;
-			Tds_Data_Int lPaid = new Tds_Data_Int(); lPaid.Ntry_Type = 2; lPaid.Cr_Pay_Date = new DateTime(2008, 6, 20); lPaid.Cr_Pay_Amt = 10000;
+			Tds_Data_Int lDed = new Tds_Data_Int(); lDed.Ntry_Type = TdsNtryType.Credit; lDed.Cr_Pay_Date = new DateTime(2008, 6, 10); lDed.Cr_Pay_Amt = 10000;
+			Tds_Data_Int lPaid = new Tds_Data_Int(); lPaid.Ntry_Type = TdsNtryType.Payment; lPaid.Cr_Pay_Date = new DateTime(2008, 6, 20); lPaid.Cr_Pay_Amt = 10000;
 			BrileNex.eTds0809.Library.TdsIntCalcu lInt = new BrileNex.eTds0809.Library.TdsIntCalcu(new[] { lDed, lPaid }, 12, new DateTime(2008, 6, 1), new DateTime(2008, 6, 30), false);
 			Assert.Equal(new[] { 11, 11 }, new[] { lDed.Days, lPaid.Days });
 			Assert.Equal(36.16, lDed.Amt_Int);
 			Assert.Equal(0.0, lPaid.Amt_Int);
 			Assert.Equal(36.16, lInt.TotIntAmt);
 			// a Misc.Cr entry carries the balance on: 10000 from 15/06 to 30/06 = 1200 / 365 * 16 = 52.60
-			Tds_Data_Int lCr = new Tds_Data_Int(); lCr.Ntry_Type = 1; lCr.Cr_Pay_Date = new DateTime(2008, 6, 10); lCr.Cr_Pay_Amt = 10000;
-			Tds_Data_Int lMisc = new Tds_Data_Int(); lMisc.Ntry_Type = 9; lMisc.Cr_Pay_Date = new DateTime(2008, 6, 15); lMisc.Cr_Pay_Amt = 500;
+			Tds_Data_Int lCr = new Tds_Data_Int(); lCr.Ntry_Type = TdsNtryType.Credit; lCr.Cr_Pay_Date = new DateTime(2008, 6, 10); lCr.Cr_Pay_Amt = 10000;
+			Tds_Data_Int lMisc = new Tds_Data_Int(); lMisc.Ntry_Type = TdsNtryType.MiscCr; lMisc.Cr_Pay_Date = new DateTime(2008, 6, 15); lMisc.Cr_Pay_Amt = 500;
 			new BrileNex.eTds0809.Library.TdsIntCalcu(new[] { lCr, lMisc }, 12, new DateTime(2008, 6, 1), new DateTime(2008, 6, 30), false);
 			Assert.Equal(new[] { 10000.0, 52.6 }, new[] { lMisc.Cum_Bal, lMisc.Amt_Int });
 			// rounded to rupees, and an earlier balance is the opening balance: 5000 from 1 April
-			Tds_Data_Int lOld = new Tds_Data_Int(); lOld.Ntry_Type = 1; lOld.Cr_Pay_Date = new DateTime(2008, 4, 1); lOld.Cr_Pay_Amt = 5000;
-			Tds_Data_Int lMid = new Tds_Data_Int(); lMid.Ntry_Type = 1; lMid.Cr_Pay_Date = new DateTime(2008, 6, 1); lMid.Cr_Pay_Amt = 0;
+			Tds_Data_Int lOld = new Tds_Data_Int(); lOld.Ntry_Type = TdsNtryType.Credit; lOld.Cr_Pay_Date = new DateTime(2008, 4, 1); lOld.Cr_Pay_Amt = 5000;
+			Tds_Data_Int lMid = new Tds_Data_Int(); lMid.Ntry_Type = TdsNtryType.Credit; lMid.Cr_Pay_Date = new DateTime(2008, 6, 1); lMid.Cr_Pay_Amt = 0;
 			BrileNex.eTds0809.Library.TdsIntCalcu lR = new BrileNex.eTds0809.Library.TdsIntCalcu(new[] { lOld, lMid }, 12, new DateTime(2008, 6, 1), new DateTime(2008, 6, 30), true);
 			// 5000 * 12 % / 365 * 30 days = 49.32 -> 49
 			Assert.Equal(49.0, lR.TotIntAmt);

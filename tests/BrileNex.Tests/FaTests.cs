@@ -8,8 +8,10 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
+using BrileNex.Apps0809.Data;
 using BrileNex.Fa0809.Data;
 using BrileNex.Fa0809.Forms;
+using BrileNex.Fa0809.Library;
 using BrileNex.ITax0809.Data;
 
 namespace BrileNex.Tests
@@ -241,7 +243,7 @@ namespace BrileNex.Tests
 			Fa_Cly_Acc lNew = Accounts(lCly.Cust_Id).Single(a => a.Acc_Name == "Bank-C");
 			Assert.Equal(lGrp, lNew.Fa_Grp_Id);
 			Assert.Equal(3, lNew.Acc_Type);
-			Assert.Equal(1, lNew.Year_CN);
+			Assert.Equal(iYearMode.Current, lNew.Year_CN);
 		}
 
 		[Fact]
@@ -254,7 +256,7 @@ namespace BrileNex.Tests
 			Assert.Equal(new[] { 1, 2 }, lMns.Select(t => t.Vchr_No));
 			Func<string[]> lItems = () => mCl.All<Fa_Cly_Tran_Othr>().Where(o => o.Cust_Id == lCly.Cust_Id)
 				.OrderBy(o => o.Vchr_No).ThenBy(o => o.Dr_Cr)
-				.Select(o => o.Vchr_No + " " + (o.Dr_Cr == 0 ? "Dr " : "Cr ") + lNames[o.Acc_Code] + " " + o.Amount + " " + lNames[o.Smry_Code]).ToArray();
+				.Select(o => o.Vchr_No + " " + (o.Dr_Cr == DrCr.Dr ? "Dr " : "Cr ") + lNames[o.Acc_Code] + " " + o.Amount + " " + lNames[o.Smry_Code]).ToArray();
 			Assert.Equal(new[] { "1 Dr Cash on Hand 5000 Cash on Hand", "1 Cr Sales 5000 Sales",
 				"2 Dr Rent 1200 Godown Rent", "2 Cr Cash on Hand 1200 Cash on Hand" }, lItems());
 
@@ -304,8 +306,8 @@ namespace BrileNex.Tests
 			mCl.Click(mCl.Shell, "mniFaClyAccs");
 			FrmFaClyAcc lFrm = mCl.Open<FrmFaClyAcc>();
 			mCl.On(() => ((CheckBox)Ctl(lFrm, "cbxNextYear")).Checked = true);	// no accounts next year yet: copied (Yes)
-			Dictionary<string, Fa_Cly_Acc> lNext = Accounts(lCly.Cust_Id).Where(a => a.Year_CN == 2).GroupBy(a => a.Acc_Name).ToDictionary(g => g.Key, g => g.First());
-			Assert.Equal(Accounts(lCly.Cust_Id).Count(a => a.Year_CN == 1), Accounts(lCly.Cust_Id).Count(a => a.Year_CN == 2));
+			Dictionary<string, Fa_Cly_Acc> lNext = Accounts(lCly.Cust_Id).Where(a => a.Year_CN == iYearMode.Next).GroupBy(a => a.Acc_Name).ToDictionary(g => g.Key, g => g.First());
+			Assert.Equal(Accounts(lCly.Cust_Id).Count(a => a.Year_CN == iYearMode.Current), Accounts(lCly.Cust_Id).Count(a => a.Year_CN == iYearMode.Next));
 			Assert.Equal(13800d, lNext["Cash on Hand"].Opng_Bal);
 			Assert.Equal(-13800d, lNext["Capital A/c"].Opng_Bal);	// 10,000 Cr and the net profit 3,800
 			Assert.Equal(0d, lNext["Sales"].Opng_Bal);			// the revenue accounts start afresh,
@@ -352,7 +354,7 @@ namespace BrileNex.Tests
 			Fa_Cly_Misc lRow = mCl.All<Fa_Cly_Misc>().Single(m => m.Cust_Id == lCly.Cust_Id);
 			Assert.Equal("FAM TRADERS", lRow.Co_Name);
 			Assert.Equal("A. AUDITOR", lRow.CA_Name);
-			Assert.Equal(1, lRow.Year_CN);
+			Assert.Equal(iYearMode.Current, lRow.Year_CN);
 			mCl.On(() => lFrm.Close());
 
 			mCl.Click(mCl.Shell, "mniFaClyMisc");

@@ -8,6 +8,7 @@ using BrileNex.Apps0809.Data;
 using BrileNex.Apps0809.Forms;
 using BrileNex.Apps0809.Library;
 using BrileNex.eTds0809.Data;
+using BrileNex.eTds0809.Library;
 using BrileNex.ITax0809.Data;
 
 namespace BrileNex.Tests
@@ -187,7 +188,7 @@ namespace BrileNex.Tests
 					if (!lDdctees.ContainsKey(lF[0]))
 					{
 						Tds_MstDdctee lNew = new Tds_MstDdctee();
-						lNew.Cust_Id = lCly.Cust_Id; lNew.Ddee_Cd = lF[0].Substring(0, 4); lNew.De_Name = lF[0]; lNew.De_Status = 1; lNew.De_Type = 1;
+						lNew.Cust_Id = lCly.Cust_Id; lNew.Ddee_Cd = lF[0].Substring(0, 4); lNew.De_Name = lF[0]; lNew.De_Status = DdcteeStatus.CoUpto1C; lNew.De_Type = DdcteeType.Co;
 						lDdctees[lF[0]] = mCl.Mdi.Tds.TdsMstDdcteeSave(lNew);
 					}
 					Tds_Data_Int lInt = new Tds_Data_Int();
