@@ -177,7 +177,7 @@ namespace BrileNex.Tests
 		/// <summary>A scratch folder for files the user saves or picks.</summary>
 		static string Scratch(string pName)
 		{
-			string lDir = Path.Combine(Path.GetTempPath(), "w1admin");
+			string lDir = Path.Combine(Path.GetTempPath(), "brilenex-admin-tests");
 			Directory.CreateDirectory(lDir);
 			string lFile = Path.Combine(lDir, pName);
 			if (File.Exists(lFile)) File.Delete(lFile);
