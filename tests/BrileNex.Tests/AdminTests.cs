@@ -211,18 +211,18 @@ namespace BrileNex.Tests
 		[Fact]
 		public void OutputFiles_AreListedShownAndDeleted()
 		{
-			mCl.Service.SaveFileWithServer("w1-op.txt", System.Text.Encoding.ASCII.GetBytes("SAVED OUTPUT"), true);
+			mCl.Service.SaveFileWithServer("saved-output.txt", System.Text.Encoding.ASCII.GetBytes("SAVED OUTPUT"), true);
 			FrmUtlOpMntnc lFrm = mCl.Menu<FrmUtlOpMntnc>("mniUtOpFileM");
 			ListView lLv = mCl.On(() => (ListView)Ctl(lFrm, "lvFiles"));
-			mCl.On(() => lLv.Items.Cast<ListViewItem>().Single(i => i.Text == "w1-op.txt").Selected = true);
+			mCl.On(() => lLv.Items.Cast<ListViewItem>().Single(i => i.Text == "saved-output.txt").Selected = true);
 			mCl.Dialogs.Clear();
 			Press(lFrm, "btnLoad");
 			Assert.True(mCl.Dialogs.Any(d => d.Contains("SAVED OUTPUT")), string.Join(" | ", mCl.Dialogs));
 			mCl.Answer = DialogResult.Yes;
 			try { Press(lFrm, "btnDelete"); }
 			finally { mCl.Answer = DialogResult.OK; }
-			Assert.DoesNotContain(mCl.Service.FilesSavedWithServer(), f => f.Name == "w1-op.txt");
-			Assert.DoesNotContain(mCl.On(() => lLv.Items.Cast<ListViewItem>()), i => i.Text == "w1-op.txt");
+			Assert.DoesNotContain(mCl.Service.FilesSavedWithServer(), f => f.Name == "saved-output.txt");
+			Assert.DoesNotContain(mCl.On(() => lLv.Items.Cast<ListViewItem>()), i => i.Text == "saved-output.txt");
 			Close(lFrm);
 		}
 
