@@ -409,16 +409,7 @@ namespace BrileNex.Fa0809.Forms
                 if(ckSave.Equals(DialogResult.Yes))
                 {
                     // The edits belong to the year shown before the toggle, so they are saved under it.
-                    cbxNextYear.CheckedChanged -= ccCbxNextYr;
-                    cbxNextYear.Checked = ! cbxNextYear.Checked;
-                    bool saved = DoSave();
-                    if(saved)
-                    {
-                        cbxNextYear.Checked = ! cbxNextYear.Checked;
-                    }
-                    cbxNextYear.CheckedChanged += ccCbxNextYr;
-
-                    if(! saved)
+                    if(! Utils_Gui.SaveUnderShownYear(cbxNextYear, ccCbxNextYr, DoSave))
                     {
                         return;
                     }

@@ -292,14 +292,7 @@ namespace BrileNex.Fa0809.Forms {
 					MessageBoxDefaultButton.Button1);
 				if (ldrSaveChanges.Equals(DialogResult.Yes)) {
 					// The edits belong to the year shown before the toggle, so they are saved under it.
-					cbxNextYear.CheckedChanged -= ChkChngdYear;
-					cbxNextYear.Checked = !cbxNextYear.Checked;
-					bool lbSaved = DoSave();
-					if (lbSaved) {
-						cbxNextYear.Checked = !cbxNextYear.Checked;
-					}
-					cbxNextYear.CheckedChanged += ChkChngdYear;
-					if (!lbSaved) {
+					if (!Utils_Gui.SaveUnderShownYear(cbxNextYear, ChkChngdYear, DoSave)) {
 						return;
 					}
 				}

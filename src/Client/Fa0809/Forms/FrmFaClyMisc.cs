@@ -106,12 +106,7 @@ namespace BrileNex.Fa0809.Forms
         private void CheckedChangedNextYear(object sender, EventArgs e)
         {
             // The edits belong to the year shown before the toggle, so they are saved under it.
-            cbxNextYear.CheckedChanged -= CheckedChangedNextYear;
-            cbxNextYear.Checked = !cbxNextYear.Checked;
-            bool lSaved = AskToSave();
-            if (lSaved) cbxNextYear.Checked = !cbxNextYear.Checked;
-            cbxNextYear.CheckedChanged += CheckedChangedNextYear;
-            if (!lSaved) return;
+            if (!Utils_Gui.SaveUnderShownYear(cbxNextYear, CheckedChangedNextYear, AskToSave)) return;
             RetrieveData();
             if (mCloseThisForm) { Close(); }
         }

@@ -247,14 +247,7 @@ namespace BrileNex.Fa0809.Forms {
             DialogResult dres = MessageBox.Show(Messages.Gui_MsgSaveChanges, Messages.Gui_HdgSaveChanges, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
             if (dres.Equals(DialogResult.Yes)) {
                // The edits belong to the year shown before the toggle, so they are saved under it.
-               cbxNextYear.CheckedChanged -= ChkChngNextYear;
-               cbxNextYear.Checked = !cbxNextYear.Checked;
-               bool saved = DoSave();
-               if (saved) {
-                  cbxNextYear.Checked = !cbxNextYear.Checked;
-               }
-               cbxNextYear.CheckedChanged += ChkChngNextYear;
-               if (!saved) {
+               if (!Utils_Gui.SaveUnderShownYear(cbxNextYear, ChkChngNextYear, DoSave)) {
                   return;
                }
             }

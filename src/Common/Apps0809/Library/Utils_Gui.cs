@@ -23,6 +23,20 @@ namespace BrileNex.Apps0809.Library
 
         #region AddAnexNotes
 
+        /// <summary>
+        /// Runs pSave under the year shown before pYearBox was toggled: the box is turned back, with
+        /// pHandler detached, for the save and forward again once it succeeds. Returns the save's result.
+        /// </summary>
+        public static bool SaveUnderShownYear(CheckBox pYearBox, EventHandler pHandler, Func<bool> pSave)
+        {
+            pYearBox.CheckedChanged -= pHandler;
+            pYearBox.Checked = !pYearBox.Checked;
+            bool lSaved = pSave();
+            if (lSaved) pYearBox.Checked = !pYearBox.Checked;
+            pYearBox.CheckedChanged += pHandler;
+            return lSaved;
+        }
+
         public static string AddAnexNotes(TextBox tbAnxNotes, ListBox lbxAnnexList)
         {
             // Inserts the selected item and a line break at the caret, replacing any selection.
