@@ -227,7 +227,7 @@ namespace BrileNex.ITax0809.Library
         {
             // Taxed at a fixed rate on the part of the floored dNetLtGn that the 20% gains do not
             // take, less the exemption those gains leave unused; nothing when that is not positive.
-            double dLt20 = Math.Max(Math.Min(mdQTotLt20[pQtr], dNetLtGn), 0);
+            double dLt20 = Get_Lt20Gain(pQtr);
             double dAmt = dNetLtGn - dLt20 - Math.Max(dBalBasic4LT - dLt20, 0);
             if (dAmt > 0)
             {
@@ -238,13 +238,19 @@ namespace BrileNex.ITax0809.Library
         //---
         private void Get_TaxLt20(int pQtr)
         {
-            // Capped at the floored dNetLtGn; the unused exemption is set against these gains first.
-            double dAmt = Math.Max(Math.Min(mdQTotLt20[pQtr], dNetLtGn), 0);
+            // The unused exemption is set against these gains first.
+            double dAmt = Get_Lt20Gain(pQtr);
             if (dAmt > dBalBasic4LT)
             {
                 dTax_LtG20[pQtr] = (dAmt - dBalBasic4LT) * 20 / 100;
             }
             mdQEstIncm[pQtr] += dAmt;
+        }
+        //---
+        // This quarter's gains taxed at 20%, capped at the floored dNetLtGn.
+        private double Get_Lt20Gain(int pQtr)
+        {
+            return Math.Max(Math.Min(mdQTotLt20[pQtr], dNetLtGn), 0);
         }
         //---
         public void Get_TaxSt111a(int pQtr)
