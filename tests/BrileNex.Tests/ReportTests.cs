@@ -461,5 +461,27 @@ namespace BrileNex.Tests
 			}
 			finally { mCl.On(() => mCl.Mdi.CloseForms()); }
 		}
+
+		/// <summary>A service tax challan printed from its entry form carries the accounting code of the service chosen.</summary>
+		[Fact]
+		public void ServiceTaxChallan_PrintsTheAccountingCodeOfTheService()
+		{
+			UseClient("RSTC", "I");
+			Form lFrm = mCl.Menu<Form>("mniSrvcTxChallan");
+			try
+			{
+				mCl.On(() =>
+				{
+					DataGridView lDgv = (DataGridView)lFrm.Controls.Find("dgvChallan", true)[0];
+					lDgv.AllowUserToAddRows = false;
+					((System.ComponentModel.IBindingList)lDgv.DataSource).Add(new SrvcTax_Chlln { Acc_Srl = "178", Rs_Tax = 1000 });
+					lDgv.CurrentCell = lDgv[lDgv.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, lDgv.Rows.Count - 1];
+				});
+				string lShown = RunWith(null, () => mCl.Click(lFrm, "btnPrint"));
+				Assert.Contains("Cleaning service", lShown);
+				Assert.Contains(": 00440318\n", lShown.Replace("\r", ""));
+			}
+			finally { mCl.On(() => mCl.Mdi.CloseForms()); }
+		}
 	}
 }

@@ -6300,7 +6300,7 @@ namespace BrileNex.ITax0809.Data
 
             p = new Parameter("STxCd078"
                 , "zzzd - Cleaning service"
-                , "004403218", null, "178"
+                , "00440318", null, "178"
                 , null, null, null
                 , "00440319"
                 );
