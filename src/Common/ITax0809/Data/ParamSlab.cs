@@ -917,17 +917,17 @@ namespace BrileNex.ITax0809.Data {
 			lc_col.Add(l_obj); //Page 1400
 			l_obj = new ParamSlab("Fbt_115Wj", 3, "Fbt_Sec115Wj5Pc2", "90"); //Page 1400
 			lc_col.Add(l_obj); //Page 1400
-			l_obj = new ParamSlab("Fbt_115Wj", 3, "Fbt_Wj4_O_Pc1", "30"); //Page 1400
+			l_obj = new ParamSlab("Fbt_115Wj", 4, "Fbt_Wj4_O_Pc1", "30"); //Page 1400
 			lc_col.Add(l_obj); //Page 1400
-			l_obj = new ParamSlab("Fbt_115Wj", 4, "Fbt_Wj4_O_Pc2", "60"); //Page 1400
+			l_obj = new ParamSlab("Fbt_115Wj", 5, "Fbt_Wj4_O_Pc2", "60"); //Page 1400
 			lc_col.Add(l_obj); //Page 1400
-			l_obj = new ParamSlab("Fbt_115Wj", 5, "Fbt_Wj4_O_Pc3", "100"); //Page 1400
+			l_obj = new ParamSlab("Fbt_115Wj", 6, "Fbt_Wj4_O_Pc3", "100"); //Page 1400
 			lc_col.Add(l_obj); //Page 1400
-			l_obj = new ParamSlab("Fbt_115Wj", 6, "Fbt_Wj4_O_Pc4", "3"); //Page 1400
+			l_obj = new ParamSlab("Fbt_115Wj", 7, "Fbt_Wj4_O_Pc4", "3"); //Page 1400
 			lc_col.Add(l_obj); //Page 1400
-			l_obj = new ParamSlab("Fbt_115Wj", 7, "Fbt_Wj4_O_Pc5", "3"); //Page 1400
+			l_obj = new ParamSlab("Fbt_115Wj", 8, "Fbt_Wj4_O_Pc5", "3"); //Page 1400
 			lc_col.Add(l_obj); //Page 1400
-			l_obj = new ParamSlab("Fbt_115Wj", 8, "Fbt_Wj4_O_Pc6", "1"); //Page 1400
+			l_obj = new ParamSlab("Fbt_115Wj", 9, "Fbt_Wj4_O_Pc6", "1"); //Page 1400
 			lc_col.Add(l_obj); //Page 1400
 			l_obj = new ParamSlab("Fbt_115Wj", 11, "Fbt_Wj3_Co_Pc1", "15"); //Page 1400
 			lc_col.Add(l_obj); //Page 1400
