@@ -37,12 +37,7 @@ namespace BrileNex.Apps0809.Library
         public static void ValidatingNumeric(object sender, CancelEventArgs e)
         {
             Control ct = (Control)sender;
-            // Only text that contains a character outside FormatHelper.numeric is parsed; text
-            // made only of digits, '-' and '.' passes.
-            if (!FormatHelper.isValidString(ct.Text, FormatHelper.numeric))
-            {
-                e.Cancel = !ValidatingNumeric(ct.Text);
-            }
+            e.Cancel = !ValidatingNumeric(ct.Text);
         }
 
         /// <summary>
