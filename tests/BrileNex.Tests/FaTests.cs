@@ -416,11 +416,13 @@ namespace BrileNex.Tests
 		{
 			Books();
 			string lCc = Report("mniFaRepCostCntrSumry");
+			Assert.Equal(new[] { eModules.FaCCS }, mCl.On(() => mCl.Mdi.AccessMgmt.Info.LockedModules));
 			Assert.Contains("Godown Rent                                     1,200", Section(lCc, " Rent\n", "Closing Balance"));
 			Assert.Contains("Net Profit b/d (P&L A/c)                        3,800", Section(lCc, " Capital A/c\n", "Closing Balance"));
 
 			// Cash on Hand: the sale (a debit) is an addition and the rent paid (a credit) a deduction
 			string lAs = Report("mniFaRepAccSumry");
+			Assert.Equal(new[] { eModules.FaAS }, mCl.On(() => mCl.Mdi.AccessMgmt.Info.LockedModules));
 			string lCash = Section(lAs, " Cash on Hand\n", "Closing Balance");
 			Assert.Contains("Sales", Section(lCash, "Additions (Debits)", "Deductions"));
 			Assert.Contains("Rent", Section(lCash, "Deductions (Credits)", "Dr"));

@@ -398,7 +398,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaRepCostCntrSmmry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.FaAS))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.FaCCS))
             {
                 mServices.FaRepManager.CostCntrSmmry();
             }
@@ -406,7 +406,7 @@ namespace BrileNex.Apps0809.Forms
 
         private void ClickMniFaRepAccSummry(object sender, EventArgs e)
         {
-            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.FaCCS))
+            if (OpenForm(eAccessMngmnt.FaRepo, true, eModules.FaAS))
             {
                 mServices.FaRepManager.AccSummry();
             }
