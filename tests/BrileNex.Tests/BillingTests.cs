@@ -443,6 +443,35 @@ namespace BrileNex.Tests
 			Assert.Matches("1,236 +1,000", lShown["mniBylRepSrvcTxCollctd"]);
 			Assert.Matches(lNet + " +1,236 " + sCly.Cust_Nm + " +" + sRcpt.Rcpt_No + " +8,000 +840 +160", lShown["mniBylRepAdjstmnts"]);
 		}
+
+		[Fact]
+		public void FeesReminderLetters_RefuseAnEmptyClientCode()
+		{
+			MakeBill();
+			Mst_Cly_Off lWas = mCl.Mdi.ITax.CurrentClient;
+			mCl.On(() => mCl.Mdi.ITax.CurrentClient = sCly);
+			int lShown = mCl.Dialogs.Count;
+			bool lTried = false;
+			mCl.Answer = DialogResult.Cancel;
+			mCl.OnDialog = f =>
+			{
+				if (!f.GetType().Name.StartsWith("FrmRepOptsBillg") || lTried) return false;
+				lTried = true;
+				Ctl(f, "tbBlFRL_CustCd").Text = "";
+				Button lOk = (Button)Ctl(f, "btnOk");
+				f.BeginInvoke((MethodInvoker)(() => lOk.PerformClick()));
+				return true;
+			};
+			try { mCl.Click(mCl.Shell, "mniBylRepPrmntRmndr"); }
+			finally
+			{
+				mCl.OnDialog = null; mCl.Answer = DialogResult.OK;
+				if (lWas != null) mCl.On(() => mCl.Mdi.ITax.CurrentClient = lWas);
+			}
+			Assert.True(lTried);
+			Assert.Contains(mCl.Dialogs.Skip(lShown), d => d.StartsWith("Empty Client / Group"));
+			Assert.DoesNotContain(mCl.Dialogs.Skip(lShown), d => d.Contains("R e p o r t     V i e w"));
+		}
 		#endregion
 
 		#region rules

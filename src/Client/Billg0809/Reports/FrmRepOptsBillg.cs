@@ -523,19 +523,18 @@ namespace BrileNex.Billg0809.Reports
                     break;
 
                 case eModules.FeesRminderLetters:
-                    if (this.rbBYR_ClyGrpPartic.Checked)
+                    // The letters always go to a particular client or group: this page has no
+                    // All / Particular choice.
+                    if ((this.rbBlFRL_OrderClient.Checked && 
+                        !UtilsString.HasContent(this.tbBlFRL_CustCd.Text)) || 
+                        (this.rbBlFRL_OrderGroup.Checked && 
+                        (long)this.cmbBlFRL_GrpCd.SelectedValue == 0))
                     {
-                        if ((this.rbBlFRL_OrderClient.Checked && 
-                            !UtilsString.HasContent(this.tbBlFRL_CustCd.Text)) || 
-                            (this.rbBlFRL_OrderGroup.Checked && 
-                            (long)this.cmbBlFRL_GrpCd.SelectedValue == 0))
-                        {
-                            MessageBox.Show("Client / Group - Codes cannot be Empty !!", 
-                                "Empty Client / Group . . .", 
-                                MessageBoxButtons.OK, 
-                                MessageBoxIcon.Stop);
-                            vValid = false;
-                        }
+                        MessageBox.Show("Client / Group - Codes cannot be Empty !!", 
+                            "Empty Client / Group . . .", 
+                            MessageBoxButtons.OK, 
+                            MessageBoxIcon.Stop);
+                        vValid = false;
                     }
                     break;
 
