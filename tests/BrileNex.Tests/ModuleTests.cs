@@ -114,6 +114,27 @@ namespace BrileNex.Tests
 			Assert.Equal(30000, FnlVal(lCly.Cust_Id, "FnlOrg_XLT" + pN));
 		}
 
+		/// <summary>The long-term report's quarter of sale (16/06 - 15/09) saves the gain less the cost of improvement,
+		/// as the total does: 3,00,000 - indexed cost 1,29,343 - improvement 50,000 = 1,20,657.</summary>
+		[Fact]
+		public void LongTermGainReport_QuarterTotalsTakeOffTheCostOfImprovement()
+		{
+			Mst_Cly_Off lCly = UseClient("MCI");
+			mCl.On(() =>
+			{
+				CgInfo lCg = mCl.Mdi.ITax.CgRetrieve(1);
+				Anx_Cg_Mn lFlat = Sale(eModuleCgType.LT, "OLD FLAT", 2, 100000, "10/06/2001", 300000, "15/07/2007");
+				lFlat.Cost_Imprvmnt = 50000;
+				lCg.MainItems = new[] { lFlat };
+				lCg.SetNumbering(lCly.Cust_Id);
+				mCl.Mdi.ITax.CgSave(lCg);
+			});
+			Form lFrm = mCl.Menu<Form>("mniAnxCgCurr");
+			Shown(() => mCl.Click(lFrm, "btnReport"));
+			Assert.Equal(120657, FnlVal(lCly.Cust_Id, "FnlOrg_LTIndxGn"));
+			Assert.Equal(120657, FnlVal(lCly.Cust_Id, "CGLT_Q15S"));
+		}
+
 		/// <summary>"Print" of the service-tax return opens its options (period and premise) and prints the return, every month.</summary>
 		[Fact]
 		public void ServiceTaxReturn_OpensItsOptions_AndPrints()

@@ -226,10 +226,10 @@ namespace BrileNex.ITax0809.Reports
                     rr[1].Para.Texts[0].SetIndent(RIndent.HangingIndent, 2);
                 }
 
-                // The quarter amount is the indexed gain less expenses and calculated exemptions;
-                // improvement cost is not taken off here. Example: 500000 - (20000 + 100000) =
-                // 380000 into the bucket.
-                double dGn = itm.dIndxGn - (itm.cIndvExp.dCollTot + itm.cIndvDed_Lt.dIDedCalTot);
+                // The quarter amount is the indexed gain less expenses, calculated exemptions and
+                // improvement cost, as in the grand total. Example: 500000 - (20000 + 100000 +
+                // 30000) = 350000 into the bucket.
+                double dGn = itm.dIndxGn - (itm.cIndvExp.dCollTot + itm.cIndvDed_Lt.dIDedCalTot + itm.dImprvmtCost);
                 // Buckets are cumulative cut-offs tested in order with <=, so a sale on 15/06
                 // lands in the first quarter and one on 16/06 in the second. When Year_CN is 1,
                 // June to December use ConstantsYears.PYr and March uses 2008; otherwise June to
