@@ -248,6 +248,47 @@ namespace BrileNex.Tests
 			Assert.Equal("517600", lDoc.SelectSingleNode("//f:TotalIncome", lNs).InnerText);
 		}
 
+		// A speculative sale of 50,000 gain with securities transaction tax of 3,000 paid: total income 5,67,600 bears a tax of
+		// 1,19,280; the rebate u/s 88E is the least of 3,000 and the average rate on 50,000 (10,507). The XML's tax payable on
+		// total income is 1,19,280 and the balance after the rebate 1,16,280.
+		[Fact]
+		public void ReturnForms2To6_XmlTakeTheRebateUs88EOffTheTaxPayable()
+		{
+			Mst_Cly_Off lCly = IndividualWithAnnexures("R8E");
+			mCl.On(() =>
+			{
+				SpecInfo lSi = mCl.Mdi.ITax.SpecIncmRetrieve(1);
+				lSi.MainItems = new[] { new Anx_Cg_Mn { Cg_Module = (int)eModuleCgType.SI, Cg_Name = "INTRADAY SHARES", Cg_Spd = 1, Stt_Pd_Yn = iYesNo.Yes,
+					Cost_Value = 100000, Cost_Date = new DateTime(2007, 7, 15), Sale_Value = 150000, Sale_Date = new DateTime(2007, 7, 15) } };
+				lSi.SetDefaults(lCly.Cust_Id);
+				mCl.Mdi.ITax.SpecIncmSave(lSi);
+				mCl.Mdi.RepManager.SpecIncm(false, 1);
+				D6aInfo lDed = new D6aInfo();
+				lDed.D80cMn = new[] { new Anx_D6a_Mn { P_Fix_Cd = "061_80cLIP", D_Ctr = 1, D_Desc1 = "LIC", D_Amt1 = 100000 } };
+				lDed.D6aMn = new[] { new Anx_D6a_Mn { P_Fix_Cd = "062_88E", D_Ctr = 1, D_Amt2 = 3000 } };
+				lDed.CustId = lCly.Cust_Id;
+				lDed.SetCustId_Ctr(lCly.Cust_Id);
+				mCl.Mdi.ITax.D6aSave(lDed);
+				mCl.Mdi.RepManager.Duc6a(false);
+			});
+			RunWith(null, () => mCl.Click(mCl.Shell, "mniRepSofI"));
+			foreach (int lForm in new[] { 2, 3, 4, 6 })
+			{
+				string lXml = Path.Combine(ConstantsPath.PathXml, "R8E-Form" + lForm + ".xml");
+				if (File.Exists(lXml)) File.Delete(lXml);
+				string lShown = RunWith("Xml", () => mCl.Click(mCl.Shell, "mniRepRetFe" + lForm));
+				Assert.True(File.Exists(lXml), lShown);
+				System.Xml.XmlDocument lDoc = new System.Xml.XmlDocument();
+				lDoc.Load(lXml);
+				System.Xml.XmlNamespaceManager lNs = new System.Xml.XmlNamespaceManager(lDoc.NameTable);
+				lNs.AddNamespace("f", lDoc.DocumentElement.GetNamespaceOfPrefix("ITRForm"));
+				string lTax = "//f:ComputationOfTaxLiability/";
+				Assert.Equal("3000", lDoc.SelectSingleNode(lTax + "f:RebateUs88E", lNs).InnerText);
+				Assert.Equal("119280", lDoc.SelectSingleNode(lTax + "f:TaxPayableOnTI/f:TaxPayableOnTotInc", lNs).InnerText);
+				Assert.Equal("116280", lDoc.SelectSingleNode(lTax + "f:BalTaxPayable", lNs).InnerText);
+			}
+		}
+
 		// Above 10 lakh a surcharge of 10% of the tax is added before the cess: salary 15,00,000 - 2,400 + 20,000 - 80C 1,00,000
 		// = 14,17,600; tax 24,000 + 30% of 11,67,600 = 3,74,280; surcharge 37,428; cess 2% of 4,11,708 = 8,234 + 1% = 4,117.
 		[Fact]

@@ -330,7 +330,7 @@ namespace BrileNex.ITax0809.Reports
 			mWriter.WriteElementString ("ITRForm:TaxAtSpecialRates", GetSomeDicValue(mDicReplacements, "Fv.SI_TaxSpcl.0"));
 			mWriter.WriteElementString ("ITRForm:TaxOnAggregateInc", GetSomeDicValue(mDicReplacements, "Fv.SI_TaxB4Reb.0"));
 			mWriter.WriteElementString ("ITRForm:RebateOnAgriInc", GetSomeDicValue(mDicReplacements, "Fv.FnlCal_AgrI.0"));
-			mWriter.WriteElementString ("ITRForm:TaxPayableOnTotInc", GetSomeDicValue(mDicReplacements, "Fv.SI_TxNrmlSpclAftrReb.0"));
+			mWriter.WriteElementString ("ITRForm:TaxPayableOnTotInc", GetSomeDicValue(mDicReplacements, "Fv.SI_TxNrmlSpclAftrAgr.0"));
 			mWriter.WriteEndElement ();
 
 			mWriter.WriteElementString ("ITRForm:RebateUs88E", GetSomeDicValue(mDicReplacements, "Fv.FnlCal_88E.0"));

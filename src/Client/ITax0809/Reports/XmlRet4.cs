@@ -1245,7 +1245,7 @@ namespace BrileNex.ITax0809.Reports
 
                         mWriter.WriteElementString ( "ITRForm:RebateOnAgriInc"    , GetSomeDicValue ( mDicReplacements , "Fv.FnlCal_AgrI.0" ) );
 
-                        mWriter.WriteElementString ( "ITRForm:TaxPayableOnTotInc"    , GetSomeDicValue ( mDicReplacements , "Fv.SI_TxNrmlSpclAftrReb.0" ) );
+                        mWriter.WriteElementString ( "ITRForm:TaxPayableOnTotInc"    , GetSomeDicValue ( mDicReplacements , "Fv.SI_TxNrmlSpclAftrAgr.0" ) );
                     }
                     mWriter.WriteEndElement (); // 'ITRForm:TaxPayableOnTI'
 

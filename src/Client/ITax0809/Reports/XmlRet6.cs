@@ -876,7 +876,7 @@ namespace BrileNex.ITax0809.Reports
                     mWriter.WriteStartElement("ITRForm:TaxPayableOnTI");
                     mWriter.WriteElementString("ITRForm:TaxAtNormalRates", GetSomeDicValue(mDicReplacements,"Fv.SI_NrmlTxCmprdWthMatTx.0"));
                     mWriter.WriteElementString("ITRForm:TaxAtSpecialRates", GetSomeDicValue(mDicReplacements,"Fv.SI_TaxSpcl.0"));
-                    mWriter.WriteElementString("ITRForm:TaxPayableOnTotInc", GetSomeDicValue(mDicReplacements,"Fv.SI_TxNrmlSpclAftrReb.0"));
+                    mWriter.WriteElementString("ITRForm:TaxPayableOnTotInc", GetSomeDicValue(mDicReplacements,"Fv.SI_TxNrmlSpclAftrAgr.0"));
                     mWriter.WriteEndElement();
                 mWriter.WriteElementString("ITRForm:GrossTaxPayable", GetSomeDicValue(mDicReplacements,"Bp_Highr_TxMat.0"));
                 // Same key as AmtTaxCredUs115JAA in Schedule MATC.
