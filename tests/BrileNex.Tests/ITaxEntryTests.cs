@@ -512,6 +512,25 @@ namespace BrileNex.Tests
 			Close(lFrm);
 		}
 
+		/// <summary>A speculation CSV import takes in the rows that pass its check and leaves out one sold after the year.</summary>
+		[Fact]
+		public void SpeculationIncome_CsvImport_LeavesOutARowSoldAfterTheYear()
+		{
+			UseClient("CSV2", "I");
+			string lCsv = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "spec-import.csv");
+			System.IO.File.WriteAllText(lCsv, "GOOD SHARES,S,150000,05/08/2007,100000,01/04/2007,2007,100\r\n"
+				+ "LATE SHARES,S,50000,10/07/2008,45000,05/02/2008,2008,10\r\n");
+			Form lFrm = mCl.Menu<Form>("mniAnxBpSpecIncm");
+			mCl.On(() => { DataGridView lDgv = (DataGridView)Ctl(lFrm, "dgvCgMain"); lDgv.CurrentCell = null; lDgv.AllowUserToAddRows = false; });
+			mCl.Typed = lCsv;
+			try { mCl.Click(lFrm, "btnImportCsv"); } finally { mCl.Typed = null; }
+			System.Collections.Generic.List<Anx_Cg_Mn> lRows = (System.Collections.Generic.List<Anx_Cg_Mn>)lFrm.GetType()
+				.GetField("mSiMain", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(lFrm);
+			Assert.Equal(new[] { "GOOD SHARES" }, lRows.Select(r => r.Cg_Name));
+			mCl.Answer = DialogResult.No;
+			try { Close(lFrm); } finally { mCl.Answer = DialogResult.OK; }
+		}
+
 		/// <summary>A new client group is saved and listed again when the job is reopened.</summary>
 		[Fact]
 		public void Group_IsSaved_AndListedAgain()

@@ -446,8 +446,8 @@ namespace BrileNex.ITax0809.Forms
 
 					MessageBox.Show("FOUND Entries : " + lImportedRows.Length, "Imported Entries . . .",
 						MessageBoxButtons.OK, MessageBoxIcon.Information);
-					// Every imported row is returned, whether valid or not. Validity only decides
-					// whether the module and flag fields are set.
+					// Only the rows that pass EntryIsValid are returned, with the module and flag
+					// fields set.
 					Anx_Cg_Mn[] lRefinedRows = RefineData(lImportedRows, false);
 
 					foreach (Anx_Cg_Mn lCg_Mn in lRefinedRows)
@@ -494,9 +494,8 @@ namespace BrileNex.ITax0809.Forms
 				{
 					lMnRow.Cg_Module = 4;
 					lMnRow.Stt_Pd_Yn = 1;
+					lCgMns.Add(lMnRow);
 				}
-
-				lCgMns.Add(lMnRow);
 			}
 
 			return lCgMns.ToArray();
