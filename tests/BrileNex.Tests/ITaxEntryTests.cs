@@ -531,6 +531,36 @@ namespace BrileNex.Tests
 			try { Close(lFrm); } finally { mCl.Answer = DialogResult.OK; }
 		}
 
+		/// <summary>A dividend-stripped amount on a short-term row moves no other row: a long-term row whose nil amount
+		/// is passed through afterwards stays long-term.</summary>
+		[Fact]
+		public void CapitalGains_DividendStrippedOnOneRow_LeavesAnotherRowsModule()
+		{
+			UseClient("CGDS", "I");
+			Form lFrm = mCl.Menu<Form>("mniAnxCgCurr");
+			NewRow(lFrm, "dgvCgMain");
+			NewRow(lFrm, "dgvCgMain");
+			mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvCgMain")).AllowUserToAddRows = false);
+			Cell(lFrm, "dgvCgMain", 0, "Cg_Module", "Short");
+			Cell(lFrm, "dgvCgMain", 0, "Div_Strpd!", "500");
+			Cell(lFrm, "dgvCgMain", 1, "Cg_Module", "Long");
+			foreach (int lRow in new[] { 0, 1 })
+				mCl.On(() =>
+				{
+					// The user tabs through the row's dividend-stripped cell: .NET validates a cell as it is left, Mono's grid only after an edit.
+					DataGridView lDgv = (DataGridView)Ctl(lFrm, "dgvCgMain");
+					DataGridViewCell lCell = lDgv["dgvcDiv_Strpd", lRow];
+					lDgv.CurrentCell = lCell;
+					System.Reflection.BindingFlags lAny = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance;
+					object lArgs = Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs), lAny, null, new object[] { lCell.ColumnIndex, lRow, lCell.FormattedValue }, null);
+					typeof(DataGridView).GetMethod("OnCellValidating", lAny).Invoke(lDgv, new[] { lArgs });
+					typeof(DataGridView).GetMethod("OnCellValidated", lAny).Invoke(lDgv, new object[] { new DataGridViewCellEventArgs(lCell.ColumnIndex, lRow) });
+				});
+			Assert.Equal(iCGMode.Long_T, mCl.On(() => ((Anx_Cg_Mn)((DataGridView)Ctl(lFrm, "dgvCgMain")).Rows[1].DataBoundItem).Cg_Module));
+			mCl.Answer = DialogResult.No;
+			try { Close(lFrm); } finally { mCl.Answer = DialogResult.OK; }
+		}
+
 		/// <summary>A new client group is saved and listed again when the job is reopened.</summary>
 		[Fact]
 		public void Group_IsSaved_AndListedAgain()

@@ -536,6 +536,7 @@ namespace BrileNex.ITax0809.Forms
                 }
                 else if (vCol == dgvcDiv_Strpd)
                 {
+                    mCellFlagDivStrpd = false;
                     if (UtilsString.IsDouble((string)e.FormattedValue))
                     {
                         double vDivSt = Convert.ToDouble(e.FormattedValue);
