@@ -723,5 +723,26 @@ namespace BrileNex.Tests
 			Assert.Contains("5,000", Enumerable.Range(0, mCl.On(() => ((DataGridView)Ctl(lFrm, "dgvMinor")).Rows.Count)).Select(r => CellText(lFrm, "dgvMinor", r, "M_Amt1")));
 			Close(lFrm);
 		}
+
+		/// <summary>Two minors' short-term gains clubbed with the parent: the short-term report saves each child's working
+		/// figures under that child's own items (two per child, the 111A and the other gains).</summary>
+		[Fact]
+		public void MinorsShortTermGains_AreSavedUnderEachChildsOwnItems()
+		{
+			Mst_Cly_Off lCly = UseClient("MSTG", "I");
+			MinorInfo lInfo = new MinorInfo();
+			lInfo.CustId = lCly.Cust_Id;
+			lInfo.Children = new[] { "SON A|10000", "SON B|5000" }.Select(c =>
+			{
+				MinorChild lChild = new MinorChild();
+				lChild.NameItem.M_Desc = c.Split('|')[0];
+				lChild.Incomes.Single(i => i.P_Fix_Cd == "071_STG").M_Amt1 = double.Parse(c.Split('|')[1]);
+				return lChild;
+			}).ToArray();
+			lInfo.SetNumbering(lCly.Cust_Id);
+			mCl.On(() => { mCl.Mdi.ITax.MinorSave(lInfo); mCl.Mdi.RepManager.Cg(false, 1); });
+			Assert.Equal(10000, FnlVal(lCly.Cust_Id, "MnrFnl_ST.0") + FnlVal(lCly.Cust_Id, "MnrFnl_ST.1"));
+			Assert.Equal(5000, FnlVal(lCly.Cust_Id, "MnrFnl_ST.2") + FnlVal(lCly.Cust_Id, "MnrFnl_ST.3"));
+		}
 }
 }

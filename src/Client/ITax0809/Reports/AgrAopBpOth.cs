@@ -147,11 +147,10 @@ namespace BrileNex.ITax0809.Reports
                             {
                                 dAddBk_St += mnrIncm.M_Amt1;
                             }
+                            dAddBk[i++] += dAddBk_St;
                         }
                     }
-                    dAddBk[i] += dAddBk_St;
                 }
-                i++;
             }
 
             // Same greedy spread of the total exemption as Wrkg_Tot2Save, applied to the 071_STG
