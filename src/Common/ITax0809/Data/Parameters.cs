@@ -5330,14 +5330,14 @@ namespace BrileNex.ITax0809.Data
             p = new Parameter("FV_201FnlOrg_HPS"
                 , "S O P (Anx)"
                 , null, null
-                , "FnlOrg_HPO"
+                , "FnlOrg_HPS"
                 );
             lst.Add(p);
 
             p = new Parameter("FV_202FnlOrg_HPO"
                 , "O H P (Anx)"
                 , null, null
-                , "FnlOrg_HPS"
+                , "FnlOrg_HPO"
                 );
             lst.Add(p);
 
