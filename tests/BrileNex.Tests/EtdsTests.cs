@@ -671,6 +671,19 @@ namespace BrileNex.Tests
 		}
 
 		[Fact]
+		public void RawChallans_OfTheQuarterComeWithTheEntriesLinkedToThem()
+		{
+			Masters("TDSRWL", "CONRL|RAW LINKS LTD|AAACR7778K|1|1");
+			Bank("0510308");
+			ChallanRow("mni_eTds26Q_RawChlln", "194C1", "61001", "07/06/2008", "2000", "60");
+			// the raw challans of the quarter as the service gives them to the challan form
+			Tds_ChllnDeInfo lInfo = new Tds_ChllnDeInfo();
+			lInfo.Chln_Module = 3; lInfo.Chln_Qrtr = 1; lInfo.De_Module = 2;
+			Tds_Challan[] lChallans = mCl.On(() => mCl.Mdi.Tds.TdsChllnsDeRetrieve(lInfo)).TdsChlns_Qrtr;
+			Assert.Equal(new[] { "61001" }, lChallans.Select(c => c.Chln_SrlNo));
+		}
+
+		[Fact]
 		public void InterestEntries_AreStoredForTheDeductor()
 		{
 			Masters("TDSINT", "CONIN|LATE PAYERS LTD|AAACL8888K|1|1");

@@ -1025,6 +1025,7 @@ namespace BrileNex.eTds0809.Services
             }
             chlns = exe.RowMgr.Select<Tds_Challan>(sele);
             rslt.TdsChlnsAll4Modu = chlns;
+            rslt.Chln_Qrtr = pInfo.Chln_Qrtr;
             rslt.SplitModules(rslt.TdsChlnsAll4Modu, rslt.TdsNtrys);
 
             return rslt;
