@@ -644,7 +644,7 @@ namespace BrileNex.Tests
 		}
 
 		[Fact]
-		public void DeducteesRawData_StoresTheEntryUnderTheSelectedChallan()
+		public void DeducteesRawData_StoresTheEntriesUnderTheSelectedChallan_WhichComesBackWithThem()
 		{
 			Masters("TDSRAW", "CONRW|RAW CONTRACTS LTD|AAACR7777J|1|1");
 			Bank("0510308");
@@ -654,33 +654,29 @@ namespace BrileNex.Tests
 			FrmTds_BpChllnRaw lFrm = Menu<FrmTds_BpChllnRaw>("mni_eTds26Q_RawDdctees");
 			SelectChallan(lFrm);
 			DataGridView lDgv = Grid(lFrm, "dgvBpChllnRaw");
-			int lRow = NewRow(lDgv);
-			Bound(lDgv, lRow, "Ddee_Id", lDdctee.Ddee_Id);
-			Bound(lDgv, lRow, "Ddee_Cd", "CONRW");
-			Type(lDgv, lRow, "dgvcCr_Pay_Date_Str", "20/05/2008");
-			Type(lDgv, lRow, "dgvcDdctn_Date_Str", "20/05/2008");
-			Type(lDgv, lRow, "dgvcCr_Pay_Amt", "100000");
-			Bound(lDgv, lRow, "Amt_Tds", 2000.0);
-			Bound(lDgv, lRow, "Amt_ECss", 60.0);
-			Bound(lDgv, lRow, "Pc_TotTds", 2.06);
+			foreach (string lDate in new[] { "20/05/2008", "25/05/2008" })
+			{	// two bills of 50000 against the one challan of 2000 + 60
+				int lRow = NewRow(lDgv);
+				Bound(lDgv, lRow, "Ddee_Id", lDdctee.Ddee_Id);
+				Bound(lDgv, lRow, "Ddee_Cd", "CONRW");
+				Type(lDgv, lRow, "dgvcCr_Pay_Date_Str", lDate);
+				Type(lDgv, lRow, "dgvcDdctn_Date_Str", lDate);
+				Type(lDgv, lRow, "dgvcCr_Pay_Amt", "50000");
+				Bound(lDgv, lRow, "Amt_Tds", 1000.0);
+				Bound(lDgv, lRow, "Amt_ECss", 30.0);
+				Bound(lDgv, lRow, "Pc_TotTds", 2.06);
+			}
 			mCl.Click(lFrm, "btnSave");
 			Close(lFrm);
-			Assert.True(Entries(2).Length == 1, string.Join("\n", mCl.Dialogs));
-			Tds_DataNtry lNtry = Entries(2)[0];
-			Assert.Equal(new object[] { lDdctee.Ddee_Id, 100000.0, 2000.0, 60.0, lChallan.Ctr }, new object[] { lNtry.Ddee_Id, lNtry.Cr_Pay_Amt, lNtry.Amt_Tds, lNtry.Amt_ECss, lNtry.Chlln_Link });
-		}
-
-		[Fact]
-		public void RawChallans_OfTheQuarterComeWithTheEntriesLinkedToThem()
-		{
-			Masters("TDSRWL", "CONRL|RAW LINKS LTD|AAACR7778K|1|1");
-			Bank("0510308");
-			ChallanRow("mni_eTds26Q_RawChlln", "194C1", "61001", "07/06/2008", "2000", "60");
-			// the raw challans of the quarter as the service gives them to the challan form
+			Tds_DataNtry[] lNtrys = Entries(2);
+			Assert.True(lNtrys.Length == 2, string.Join("\n", mCl.Dialogs));
+			Assert.All(lNtrys, n => Assert.Equal(new object[] { lDdctee.Ddee_Id, 50000.0, 1000.0, 30.0, lChallan.Ctr }, new object[] { n.Ddee_Id, n.Cr_Pay_Amt, n.Amt_Tds, n.Amt_ECss, n.Chlln_Link }));
+			// the raw challans of the quarter as the service gives them to the challan form: each with the entries linked to it
 			Tds_ChllnDeInfo lInfo = new Tds_ChllnDeInfo();
 			lInfo.Chln_Module = 3; lInfo.Chln_Qrtr = 1; lInfo.De_Module = 2;
 			Tds_Challan[] lChallans = mCl.On(() => mCl.Mdi.Tds.TdsChllnsDeRetrieve(lInfo)).TdsChlns_Qrtr;
-			Assert.Equal(new[] { "61001" }, lChallans.Select(c => c.Chln_SrlNo));
+			Assert.Equal(new[] { "60001" }, lChallans.Select(c => c.Chln_SrlNo));
+			Assert.Equal(lNtrys.Select(n => n.Ctr).OrderBy(c => c), lChallans[0].Ddctees.Select(n => n.Ctr).OrderBy(c => c));
 		}
 
 		[Fact]

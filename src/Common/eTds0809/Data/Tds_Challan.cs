@@ -428,7 +428,7 @@ namespace BrileNex.eTds0809.Data
         public Tds_DataNtry[] Ddctees
         {
             // There is no column attribute here. Tds_ChllnDeInfo.SplitModules replaces this array
-            // with the entries whose Ctr equals this challan's Ctr.
+            // with the entries whose Chlln_Link equals this challan's Ctr.
             get { return mDdctees; }
             set { mDdctees = value; }
         }

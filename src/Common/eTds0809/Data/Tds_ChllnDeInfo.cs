@@ -28,8 +28,8 @@ namespace BrileNex.eTds0809.Data
         public void SplitModules(Tds_Challan[] pRows, Tds_DataNtry[] pDeRows)
         {
             // Set Chln_Qrtr before calling, because only challans in that quarter are kept.
-            // Entries are matched by Ctr alone, not by Cust_Id or module. Each kept challan's
-            // Ddctees is overwritten, and the scan is every challan times every entry.
+            // Entries are matched by their challan link alone, not by Cust_Id or module. Each kept
+            // challan's Ddctees is overwritten, and the scan is every challan times every entry.
             List<Tds_Challan> chllns = new List<Tds_Challan>();
 
             foreach(Tds_Challan chln in pRows)
@@ -39,7 +39,7 @@ namespace BrileNex.eTds0809.Data
                     List<Tds_DataNtry> dtNtries = new List<Tds_DataNtry>();
                     foreach(Tds_DataNtry dataNtry in pDeRows)
                     {
-                        if(dataNtry.Ctr ==  chln.Ctr)
+                        if(dataNtry.Chlln_Link ==  chln.Ctr)
                         {
                             dtNtries.Add(dataNtry);
                         }
