@@ -746,13 +746,18 @@ namespace BrileNex.Tests
 		}
 
 		[Fact]
-		public void TdsCalcu_ThresholdsAreNotApplied_ASmallBillIsTaxedToo()
+		public void TdsCalcu_BillsWithinTheLimitsOfTheSectionAreNotTaxed()
 		{
-			// the thresholds of the section master (194C: 20000 a bill) are not used by the working
+			// 194C: tax once a bill passes 20000 or the bills of the year pass 50000
 			Tds_DataNtry lN = Ntry(TdsNtryType.Credit, "10/05/2008", 5000, 2, 0, 3);
-			new BrileNex.eTds0809.Library.TdsCalcu(new[] { lN }, 5);
-			Assert.Equal(100.0, lN.Amt_Tds);
-			Assert.Equal(20000.0, Tds_MstSectn.MasterData.Single(m => m.Tds_SectnCd == "194C1").Threshold_M);
+			lN.Tds_SectnCd = "194C1";
+			BrileNex.eTds0809.Library.TdsCalcu lCalc = new BrileNex.eTds0809.Library.TdsCalcu(new[] { lN }, 5);
+			Assert.Equal(new[] { 0.0, 0.0 }, new[] { lN.Amt_Tds, lCalc.dTotTxDdctd });
+			// three bills of 18000 pass 50000 together: each is taxed, 360 + cess 11
+			Tds_DataNtry[] lBills = new[] { "10/05/2008", "12/05/2008", "14/05/2008" }.Select(d => Ntry(TdsNtryType.Credit, d, 18000, 2, 0, 3)).ToArray();
+			foreach (Tds_DataNtry lB in lBills) lB.Tds_SectnCd = "194C1";
+			new BrileNex.eTds0809.Library.TdsCalcu(lBills, 5);
+			Assert.All(lBills, b => Assert.Equal(new[] { 360.0, 11.0 }, new[] { b.Amt_Tds, b.Amt_ECss }));
 		}
 
 		[Fact]

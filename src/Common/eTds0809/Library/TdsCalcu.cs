@@ -47,6 +47,10 @@ namespace BrileNex.eTds0809.Library
 		{
 			foreach (var lTdsNtry in mTdsDatas)
 			{
+				// The limits are those of the entry's section, e.g. 194C: 20000 a bill, 50000 in
+				// the year; a section not in the master has none.
+				Tds_MstSectn lSectn = new Tds_MstSectn().GetBySectnCd(lTdsNtry.Tds_SectnCd) ?? new Tds_MstSectn();
+				dThrshLwr = lSectn.Threshold_M; dThrshUppr = lSectn.Threshold_H;
 				if (lTdsNtry.Ntry_Type == TdsNtryType.OpeningCr)
 				{
 					dOpngBalCr += lTdsNtry.Cr_Pay_Amt;
