@@ -87,8 +87,8 @@ namespace BrileNex.eTds0809.Library
 			// TdsWrkg does not run, mProcessedTdsDatas stays empty.
 			DoTotals();
 			ClsgBal();
-			// Both thresholds stay zero here, so any positive credit or payment total starts the
-			// working.
+			// The working starts when one credit passes its section's limit for a bill, or the
+			// credits or payments together pass the limit for the year.
 			if(IsIndvlNtryGtThrshLimit || dTotCr>dThrshUppr || dTotPay>dThrshUppr) {
 				TdsWrkg();
 			}
@@ -101,6 +101,11 @@ namespace BrileNex.eTds0809.Library
 		#region Own Created Functions
 		private void DoTotals() {
 			foreach(eTdsData.Tds_DataNtry aRsrce in mTdsDatas) {
+				// The limits are those of the entry's section, e.g. 194C: 20000 a bill, 50000 in the
+				// year; a section not in the master has none.
+				eTdsData.Tds_MstSectn aSectn=new eTdsData.Tds_MstSectn().GetBySectnCd(aRsrce.Tds_SectnCd) ?? new eTdsData.Tds_MstSectn();
+				dThrshLwr=aSectn.Threshold_M;
+				dThrshUppr=aSectn.Threshold_H;
 				if(aRsrce.Ntry_Type==TdsNtryType.OpeningCr) {
 					dOpngBalCr+=aRsrce.Cr_Pay_Amt;
 				}

@@ -71,6 +71,11 @@ namespace BrileNex.eTds0809.Library
         {
             foreach (Tds_DataNtry ntry in mTdsDatas)
             {
+                // The limits are those of the entry's section, e.g. 194C: 20000 a bill, 50000 in
+                // the year; a section not in the master has none.
+                Tds_MstSectn sectn = new Tds_MstSectn().GetBySectnCd(ntry.Tds_SectnCd) ?? new Tds_MstSectn();
+                dThrshLwr = sectn.Threshold_M;
+                dThrshUppr = sectn.Threshold_H;
                 if (ntry.Ntry_Type == BrileNex.busTypes.Ntry_Type.OPNGCR)
                 {
                     dOpngBalCr += ntry.Cr_Pay_Amt;
