@@ -444,21 +444,90 @@ namespace BrileNex.Tests
 			Assert.Equal(new long[] { 0, 2701 }, Entries(5).Select(n => n.Crtfct_No));
 		}
 
-		/// <summary>One challan of quarter 1 typed in the challan form of the menu item.</summary>
-		void ChallanRow(string pMenu, string pSectn, string pSrl, string pDate, string pTax, string pCess)
+		/// <summary>One challan of the quarter pQrtr (1 unless given) typed in the challan form of the menu item.</summary>
+		void ChallanRow(string pMenu, string pSectn, string pSrl, string pDate, string pTax, string pCess, int pQrtr = 1)
 		{
 			FrmTds_ChllnAdv lFrm = Menu<FrmTds_ChllnAdv>(pMenu);
-			DataGridView lCg = Grid(lFrm, "dgvTdsChallan");
+			string lQ = pQrtr > 1 ? "Q" + pQrtr : "";	// the grid of quarter 2 is dgvTdsChallanQ2, its columns dgvcQ2...
+			DataGridView lCg = Grid(lFrm, "dgvTdsChallan" + lQ);
 			int lRow = NewRow(lCg);
-			if (pSectn != null) Type(lCg, lRow, "dgvcTds_Sectn", pSectn);
-			Type(lCg, lRow, "dgvcBnk_BSR_Cd", "0510308");
-			Type(lCg, lRow, "dgvcChln_SrlNo", pSrl);
-			Type(lCg, lRow, "dgvcTaxPd_toCG_Dt_Str", pDate);
-			Type(lCg, lRow, "dgvcChln_Dt_Str", pDate);
-			Type(lCg, lRow, "dgvcAmt_Tax", pTax);
-			Type(lCg, lRow, "dgvcAmt_ECss", pCess);
+			if (pSectn != null) Type(lCg, lRow, "dgvc" + lQ + "Tds_Sectn", pSectn);
+			Type(lCg, lRow, "dgvc" + lQ + "Bnk_BSR_Cd", "0510308");
+			Type(lCg, lRow, "dgvc" + lQ + "Chln_SrlNo", pSrl);
+			Type(lCg, lRow, "dgvc" + lQ + "TaxPd_toCG_Dt_Str", pDate);
+			Type(lCg, lRow, "dgvc" + lQ + "Chln_Dt_Str", pDate);
+			Type(lCg, lRow, "dgvc" + lQ + "Amt_Tax", pTax);
+			Type(lCg, lRow, "dgvc" + lQ + "Amt_ECss", pCess);
 			mCl.Click(lFrm, "btnSave");
 			Close(lFrm);
+		}
+
+		/// <summary>A bill (salary) of pAmt to pCd on pDate with its tax, cess and rate, typed in the raw data form of the menu
+		/// item against the first challan of its list.</summary>
+		void RawBill<T>(string pMenu, string pGrid, string pCd, string pDate, string pAmt, double pTds, double pCess, double pPc) where T : Form
+		{
+			Tds_MstDdctee lDdctee = mCl.All<Tds_MstDdctee>().Single(d => d.Cust_Id == Cust && d.Ddee_Cd == pCd);
+			T lFrm = Menu<T>(pMenu);
+			SelectChallan(lFrm);
+			DataGridView lDgv = Grid(lFrm, pGrid);
+			int lRow = NewRow(lDgv);
+			Bound(lDgv, lRow, "Ddee_Id", lDdctee.Ddee_Id);
+			Bound(lDgv, lRow, "Ddee_Cd", pCd);
+			Type(lDgv, lRow, "dgvcCr_Pay_Date_Str", pDate);
+			Type(lDgv, lRow, "dgvcDdctn_Date_Str", pDate);
+			Type(lDgv, lRow, "dgvcCr_Pay_Amt", pAmt);
+			Bound(lDgv, lRow, "Amt_Tds", pTds);
+			Bound(lDgv, lRow, "Amt_ECss", pCess);
+			Bound(lDgv, lRow, "Pc_TotTds", pPc);
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+		}
+
+		[Fact]
+		public void ReturnsOfQuarter2_PrintTheReceiptOfTheQuarter2Statement()
+		{
+			Masters("TDSQ2", "CONQ2|QUARTER TWO LTD|AAACQ2222Q|1|1");
+			FrmTds_MstEmplyee lEmp = Menu<FrmTds_MstEmplyee>("mni_eTdsMstEmplyee");
+			DataGridView lMst = Grid(lEmp, "dgvMst");
+			int lERow = NewRow(lMst);
+			Type(lMst, lERow, "dgvcDdee_Cd", "EMPQ2");
+			Type(lMst, lERow, "dgvcDe_Name", "SURESH NAIR");
+			Type(lMst, lERow, "dgvcDe_PAN", "ABCPN7777Q");
+			Type(lMst, lERow, "dgvcDe_Type", 3);
+			mCl.Click(lEmp, "btnSave");
+			Close(lEmp);
+			// the receipts of the statements filed for quarters 1 and 2, in the deductor master
+			FrmTds_MstDdctr lDdctr = Menu<FrmTds_MstDdctr>("mni_eTdsMstDdctr");
+			mCl.On(() =>
+			{
+				PropertyGrid lPg = (PropertyGrid)lDdctr.Controls.Find("pgDdctr", true)[0];
+				Tds_MstDdctr lDr = (Tds_MstDdctr)lPg.SelectedObject;
+				lDr.Q1_RcptNo26_Org = "261000000000001"; lDr.Q2_RcptNo26_Org = "262000000000002";
+				lDr.Q1_RcptNo27e_Org = "271000000000001"; lDr.Q2_RcptNo27e_Org = "272000000000002";
+				lDr.Q1_RcptNo24_Org = "241000000000001"; lDr.Q2_RcptNo24_Org = "242000000000002";
+				typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(lPg, new object[] { new PropertyValueChangedEventArgs(null, null) });
+			});
+			mCl.Click(lDdctr, "btnSave");
+			Close(lDdctr);
+			// a challan of quarter 2 with a deduction in each return
+			Bank("0510308");
+			ChallanRow("mni_eTds26Q_RawChlln", "194C1", "80001", "07/08/2008", "1000", "30", 2);
+			RawBill<FrmTds_BpChllnRaw>("mni_eTds26Q_RawDdctees", "dgvBpChllnRaw", "CONQ2", "20/07/2008", "50000", 1000, 30, 2.06);
+			ChallanRow("mni_eTds27EQ_RawChlln", "206Ce", "80002", "07/08/2008", "500", "15", 2);
+			RawBill<FrmTds_BpChllnRaw>("mni_eTds27EQ_RawDdctees", "dgvBpChllnRaw", "CONQ2", "20/07/2008", "50000", 500, 15, 1.03);
+			ChallanRow("mni_eTds24Q_ChllnPayRaw", null, "80003", "07/08/2008", "900", "27", 2);
+			RawBill<FrmTds_SalChllnRaw>("mni_eTds24Q_RawDdctees", "dgvDdctee", "EMPQ2", "31/07/2008", "25000", 900, 27, 3.71);
+			Assert.True(mCl.All<Tds_DataNtry>().Count(n => n.Cust_Id == Cust && n.Chlln_Link > 0) == 3, string.Join("\n", mCl.Dialogs));
+			mCl.On(() => ((ToolStripComboBox)typeof(BrileNex.Apps0809.Forms.FrmEntprsClient).GetField("mni_eTdsQrtrNo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mCl.Shell)).SelectedIndex = 1);
+			string[] lRcpts;
+			try
+			{
+				lRcpts = new[] { "mni_eTds26Q_FormRet", "mni_eTds26Q_Form27A", "mni_eTds27EQ_FormRet", "mni_eTds27EQ_Form27A", "mni_eTds24Q_FormRet" }
+					.Select(m => System.Text.RegularExpressions.Regex.Match(Report(() => mCl.Click(mCl.Shell, m)), @"Qrtr_RcptNo +: (\d*)").Groups[1].Value).ToArray();
+			}
+			finally { Quarter1(); }
+			Assert.Equal(new[] { "262000000000002", "262000000000002", "272000000000002", "272000000000002", "242000000000002" }, lRcpts);
 		}
 
 		[Fact]

@@ -140,9 +140,10 @@ namespace BrileNex.eTds0809.Reports
             mDicData2Replace["Tck_Q" + mRepOptions.TxtFvuInfo.QuarterNo] = "\uF0FC";
             mDicData2Replace["Qrtr_Year"] = mRepOptions.TxtFvuInfo.QuarterNo == 4 ? (ConstantsYears.EYr).ToString() : 2008.ToString();
 
-            string lPrevRcptNo = mRepOptions.TxtFvuInfo.MstDedctr.Q1_RcptNo24_Org;
-            // Whether a previous return was filed depends only on the presence of a quarter 1
-            // original receipt number.
+            Tds_MstDdctr lDdctr = mRepOptions.TxtFvuInfo.MstDedctr;
+            string lPrevRcptNo = new string[] { lDdctr.Q1_RcptNo24_Org, lDdctr.Q2_RcptNo24_Org, lDdctr.Q3_RcptNo24_Org, lDdctr.Q4_RcptNo24_Org }[mRepOptions.TxtFvuInfo.QuarterNo - 1];
+            // Whether a previous return was filed depends only on the presence of the printed
+            // quarter's original receipt number.
             mDicData2Replace["Qrtr_Filed"] = UtilsString.HasContent(lPrevRcptNo) ? "Yes" : "No";
             mDicData2Replace["Qrtr_RcptNo"] = lPrevRcptNo;
         }

@@ -334,9 +334,10 @@ namespace BrileNex.eTds0809.Reports
             mDicData2Replace["Tck_Q" + mRepOptions.TxtFvuInfo.QuarterNo] = "\uF0FC";
             // Quarter 4 uses ConstantsYears.EYr; every other quarter gets the fixed 2008.
             mDicData2Replace["Qrtr_Year"] = (mRepOptions.TxtFvuInfo.QuarterNo == 4) ? ConstantsYears.EYr.ToString() : 2008.ToString();
-            Str rtnString = mRepOptions.TxtFvuInfo.MstDedctr.Q1_RcptNo27e_Org;
-            // Any content in the receipt number counts as filed, and the same string fills
-            // Qrtr_RcptNo.
+            Tds_MstDdctr lDdctr = mRepOptions.TxtFvuInfo.MstDedctr;
+            Str rtnString = new Str[] { lDdctr.Q1_RcptNo27e_Org, lDdctr.Q2_RcptNo27e_Org, lDdctr.Q3_RcptNo27e_Org, lDdctr.Q4_RcptNo27e_Org }[mRepOptions.TxtFvuInfo.QuarterNo - 1];
+            // Any content in the quarter's receipt number counts as filed, and the same string
+            // fills Qrtr_RcptNo.
             mDicData2Replace["Qrtr_Filed"] = UtilsString.HasContent(rtnString) ? "Yes" : "No";
             mDicData2Replace["Qrtr_RcptNo"] = rtnString;
         }

@@ -416,9 +416,9 @@ namespace BrileNex.eTds0809.Reports
       // Quarter 4 prints ConstantsYears.EYr. Quarters 1 to 3 print 2008.
       mDicData2Replace["Qrtr_Year"] = (mRepOptions.TxtFvuInfo.QuarterNo == 4 ? ConstantsYears.EYr : 2008).ToString();
 
-      string lRcptNo = mRepOptions.TxtFvuInfo.MstDedctr.Q1_RcptNo26_Org;
-      // "Yes" whenever the first quarter's original receipt number has content, whatever quarter
-      // is being printed.
+      Tds_MstDdctr lDdctr = mRepOptions.TxtFvuInfo.MstDedctr;
+      string lRcptNo = new string[] { lDdctr.Q1_RcptNo26_Org, lDdctr.Q2_RcptNo26_Org, lDdctr.Q3_RcptNo26_Org, lDdctr.Q4_RcptNo26_Org }[mRepOptions.TxtFvuInfo.QuarterNo - 1];
+      // "Yes" whenever the printed quarter's original receipt number has content.
       mDicData2Replace["Qrtr_Filed"] = UtilsString.HasContent(lRcptNo) ? "Yes" : "No";
       mDicData2Replace["Qrtr_RcptNo"] = lRcptNo;
     }
