@@ -523,11 +523,11 @@ namespace BrileNex.Tests
 			string[] lRcpts;
 			try
 			{
-				lRcpts = new[] { "mni_eTds26Q_FormRet", "mni_eTds26Q_Form27A", "mni_eTds27EQ_FormRet", "mni_eTds27EQ_Form27A", "mni_eTds24Q_FormRet" }
+				lRcpts = new[] { "mni_eTds26Q_FormRet", "mni_eTds26Q_Form27A", "mni_eTds27EQ_FormRet", "mni_eTds27EQ_Form27A", "mni_eTds24Q_FormRet", "mni_eTds24Q_Form27A" }
 					.Select(m => System.Text.RegularExpressions.Regex.Match(Report(() => mCl.Click(mCl.Shell, m)), @"Qrtr_RcptNo +: (\d*)").Groups[1].Value).ToArray();
 			}
 			finally { Quarter1(); }
-			Assert.Equal(new[] { "262000000000002", "262000000000002", "272000000000002", "272000000000002", "242000000000002" }, lRcpts);
+			Assert.Equal(new[] { "262000000000002", "262000000000002", "272000000000002", "272000000000002", "242000000000002", "242000000000002" }, lRcpts);
 		}
 
 		[Fact]

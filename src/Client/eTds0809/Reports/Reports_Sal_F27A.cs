@@ -132,16 +132,19 @@ namespace BrileNex.eTds0809.Reports
             // IndexOutOfRangeException.
             dicReplacements["Ddctr_Type"] = DdctrType.sDesc[mRepOptions.TxtFvuInfo.MstDedctr.Ddctr_Type - 1];
 
-            // Check whether to put in Original or Revised Receipt No.
-            string lRcptNo = mRepOptions.TxtFvuInfo.MstDedctr.Q1_RcptNo26_Org;
-            string lRcptNoRev = mRepOptions.TxtFvuInfo.MstDedctr.Q1_RcptNo26_Rvs;
+            // Check whether to put in Original or Revised Receipt No. of the salary statement (24Q)
+            // for the quarter printed.
+            Tds_MstDdctr lDdctr = mRepOptions.TxtFvuInfo.MstDedctr;
+            int lQ = mRepOptions.TxtFvuInfo.QuarterNo - 1;
+            string lRcptNo = new string[] { lDdctr.Q1_RcptNo24_Org, lDdctr.Q2_RcptNo24_Org, lDdctr.Q3_RcptNo24_Org, lDdctr.Q4_RcptNo24_Org }[lQ];
+            string lRcptNoRev = new string[] { lDdctr.Q1_RcptNo24_Rvs, lDdctr.Q2_RcptNo24_Rvs, lDdctr.Q3_RcptNo24_Rvs, lDdctr.Q4_RcptNo24_Rvs }[lQ];
             string lKeyToUse = "Tck_Tds";
 
             // Form number 8 switches to the 27E receipt numbers and the TCS tick key.
             if (mRepOptions.TxtFvuInfo.FormNo == 8)
             {
-                lRcptNo = mRepOptions.TxtFvuInfo.MstDedctr.Q1_RcptNo27e_Org;
-                lRcptNoRev = mRepOptions.TxtFvuInfo.MstDedctr.Q1_RcptNo27e_Rvs;
+                lRcptNo = new string[] { lDdctr.Q1_RcptNo27e_Org, lDdctr.Q2_RcptNo27e_Org, lDdctr.Q3_RcptNo27e_Org, lDdctr.Q4_RcptNo27e_Org }[lQ];
+                lRcptNoRev = new string[] { lDdctr.Q1_RcptNo27e_Rvs, lDdctr.Q2_RcptNo27e_Rvs, lDdctr.Q3_RcptNo27e_Rvs, lDdctr.Q4_RcptNo27e_Rvs }[lQ];
                 lKeyToUse = "Tck_Tcs";
             }
 
