@@ -720,23 +720,8 @@ namespace BrileNex.Tests
 			ChallanRow("mni_eTds26Q_RawChlln", "194C1", "60001", "07/06/2008", "2000", "60");
 			Tds_Challan lChallan = mCl.All<Tds_Challan>().Single(c => c.Cust_Id == Cust);
 			Tds_MstDdctee lDdctee = mCl.All<Tds_MstDdctee>().Single(d => d.Cust_Id == Cust);
-			FrmTds_BpChllnRaw lFrm = Menu<FrmTds_BpChllnRaw>("mni_eTds26Q_RawDdctees");
-			SelectChallan(lFrm);
-			DataGridView lDgv = Grid(lFrm, "dgvBpChllnRaw");
-			foreach (string lDate in new[] { "20/05/2008", "25/05/2008" })
-			{	// two bills of 50000 against the one challan of 2000 + 60
-				int lRow = NewRow(lDgv);
-				Bound(lDgv, lRow, "Ddee_Id", lDdctee.Ddee_Id);
-				Bound(lDgv, lRow, "Ddee_Cd", "CONRW");
-				Type(lDgv, lRow, "dgvcCr_Pay_Date_Str", lDate);
-				Type(lDgv, lRow, "dgvcDdctn_Date_Str", lDate);
-				Type(lDgv, lRow, "dgvcCr_Pay_Amt", "50000");
-				Bound(lDgv, lRow, "Amt_Tds", 1000.0);
-				Bound(lDgv, lRow, "Amt_ECss", 30.0);
-				Bound(lDgv, lRow, "Pc_TotTds", 2.06);
-			}
-			mCl.Click(lFrm, "btnSave");
-			Close(lFrm);
+			foreach (string lDate in new[] { "20/05/2008", "25/05/2008" })	// two bills of 50000 against the one challan of 2000 + 60
+				RawBill<FrmTds_BpChllnRaw>("mni_eTds26Q_RawDdctees", "dgvBpChllnRaw", "CONRW", lDate, "50000", 1000, 30, 2.06);
 			Tds_DataNtry[] lNtrys = Entries(2);
 			Assert.True(lNtrys.Length == 2, string.Join("\n", mCl.Dialogs));
 			Assert.All(lNtrys, n => Assert.Equal(new object[] { lDdctee.Ddee_Id, 50000.0, 1000.0, 30.0, lChallan.Ctr }, new object[] { n.Ddee_Id, n.Cr_Pay_Amt, n.Amt_Tds, n.Amt_ECss, n.Chlln_Link }));
