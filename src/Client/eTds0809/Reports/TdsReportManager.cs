@@ -60,7 +60,7 @@ namespace BrileNex.eTds0809.Reports
                 {
                     // Only these text-file modules are saved to the server. Every other report
                     // goes straight to the optional preview.
-                    if (pOptions.ReportModule == eModules.TDS_Txt || pOptions.ReportModule == eModules.TDS_TxtRvsd || pOptions.ReportModule == eModules.Tds_Form2627 || pOptions.ReportModule == eModules.TDS_TxtRvsd24Q || pOptions.ReportModule == eModules.Tds_Form24)
+                    if (pOptions.ReportModule == eModules.TDS_Txt || pOptions.ReportModule == eModules.TDS_Txt_26Q_Sal || pOptions.ReportModule == eModules.TDS_TxtRvsd || pOptions.ReportModule == eModules.Tds_Form2627 || pOptions.ReportModule == eModules.TDS_TxtRvsd24Q || pOptions.ReportModule == eModules.Tds_Form24)
                     {
                         string rptFileName = pOptions.GenerateLogicalFileName(mDataMngrIt.CurrentClient.Cust_Cd, mClientInterface.AccessMgmt.Info.LockedModules);
                         try
