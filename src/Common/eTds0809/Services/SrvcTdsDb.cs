@@ -194,6 +194,7 @@ namespace BrileNex.eTds0809.Services
                 {
                     long ddeeId = exe.RowMgr.InsertAutoIncr<Tds_MstDdctee>(mstDdctee);
                     sLogger.Debug("  --- Got PtyId: [" + ddeeId + "] for " + mstDdctee.Ddee_Cd);
+                    mstDdctee.Ddee_Id = ddeeId;
                 }
                 else
                     lList4Upd.Add(mstDdctee);
@@ -1059,10 +1060,10 @@ namespace BrileNex.eTds0809.Services
                 {
                     if (dtn.Ctr == 0)
                     {
-                        // Entries with Ctr 0 are treated as new. Each one takes the current
-                        // counter, which then advances: with LastDeCtr at 7, three new entries get
-                        // 7, 8 and 9, and LastDeCtr is left at 10 on the returned object.
-                        dtn.Ctr = pInfo.LastDeCtr++;
+                        // Entries with Ctr 0 are treated as new. Each one takes the counter after
+                        // the last one used: with LastDeCtr at 7, three new entries get 8, 9 and
+                        // 10, and LastDeCtr is left at 10 on the returned object.
+                        dtn.Ctr = ++pInfo.LastDeCtr;
                         lList4New.Add(dtn);
                     }
                     else
