@@ -142,18 +142,22 @@ namespace BrileNex.Fa0809.Reports
 
             rr = base.AddRowToTable(rValues, iTbl);
 
+            // The register is of the current year: opening figures as at its first day's eve,
+            // the net block as at its last day.
+            string lOpngDt = new DateTime(ConstantsYears.PYr, 3, 31).ToString("dd/MM/yy");
+            string lClsgDt = new DateTime(ConstantsYears.SYr, 3, 31).ToString("dd/MM/yy");
             rr[0].Text = "No";
             rr[1].Text = "P a r t i c u l a r s";
-            rr[2].Text = "31/03/89";
+            rr[2].Text = lOpngDt;
             rr[3].Text = ".......Additions";
             rr[4].Text = ".....Deductions";
             rr[5].Text = "......Total.....";
-            rr[6].Text = " 31/03/89";
+            rr[6].Text = " " + lOpngDt;
             rr[7].Text = "the Year.";
             rr[8].Text = "during the Year";
             rr[9].Text = "......Total.....";
-            rr[10].Text = "31/03/90";
-            rr[11].Text = "31/03/89";
+            rr[10].Text = lClsgDt;
+            rr[11].Text = lOpngDt;
 
             rr.Borders = RBorders.underline | RBorders.left | RBorders.above | RBorders.below | RBorders.right;
             #endregion
