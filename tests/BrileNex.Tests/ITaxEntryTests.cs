@@ -498,7 +498,8 @@ namespace BrileNex.Tests
 			string lCsv = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cg-import.csv");
 			System.IO.File.WriteAllText(lCsv, "Name,Spd,SaleValue,SaleDate,CostValue,CostDate,CostYear,Qty\r\n"
 				+ "ACME SHARES,S,150000,15/07/2008,100000,10/01/2008,2008,100\r\n"
-				+ "BETA BONDS,S,50000,20/08/2008,45000,05/02/2008,2008,10\r\n");
+				+ "BETA BONDS,S,50000,20/08/2008,45000,05/02/2008,2008,10\r\n"
+				+ "GAMMA SHARES,S,60000,15/07/2008,50000,,2008,10\r\n");
 			Form lFrm = mCl.Menu<Form>("mniAnxCgCurr");
 			// Mono's grid fails in ResetBindings while it shows its new-row line (Windows does not).
 			mCl.On(() => { foreach (DataGridView lDgv in lFrm.Controls.Find("dgvCgMain", true)) { lDgv.CurrentCell = null; lDgv.AllowUserToAddRows = false; } });
@@ -509,6 +510,7 @@ namespace BrileNex.Tests
 			System.Collections.Generic.List<Anx_Cg_Mn> lRows = (System.Collections.Generic.List<Anx_Cg_Mn>)lFrm.GetType()
 				.GetField("mCgMain", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(lFrm);
 			Assert.Contains(lRows, r => r.Cg_Name == "ACME SHARES" && r.Sale_Value == 150000 && r.Qty == 100);
+			Assert.Equal(iCGMode.Short_T, lRows.Single(r => r.Cg_Name == "GAMMA SHARES").Cg_Module);
 			Close(lFrm);
 		}
 

@@ -1039,7 +1039,7 @@ namespace BrileNex.ITax0809.Forms
             }
             else
             {
-                vModule = (pMnRow.Cost_Date < vCurrLt) ? iCGMode.Xmpt_Incm : iCGMode.Short_T;
+                vModule = (vCostDt < vCurrLt) ? iCGMode.Xmpt_Incm : iCGMode.Short_T;
             }
             return vModule;
         }
