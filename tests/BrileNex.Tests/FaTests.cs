@@ -434,6 +434,14 @@ namespace BrileNex.Tests
 			Assert.Contains("GODOWN RENT", lRent);
 			Assert.Contains("1,200.00", lRent);
 			Assert.DoesNotContain("ACCOUNT : Cash on Hand", lSt);
+
+			// "Each Account on a New Page", on books where Cash on Hand too has a line summed to another account
+			MakeBooks("FAS1");
+			Voucher("15/05/2007", "Cash on Hand", "Sales", 100, 100, "Sales");
+			mCl.OnDialog = f => { foreach (CheckBox lCbx in f.Controls.Find("cbxSFA_AccOnNewPg", true)) lCbx.Checked = true; return false; };
+			try { lSt = Report("mniFaRepStFrmgAcc"); }
+			finally { mCl.OnDialog = null; }
+			Assert.Matches(@"ACCOUNT : [^\f]+\f[^\f]+ACCOUNT : ", lSt);
 		}
 		#endregion
 

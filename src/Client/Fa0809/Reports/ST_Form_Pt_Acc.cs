@@ -217,6 +217,7 @@ namespace BrileNex.Fa0809.Reports
                         rr[2].TotalCell = RTotals.STCK;
                         rr[3].TotalCell = RTotals.STCK_REP;
                     }
+                    if (hd_AccOnNewPage && (b + 1) < mRepOptions.SelFaClyAccs.Length) report.AddPageBreak();
                 }
             }
             return;
