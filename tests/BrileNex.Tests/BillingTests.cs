@@ -65,10 +65,10 @@ namespace BrileNex.Tests
 			return lList.Count - 1;
 		}
 
-		/// <summary>Chooses the named firm in the form's firm box.</summary>
-		static void Firm(Form pFrm, string pFirm)
+		/// <summary>Chooses the named firm in the form's firm box (of the name given, else cmbCo_Ctr).</summary>
+		static void Firm(Form pFrm, string pFirm, string pBox = "cmbCo_Ctr")
 		{
-			ComboBox lCmb = (ComboBox)Ctl(pFrm, "cmbCo_Ctr");
+			ComboBox lCmb = (ComboBox)Ctl(pFrm, pBox);
 			lCmb.SelectedIndex = lCmb.FindStringExact(pFirm);
 		}
 
@@ -88,8 +88,8 @@ namespace BrileNex.Tests
 
 		void Close(Form pFrm) { mCl.On(() => { if (!pFrm.IsDisposed) pFrm.Close(); if (!pFrm.IsDisposed) pFrm.Dispose(); }); }
 
-		/// <summary>Runs pAction with the report dialogs driven: options confirmed through their own Ok button; returns the texts shown.</summary>
-		string Report(Action pAction)
+		/// <summary>Runs pAction with the report dialogs driven: options (set by pOptions, if given) confirmed through their own Ok button; returns the texts shown.</summary>
+		string Report(Action pAction, Action<Form> pOptions = null)
 		{
 			int lShown = mCl.Dialogs.Count;
 			HashSet<Form> lConfirmed = new HashSet<Form>();
@@ -97,6 +97,7 @@ namespace BrileNex.Tests
 			{
 				// A refused Ok leaves the options open: the next round closes them as the fixture does.
 				if (!f.GetType().Name.StartsWith("FrmRepOptsBillg") || !lConfirmed.Add(f)) return false;
+				if (pOptions != null) pOptions(f);
 				Button lOk = (Button)Ctl(f, "btnOk");
 				f.BeginInvoke((MethodInvoker)(() => lOk.PerformClick()));		// after this round: its own messages get closed too
 				return true;
@@ -213,35 +214,59 @@ namespace BrileNex.Tests
 			Close(lFrm);
 		}
 
+		/// <summary>Adds a firm of the name through the firms master, with pMore filling its other boxes.</summary>
+		void SaveFirm(string pName, Action<FrmMstBylCo> pMore = null)
+		{
+			FrmMstBylCo lFrm = Opened<FrmMstBylCo>("mniMstBylCo");
+			mCl.Click(lFrm, "btnNew");
+			mCl.On(() =>
+			{
+				Ctl(lFrm, "tbCo_Name").Text = pName;
+				Ctl(lFrm, "tbCo_Addr").Text = "2, Second Road";
+				Ctl(lFrm, "tbCo_Tel").Text = "(000) 2";
+				if (pMore != null) pMore(lFrm);
+			});
+			mCl.Click(lFrm, "btnSave");
+			Close(lFrm);
+		}
+
 		/// <summary>The receipt set off against the bill (7,000 of the bill, 840 service tax, 160 cess).</summary>
 		void MakeAdjustment()
 		{
 			if (sAdj != null) return;
 			MakeReceipt();
+			SaveAdjustment(sCly, sRcpt, sBill, "7000", "840", "160");
+			sAdj = mCl.All<BylRcpt_Adj>().Single(a => a.Rcpt_No == sRcpt.Rcpt_No && a.Co_Ctr == sRcpt.Co_Ctr && a.RFin_Yr == sRcpt.RFin_Yr);
+		}
+
+		/// <summary>Sets the client's receipt off against the bill (the amount, service tax and cess given) through the
+		/// adjustments form (of the firm named, else the first).</summary>
+		void SaveAdjustment(Mst_Cly_Off pCly, Rcpt_Mn pRcpt, Bill_Mn pBill, string pSetoff, string pSTax, string pCess, string pFirm = null)
+		{
 			Mst_Cly_Off lWas = mCl.Mdi.ITax.CurrentClient;
-			mCl.On(() => mCl.Mdi.ITax.CurrentClient = sCly);
+			mCl.On(() => mCl.Mdi.ITax.CurrentClient = pCly);
 			try
 			{
 				FrmBillRcptAdj lFrm = Opened<FrmBillRcptAdj>("mniBillRcptAdj");
 				mCl.On(() =>
 				{
+					if (pFirm != null) Firm(lFrm, pFirm);
 					DataGridView lRcpts = (DataGridView)Ctl(lFrm, "dgvReceipts");
-					lRcpts.CurrentCell = lRcpts.Rows[RowOf(lRcpts, o => ((Rcpt_Mn)o).Rcpt_No == sRcpt.Rcpt_No)].Cells[0];
+					lRcpts.CurrentCell = lRcpts.Rows[RowOf(lRcpts, o => ((Rcpt_Mn)o).Rcpt_No == pRcpt.Rcpt_No)].Cells[0];
 					Raise(lRcpts, "OnDoubleClick");
 					DataGridView lBills = (DataGridView)Ctl(lFrm, "dgvBills");
-					lBills.CurrentCell = lBills.Rows[RowOf(lBills, o => ((Bill_Mn)o).Bl_No == sBill.Bl_No)].Cells[0];
+					lBills.CurrentCell = lBills.Rows[RowOf(lBills, o => ((Bill_Mn)o).Bl_No == pBill.Bl_No)].Cells[0];
 					Raise(lBills, "OnDoubleClick");
 					DataGridView lAdj = (DataGridView)Ctl(lFrm, "dgvAdj");
 					int lRow = lAdj.CurrentCell.RowIndex;
-					EditCell(lAdj, lRow, "dgvcAdjSetoff_Amt", "7000");
-					EditCell(lAdj, lRow, "dgvcAdjS_Tx_Collctd", "840");
-					EditCell(lAdj, lRow, "dgvcAdjEduCs_Collctd", "160");
+					EditCell(lAdj, lRow, "dgvcAdjSetoff_Amt", pSetoff);
+					EditCell(lAdj, lRow, "dgvcAdjS_Tx_Collctd", pSTax);
+					EditCell(lAdj, lRow, "dgvcAdjEduCs_Collctd", pCess);
 				});
 				mCl.Click(lFrm, "btnSave");
 				Close(lFrm);
 			}
 			finally { if (lWas != null) mCl.On(() => mCl.Mdi.ITax.CurrentClient = lWas); }
-			sAdj = mCl.All<BylRcpt_Adj>().Single(a => a.Rcpt_No == sRcpt.Rcpt_No && a.Co_Ctr == sRcpt.Co_Ctr && a.RFin_Yr == sRcpt.RFin_Yr);
 		}
 		#endregion
 
@@ -256,16 +281,7 @@ namespace BrileNex.Tests
 			mCl.Click(lFrm, "btnSave");		// saves the firm on screen and closes
 			Assert.Equal("BLSTX0001", mCl.All<Mst_Byl_Co>().Single(c => c.Co_Ctr == 1).Srvc_Tax_No);
 
-			lFrm = Opened<FrmMstBylCo>("mniMstBylCo");
-			mCl.Click(lFrm, "btnNew");
-			mCl.On(() =>
-			{
-				Ctl(lFrm, "tbCo_Name").Text = "BL SECOND FIRM";
-				Ctl(lFrm, "tbCo_Addr").Text = "2, Second Road";
-				Ctl(lFrm, "tbCo_Tel").Text = "(000) 2";
-			});
-			mCl.Click(lFrm, "btnSave");
-			Close(lFrm);
+			SaveFirm("BL SECOND FIRM");
 			Mst_Byl_Co lNew = mCl.All<Mst_Byl_Co>().Single(c => c.Co_Name == "BL SECOND FIRM");
 			Assert.True(lNew.Co_Ctr > 1);
 		}
@@ -368,18 +384,11 @@ namespace BrileNex.Tests
 				mCl.Answer = DialogResult.No;
 				Close(lAccs);
 				mCl.Answer = DialogResult.OK;
-				FrmMstBylCo lCo = Opened<FrmMstBylCo>("mniMstBylCo");
-				mCl.Click(lCo, "btnNew");
-				mCl.On(() =>
+				SaveFirm("BL CASH FIRM", f =>
 				{
-					Ctl(lCo, "tbCo_Name").Text = "BL CASH FIRM";
-					Ctl(lCo, "tbCo_Addr").Text = "3, Third Road";
-					Ctl(lCo, "tbCo_Tel").Text = "(000) 3";
-					Ctl(lCo, "tbCust_Cd").Text = lCly.Cust_Cd;
-					((ComboBox)Ctl(lCo, "cmbCash_Merc")).SelectedIndex = 1;	// Cash
+					Ctl(f, "tbCust_Cd").Text = lCly.Cust_Cd;
+					((ComboBox)Ctl(f, "cmbCash_Merc")).SelectedIndex = 1;	// Cash
 				});
-				mCl.Click(lCo, "btnSave");
-				Close(lCo);
 
 				// its bill, a receipt of 9,000 and the receipt set off against the bill with 1,000 of TDS
 				SaveBill(lCly, "15/06/2008", "BL CASH FIRM");
