@@ -454,6 +454,23 @@ namespace BrileNex.Tests
 		}
 
 		[Fact]
+		public void SrvcTxCollctd_TotalsTheTaxChargedOnABillMetByTwoReceiptsOnce()
+		{
+			// in a firm of its own: a bill charging 1,236 of tax and cess, met by two receipts collecting 500 of it each
+			MakeItems();
+			Mst_Cly_Off lCly = mCl.ITax.ClientRetrieve(mCl.NewClient(mCl.Key, "BLTWO"));
+			SaveFirm("BL TWO RECEIPTS FIRM");
+			SaveBill(lCly, "15/06/2008", "BL TWO RECEIPTS FIRM");
+			SaveReceipt(lCly, "1000", "BL TWO RECEIPTS FIRM");
+			SaveReceipt(lCly, "1000", "BL TWO RECEIPTS FIRM");
+			Bill_Mn lBill = mCl.All<Bill_Mn>().Single(b => b.Cust_Id == lCly.Cust_Id);
+			foreach (Rcpt_Mn lRcpt in mCl.All<Rcpt_Mn>().Where(r => r.Cust_Id == lCly.Cust_Id))
+				SaveAdjustment(lCly, lRcpt, lBill, "500", "400", "100", "BL TWO RECEIPTS FIRM");
+			string lShown = Report(() => mCl.Click(mCl.Shell, "mniBylRepSrvcTxCollctd"), f => Firm(f, "BL TWO RECEIPTS FIRM", "cmbBlSTR_CoCtr"));
+			Assert.Matches("T o t a l --> +1,236 +1,000", lShown);
+		}
+
+		[Fact]
 		public void FeesReminderLetters_RefuseAnEmptyClientCode()
 		{
 			MakeBill();

@@ -65,6 +65,7 @@ namespace BrileNex.Billg0809.Reports
             double EduCessBillTotal = 0;
             double SrvcCollctd, SrvcEduCessCollctd;
             double tCollectedTot = 0;
+            HashSet<Bill_Mn> BillsCounted = new HashSet<Bill_Mn>();
             int SrlNo = 1;
 
             // Each row supplies seven values, one for each span.
@@ -110,10 +111,13 @@ namespace BrileNex.Billg0809.Reports
               
                     BillStax= billMn.ServiceTax ; 
                     BilEduCess = billMn.EducCess +  billMn.EducCessHghr;
-                    // Bill totals grow once per listed adjustment, so a bill met by two
-                    // adjustments is counted twice.
-                    SrvcBillTotal += billMn.ServiceTax;
-                    EduCessBillTotal += billMn.EducCess + billMn.EducCessHghr;
+                    // Bill totals grow only the first time a bill is met, so a bill met by two
+                    // adjustments is counted once.
+                    if (BillsCounted.Add(billMn))
+                    {
+                        SrvcBillTotal += billMn.ServiceTax;
+                        EduCessBillTotal += billMn.EducCess + billMn.EducCessHghr;
+                    }
                     #endregion
 
                     #region RcptInformation
