@@ -142,7 +142,7 @@ namespace BrileNex.Fa0809.Reports
 
             rr = base.AddRowToTable(rValues, iTbl);
 
-            // The register is of the current year: opening figures as at its first day's eve,
+            // The register is of the current year: opening figures as at the day before it starts,
             // the net block as at its last day.
             string lOpngDt = new DateTime(ConstantsYears.PYr, 3, 31).ToString("dd/MM/yy");
             string lClsgDt = new DateTime(ConstantsYears.SYr, 3, 31).ToString("dd/MM/yy");
