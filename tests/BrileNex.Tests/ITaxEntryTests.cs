@@ -171,6 +171,18 @@ namespace BrileNex.Tests
 
 		void Close(Form pFrm) { mCl.On(() => pFrm.Close()); }
 
+		/// <summary>Imports pCsv through the form's "Import CSV" button and returns the form's list of rows named pRows.</summary>
+		List<Anx_Cg_Mn> ImportCsv(Form pFrm, string pCsv, string pRows)
+		{
+			string lCsv = System.IO.Path.Combine(System.IO.Path.GetTempPath(), pFrm.Name + "-import.csv");
+			System.IO.File.WriteAllText(lCsv, pCsv);
+			// Mono's grid fails in ResetBindings while it shows its new-row line (Windows does not).
+			mCl.On(() => { DataGridView lDgv = (DataGridView)Ctl(pFrm, "dgvCgMain"); lDgv.CurrentCell = null; lDgv.AllowUserToAddRows = false; });
+			mCl.Typed = lCsv;
+			try { mCl.Click(pFrm, "btnImportCsv"); } finally { mCl.Typed = null; }
+			return (List<Anx_Cg_Mn>)pFrm.GetType().GetField(pRows, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(pFrm);
+		}
+
 		[Fact]
 		public void NewClient_IsSaved_AndListedInFileNo()
 		{
@@ -495,20 +507,13 @@ namespace BrileNex.Tests
 		public void CapitalGains_CsvImport_ReadsTheFileIntoRows()
 		{
 			UseClient("CSV1", "I");
-			string lCsv = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cg-import.csv");
-			System.IO.File.WriteAllText(lCsv, "Name,Spd,SaleValue,SaleDate,CostValue,CostDate,CostYear,Qty\r\n"
+			Form lFrm = mCl.Menu<Form>("mniAnxCgCurr");
+			int lShown = mCl.Dialogs.Count;
+			List<Anx_Cg_Mn> lRows = ImportCsv(lFrm, "Name,Spd,SaleValue,SaleDate,CostValue,CostDate,CostYear,Qty\r\n"
 				+ "ACME SHARES,S,150000,15/07/2008,100000,10/01/2008,2008,100\r\n"
 				+ "BETA BONDS,S,50000,20/08/2008,45000,05/02/2008,2008,10\r\n"
-				+ "GAMMA SHARES,S,60000,15/07/2008,50000,,2008,10\r\n");
-			Form lFrm = mCl.Menu<Form>("mniAnxCgCurr");
-			// Mono's grid fails in ResetBindings while it shows its new-row line (Windows does not).
-			mCl.On(() => { foreach (DataGridView lDgv in lFrm.Controls.Find("dgvCgMain", true)) { lDgv.CurrentCell = null; lDgv.AllowUserToAddRows = false; } });
-			int lShown = mCl.Dialogs.Count;
-			mCl.Typed = lCsv;
-			try { mCl.Click(lFrm, "btnImportCsv"); } finally { mCl.Typed = null; }
+				+ "GAMMA SHARES,S,60000,15/07/2008,50000,,2008,10\r\n", "mCgMain");
 			Assert.DoesNotContain(mCl.Dialogs.Skip(lShown), d => d.Contains("Error"));
-			System.Collections.Generic.List<Anx_Cg_Mn> lRows = (System.Collections.Generic.List<Anx_Cg_Mn>)lFrm.GetType()
-				.GetField("mCgMain", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(lFrm);
 			Assert.Contains(lRows, r => r.Cg_Name == "ACME SHARES" && r.Sale_Value == 150000 && r.Qty == 100);
 			Assert.Equal(iCGMode.Short_T, lRows.Single(r => r.Cg_Name == "GAMMA SHARES").Cg_Module);
 			Close(lFrm);
@@ -519,15 +524,9 @@ namespace BrileNex.Tests
 		public void SpeculationIncome_CsvImport_LeavesOutARowSoldAfterTheYear()
 		{
 			UseClient("CSV2", "I");
-			string lCsv = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "spec-import.csv");
-			System.IO.File.WriteAllText(lCsv, "GOOD SHARES,S,150000,05/08/2007,100000,01/04/2007,2007,100\r\n"
-				+ "LATE SHARES,S,50000,10/07/2008,45000,05/02/2008,2008,10\r\n");
 			Form lFrm = mCl.Menu<Form>("mniAnxBpSpecIncm");
-			mCl.On(() => { DataGridView lDgv = (DataGridView)Ctl(lFrm, "dgvCgMain"); lDgv.CurrentCell = null; lDgv.AllowUserToAddRows = false; });
-			mCl.Typed = lCsv;
-			try { mCl.Click(lFrm, "btnImportCsv"); } finally { mCl.Typed = null; }
-			System.Collections.Generic.List<Anx_Cg_Mn> lRows = (System.Collections.Generic.List<Anx_Cg_Mn>)lFrm.GetType()
-				.GetField("mSiMain", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(lFrm);
+			List<Anx_Cg_Mn> lRows = ImportCsv(lFrm, "GOOD SHARES,S,150000,05/08/2007,100000,01/04/2007,2007,100\r\n"
+				+ "LATE SHARES,S,50000,10/07/2008,45000,05/02/2008,2008,10\r\n", "mSiMain");
 			Assert.Equal(new[] { "GOOD SHARES" }, lRows.Select(r => r.Cg_Name));
 			mCl.Answer = DialogResult.No;
 			try { Close(lFrm); } finally { mCl.Answer = DialogResult.OK; }
